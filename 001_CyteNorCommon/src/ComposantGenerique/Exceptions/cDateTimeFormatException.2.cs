@@ -1,0 +1,15 @@
+using CyteNor.Common.Exceptions;
+
+namespace CyteNor.Common.ComposantGenerique.Exceptions
+{
+    /// <summary>
+    /// The type is passed to the base class, which uses it to build the exception message.
+    /// </summary>
+    public class cDateTimeFormatException : cExceptionBase
+    {
+        public cDateTimeFormatException(int pIType)
+            : base(pIType)
+        {
+        }
+    }
+}

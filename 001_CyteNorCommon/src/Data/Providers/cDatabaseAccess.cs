@@ -1,0 +1,53 @@
+using System.Data;
+using System.Data.SqlClient;
+using System.Data.OracleClient;
+
+namespace CyteNor.Common.Data.Providers
+{
+	/// <summary>
+	/// Keeps the connection string and product type so that fresh connections of the same provider
+	/// can be built.
+	/// </summary>
+	public abstract class cDatabaseAccess
+	{
+        //[--- Informations connection
+        protected string _strConnectionString;
+        protected DatabaseProductType _enmDatabaseProductType;
+
+		//[--- Connection (provider is taken away of the Connection object)
+		protected IDbConnection _DbConnection = null;
+
+		//[--- Methods
+		public virtual IDbConnection Clone()
+		{
+			// Stays null when the connection is neither SQL Server nor Oracle.
+			IDbConnection objNewConnection = null;
+
+            if (_DbConnection is SqlConnection)
+            {
+                objNewConnection = new SqlConnection(_strConnectionString);
+            }
+            else if (_DbConnection is OracleConnection)
+            {
+				objNewConnection = new OracleConnection(_strConnectionString);
+            }
+            
+            // Puts the stored string back on the existing connection as well.
+            Init(_strConnectionString, _enmDatabaseProductType);
+
+
+			return objNewConnection;
+		}
+
+		public virtual void Init(string pStrConnectionString, DatabaseProductType pDatabaseProductType)
+		{
+            _strConnectionString = pStrConnectionString;
+            _enmDatabaseProductType = pDatabaseProductType;
+
+            if (_DbConnection != null)
+            {
+                _DbConnection.ConnectionString = _strConnectionString;
+            }
+		}
+	}
+}

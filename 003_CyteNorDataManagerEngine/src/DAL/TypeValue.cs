@@ -1,0 +1,11 @@
+using CyteNor.Knowledge.Entity;
+using System.Data.OleDb;
+
+namespace CyteNor.DataManager.Engine.DAL
+{
+    /// <summary>
+    /// TypeNone marks a value that carries no type; the other members name number, boolean and file
+    /// values.
+    /// </summary>
+    public enum TypeValue { TypeNumber, TypeBool, TypeFile, TypeNone };
+}

@@ -1,0 +1,366 @@
+namespace CyteNor.Immeuble.BAL
+{
+	using CyteNor.Common.ComposantGenerique;
+
+	/// <summary>
+	/// cLibellesEnums holds one static, read-only label table per coded enum, each built once by
+	/// the cStringEnum constructor. It takes alternating pairs, each enum value followed by its
+	/// label. A member with no entry in its table has no label, so a value added to one of these
+	/// enums needs a line here as well.
+	/// </summary>
+	public static class	cLibellesEnums
+	{		
+		/// <summary>
+		/// Cepage maps each grape-variety code to its French label, in the alphabetical order of
+		/// the codes. AUTRE sits among the varieties as the choice for a grape that has no code of
+		/// its own.
+		/// </summary>
+		public static readonly cStringEnum<eCepage> Cepage = new cStringEnum<eCepage>(
+			eCepage.ALTESSE_VERTE, "Altesse verte",
+			eCepage.ARAMON, "Aramon",
+			eCepage.AUTRE, "Autre",
+			eCepage.BLANC_BRUN, "Blanc brun",
+			eCepage.BOUSSASE, "Boussase",
+			eCepage.BURGER_BLANC, "Burger blanc",
+			eCepage.CABERNET, "Cabernet",
+			eCepage.CARIGNAN, "Carignan",
+			eCepage.CHAMBOURCIN, "Chambourcin",
+			eCepage.CHARDONNAY, "Chardonnay",
+			eCepage.CHASSELAS, "Chasselas",
+			eCepage.CHEMIN_BLANC, "Chemin blanc",
+			eCepage.CINSAULT, "Cinsault",
+			eCepage.CLAIRETTE, "Clairette",
+			eCepage.CORBEAU, "Corbeau",
+			eCepage.CORBEL, "Corbel",
+			eCepage.DANLAS, "Danlas",
+			eCepage.FOLIE_BLANCHE, "Folie blanche",
+			eCepage.GAMAY, "Gamay",
+			eCepage.GEWURTZTRAMINER, "Gewürtztraminer",
+			eCepage.GREC_ROUGE, "Grec rouge",
+			eCepage.GRENACHE, "Grenache",
+			eCepage.MALBEC, "Malbec",
+			eCepage.MALVOISIE, "Malvoisie",
+			eCepage.MARSANNE, "Marsanne",
+			eCepage.MERLOT, "Merlot",
+			eCepage.MONDEUSE, "Mondeuse",
+			eCepage.MOURVEDRE, "Mourvedre",
+			eCepage.MUSCAT_ALSACE, "Muscat d'Alsace",
+			eCepage.MUSCAT_BLANC, "Muscat blanc",
+			eCepage.PICPOUL, "Picpoul",
+			eCepage.PINOT, "Pinot",
+			eCepage.PINOT_BLANC, "Pinot blanc",
+			eCepage.PINOT_NOIR, "Pinot noir",
+			eCepage.POULSARD, "Poulsard",
+			eCepage.QUILLAUT, "Quillaut",
+			eCepage.RIESLING, "Riesling",
+			eCepage.SAUVIGNON, "Sauvignon",
+			eCepage.SEMILLON_BLANC, "Sémillon blanc",
+			eCepage.SYLVANER, "Sylvaner",
+			eCepage.SYRAH, "Syrah",
+			eCepage.TRESSOT, "Tressot",
+			eCepage.VERDESSE, "Verdesse"
+			);
+
+		/// <summary>
+		/// EpoqueConstruction gives the long wording ("Entre 1850 et 1913") for text and documents.
+		/// INCONNUE maps to an empty label, so an unknown period prints nothing. Keep every band
+		/// here in step with EpoqueConstructionCombo, which holds the short form of the same
+		/// periods.
+		/// </summary>
+		public static readonly cStringEnum<eEpoqueConstruction> EpoqueConstruction = new cStringEnum<eEpoqueConstruction>(
+			eEpoqueConstruction.AVANT_1850, "Avant 1850",
+			eEpoqueConstruction.DE_1850_A_1913, 	"Entre 1850 et 1913",
+			eEpoqueConstruction.DE_1914_A_1947, 	"Entre 1914 et 1947",
+			eEpoqueConstruction.DE_1948_A_1969, 	"Entre 1948 et 1969",
+			eEpoqueConstruction.DE_1970_A_1980, 	"Entre 1970 et 1980",
+			eEpoqueConstruction.DE_1981_A_1991, 	"Entre 1981 et 1991",
+			eEpoqueConstruction.DE_1992_A_2000, 	"Entre 1992 et 2000",
+			eEpoqueConstruction.DE_2001_A_2010, 	"Entre 2001 et 2010",
+			eEpoqueConstruction.DE_2011_A_2020, 	"Entre 2011 et 2020",
+			eEpoqueConstruction.INCONNUE, 	""
+			);
+
+		/// <summary>
+		/// EpoqueConstructionCombo is the short form of the same periods for lists ("1850 - 1913"
+		/// against "Entre 1850 et 1913"). Unlike the long table, INCONNUE reads "Inconnue" here, so
+		/// a user can pick it as an explicit choice. A band added to eEpoqueConstruction needs an
+		/// entry in both tables, or the missing form has no label.
+		/// </summary>
+		public readonly static cStringEnum<eEpoqueConstruction> EpoqueConstructionCombo = new cStringEnum<eEpoqueConstruction>(
+			eEpoqueConstruction.AVANT_1850,"Avant 1850",														
+			eEpoqueConstruction.DE_1850_A_1913,		"1850 - 1913",										
+			eEpoqueConstruction.DE_1914_A_1947,		"1914 - 1947",										
+			eEpoqueConstruction.DE_1948_A_1969,		"1948 - 1969",										
+			eEpoqueConstruction.DE_1970_A_1980,		"1970 - 1980",										
+			eEpoqueConstruction.DE_1981_A_1991,		"1981 - 1991",										
+			eEpoqueConstruction.DE_1992_A_2000,		"1992 - 2000",										
+			eEpoqueConstruction.DE_2001_A_2010,		"2001 - 2010",										
+			eEpoqueConstruction.DE_2011_A_2020,		"2011 - 2020",										
+			eEpoqueConstruction.INCONNUE,		"Inconnue"															
+			);
+
+		/// <summary>
+		/// TypeBois maps each woodland-type code to its label, with accents written out ("Bois
+		/// rasé", "Résineux") because the text is shown to users as is.
+		/// </summary>
+		public static readonly cStringEnum<eTypeBois> TypeBois = new cStringEnum<eTypeBois>(
+			eTypeBois.BOIS_RASE, "Bois rasé",
+			eTypeBois.FEUILLUS, "Feuillus",
+			eTypeBois.FUTAIES, "Futaies",
+			eTypeBois.PETITBOIS, "Petit bois",
+			eTypeBois.PEUPLIERS, "Peupliers",
+			eTypeBois.RESINEUX, "Résineux",
+			eTypeBois.TAILLIS, "Taillis"
+			);
+
+		/// <summary>
+		/// TypeTerres maps each land-type code to its label. The capital in "Étang" keeps its
+		/// accent, so this label differs from the street-type label for the same word.
+		/// </summary>
+		public static readonly cStringEnum<eTypeTerres> TypeTerres = new cStringEnum<eTypeTerres>(
+			eTypeTerres.DRAINEES, "Drainées",
+			eTypeTerres.ETANG, "Étang",
+			eTypeTerres.FRICHES, "Friches",
+			eTypeTerres.INONDABLES, "Inondables",
+			eTypeTerres.IRRIGABLES, "Irrigables",
+			eTypeTerres.JACHERES, "Jachères",
+			eTypeTerres.LABOURABLES, "Labourables",
+			eTypeTerres.LANDES, "Landes",
+			eTypeTerres.MARAIS, "Marais",
+			eTypeTerres.POINTS_EAU, "Points d'eau",
+			eTypeTerres.POLYCULTURE, "Polyculture",
+			eTypeTerres.PRAIRIES, "Prairies",
+			eTypeTerres.SPECIALISATION, "Spécialisation"
+			);
+
+
+		/// <summary>
+		/// TypeVoie maps each coded street type to its French wording. Entries follow the
+		/// alphabetical order of the codes, which keeps the long list easy to search and to check
+		/// against the enum. NON_DEFINI maps to an empty string, so an address without a street
+		/// type shows no prefix. Some labels look alike but belong to different codes: CC and COMM
+		/// are both communal roads, the second marked "(bis)". ETNG gives "Etang" without an
+		/// accent, while eTypeTerres.ETANG uses "Étang".
+		/// </summary>
+		public static readonly cStringEnum<eTypeVoie> TypeVoie = new cStringEnum<eTypeVoie>(
+			eTypeVoie.ACH, "Ancien chemin",
+			eTypeVoie.AEP, "Aéroport",
+			eTypeVoie.AER, "Aérodrome",
+			eTypeVoie.AERG, "Aérogare",
+			eTypeVoie.AGL, "Agglomération",
+			eTypeVoie.AIRE, "Aire",
+			eTypeVoie.ALL, "Allée",
+			eTypeVoie.ANGL, "Angle",
+			eTypeVoie.ARC, "Arcade",
+			eTypeVoie.ART, "Ancienne route",
+			eTypeVoie.AUT, "Autoroute",
+			eTypeVoie.AV, "Avenue",
+			eTypeVoie.BASE, "Base",
+			eTypeVoie.BAT, "Bâtiment",
+			eTypeVoie.BD, "Boulevard",
+			eTypeVoie.BER, "Berge",
+			eTypeVoie.BOIS, "Bois",
+			eTypeVoie.BORD, "Bord",
+			eTypeVoie.BOUC, "Boucle",
+			eTypeVoie.BRE, "Barrière",
+			eTypeVoie.BRG, "Bourg",
+			eTypeVoie.BRTL, "Bretelle",
+			eTypeVoie.BSN, "Bassin",
+			eTypeVoie.CA, "Carré",
+			eTypeVoie.CAE, "Carriera",
+			eTypeVoie.CALL, "Calle/Callada",
+			eTypeVoie.CAMI, "Camin",
+			eTypeVoie.CAMP, "Camp",
+			eTypeVoie.CAN, "Canal",
+			eTypeVoie.CAR, "Carrefour",
+			eTypeVoie.CARE, "Carrière",
+			eTypeVoie.CASR, "Caserne",
+			eTypeVoie.CC, "Chemin communal",
+			eTypeVoie.CCAL, "Centre commercial",
+			eTypeVoie.CD, "Chemin départemental",
+			eTypeVoie.CERC, "Cercle",
+			eTypeVoie.CF, "Chemin forestier",
+			eTypeVoie.CHA, "Chasse",
+			eTypeVoie.CHE, "Chemin",
+			eTypeVoie.CHEM, "Cheminement",
+			eTypeVoie.CHL, "Chalet",
+			eTypeVoie.CHP, "Champ",
+			eTypeVoie.CHS, "Chaussée",
+			eTypeVoie.CHT, "Château",
+			eTypeVoie.CHV, "Chemin viscinal",
+			eTypeVoie.CITE, "Cité",
+			eTypeVoie.CIVE, "Coursive",
+			eTypeVoie.CLO, "Cloître",
+			eTypeVoie.CLOS, "Clos",
+			eTypeVoie.CLR, "Couloir",
+			eTypeVoie.COIN, "Coin",
+			eTypeVoie.COL, "Col",
+			eTypeVoie.COMM, "Chemin communal (bis)",
+			eTypeVoie.COR, "Corniche",
+			eTypeVoie.CORO, "Coron",
+			eTypeVoie.COTE, "Côte",
+			eTypeVoie.COTT, "Cottage",
+			eTypeVoie.COUR, "Cour",
+			eTypeVoie.CPG, "Camping",
+			eTypeVoie.CR, "Chemin rural",
+			eTypeVoie.CRS, "Cours",
+			eTypeVoie.CRX, "Croix",
+			eTypeVoie.CTR, "Contour",
+			eTypeVoie.CTRE, "Centre",
+			eTypeVoie.DARS, "Darce/Darse",
+			eTypeVoie.DEVI, "Déviation",
+			eTypeVoie.DIG, "Digue",
+			eTypeVoie.DOM, "Domaine",
+			eTypeVoie.DRA, "Draille",
+			eTypeVoie.DSC, "Descente",
+			eTypeVoie.ECA, "Ecart",
+			eTypeVoie.ECL, "Ecluse",
+			eTypeVoie.EMBR, "Embranchement",
+			eTypeVoie.EMP, "Emplacement",
+			eTypeVoie.ENC, "Enclos",
+			eTypeVoie.ENV, "Enclave",
+			eTypeVoie.ESC, "Escalier",
+			eTypeVoie.ESP, "Esplanade",
+			eTypeVoie.ESPA, "Espace",
+			eTypeVoie.ETNG, "Etang",
+			eTypeVoie.FD, "Fond",
+			eTypeVoie.FG, "Faubourg",
+			eTypeVoie.FON, "Fontaine",
+			eTypeVoie.FOR, "Forêt",
+			eTypeVoie.FORT, "Fort",
+			eTypeVoie.FOS, "Fosse",
+			eTypeVoie.FRM, "Ferme",
+			eTypeVoie.GAL, "Galerie",
+			eTypeVoie.GARE, "Gare",
+			eTypeVoie.GAV, "Grande avenue",
+			eTypeVoie.GBD, "Grand boulevard",
+			eTypeVoie.GD, "Grand",
+			eTypeVoie.GPE, "Groupe",
+			eTypeVoie.GPL, "Grande place",
+			eTypeVoie.GR, "Grande rue",
+			eTypeVoie.GREV, "Grève",
+			eTypeVoie.HAB, "Habitation",
+			eTypeVoie.HAM, "Hameau",
+			eTypeVoie.HIP, "Hippodrôme",
+			eTypeVoie.HLE, "Halle",
+			eTypeVoie.HLG, "Halage",
+			eTypeVoie.HLM, "HLM",
+			eTypeVoie.HT, "Haut",
+			eTypeVoie.HTR, "Hauteur",
+			eTypeVoie.ILE, "Ile",
+			eTypeVoie.ILOT, "Ilôt",
+			eTypeVoie.IMM, "Immeuble(s)",
+			eTypeVoie.IMP, "Impasse",
+			eTypeVoie.JARD, "Jardin",
+			eTypeVoie.JTE, "Jetée",
+			eTypeVoie.LAC, "Lac",
+			eTypeVoie.LD, "Lieu-dit",
+			eTypeVoie.LEVE, "Levée",
+			eTypeVoie.LICE, "Lices",
+			eTypeVoie.LIGN, "Ligne",
+			eTypeVoie.LOT, "Lotissement",
+			eTypeVoie.MAIL, "Mail",
+			eTypeVoie.MAIS, "Maison",
+			eTypeVoie.MAR, "Marche",
+			eTypeVoie.MARE, "Mare",
+			eTypeVoie.MAS, "Mas",
+			eTypeVoie.MLN, "Moulin",
+			eTypeVoie.MNE, "Morne",
+			eTypeVoie.MRN, "Marina",
+			eTypeVoie.MTE, "Montée",
+	 		eTypeVoie.NON_DEFINI, "",
+			eTypeVoie.NTE, "Nouvelle route",
+			eTypeVoie.PAE, "Petite avenue",
+			eTypeVoie.PAL, "Palais",
+			eTypeVoie.PARC, "Parc",
+			eTypeVoie.PAS, "Passage",
+			eTypeVoie.PAV, "Pavillon",
+			eTypeVoie.PCH, "Petit chemin",
+			eTypeVoie.PCHE, "Porche",
+			eTypeVoie.PHAR, "Phare",
+			eTypeVoie.PIST, "Piste",
+			eTypeVoie.PKG, "Parking",
+			eTypeVoie.PL, "Place",
+			eTypeVoie.PLA, "Plaça",
+			eTypeVoie.PLAG, "Plage",
+			eTypeVoie.PLAN, "Plan",
+			eTypeVoie.PLCI, "Placis",
+			eTypeVoie.PLE, "Passerelle",
+			eTypeVoie.PLN, "Plaine",
+			eTypeVoie.PLT, "Plateau",
+			eTypeVoie.PNT, "Pointe",
+			eTypeVoie.PONT, "Pont",
+			eTypeVoie.PORT, "Port",
+			eTypeVoie.POST, "Poste",
+			eTypeVoie.POT, "Poterne",
+			eTypeVoie.PRA, "Prairie",
+			eTypeVoie.PRE, "Pré",
+			eTypeVoie.PROM, "Promenade",
+			eTypeVoie.PRT, "Petite route",
+			eTypeVoie.PRV, "Parvis",
+			eTypeVoie.PT, "Petit",
+			eTypeVoie.PTA, "Petite allée",
+			eTypeVoie.PTE, "Porte",
+			eTypeVoie.PTR, "Petite rue",
+			eTypeVoie.PTTE, "Placette",
+			eTypeVoie.PVE, "Pavée",
+			eTypeVoie.QUA, "Quartier",
+			eTypeVoie.QUAI, "Quai",
+			eTypeVoie.RAC, "Raccourci",
+			eTypeVoie.RD, "Route départementale",
+			eTypeVoie.REM, "Rempart",
+			eTypeVoie.RES, "Résidence",
+			eTypeVoie.RIVE, "Rive",
+			eTypeVoie.RLE, "Ruelle",
+			eTypeVoie.RN, "Route nationale",
+			eTypeVoie.ROC, "Rocade",
+			eTypeVoie.ROND, "Rond",
+			eTypeVoie.RPE, "Rampe",
+			eTypeVoie.RPT, "Rond-point",
+			eTypeVoie.RTD, "Rotonde",
+			eTypeVoie.RTE, "Route",
+			eTypeVoie.RUE, "Rue",
+			eTypeVoie.RUET, "Ruette",
+			eTypeVoie.RUIS, "Ruisseau",
+			eTypeVoie.RULT, "Ruellette",
+			eTypeVoie.RVE, "Ravine",
+			eTypeVoie.SAS, "Sas",
+			eTypeVoie.SEN, "Sente",
+			eTypeVoie.SENT, "Sentier",
+			eTypeVoie.SQ, "Square",
+			eTypeVoie.STA, "Station",
+			eTypeVoie.STDE, "Stade",
+			eTypeVoie.TER, "Terre",
+			eTypeVoie.TOUR, "Tour",
+			eTypeVoie.TPL, "Terre plein",
+			eTypeVoie.TRA, "Traverse",
+			eTypeVoie.TRAB, "Traboule",
+			eTypeVoie.TRN, "Terrain",
+			eTypeVoie.TRT, "Tertre",
+			eTypeVoie.TSSE, "Terrasse",
+			eTypeVoie.TUN, "Tunnel",
+			eTypeVoie.VAL, "Val",
+			eTypeVoie.VALL, "Vallon/Vallée",
+			eTypeVoie.VC, "Voie communale",
+			eTypeVoie.VCHE, "Vieux chemin",
+			eTypeVoie.VEN, "Venelle",
+			eTypeVoie.VGE, "Village",
+			eTypeVoie.VIA, "Via",
+			eTypeVoie.VIAD, "Viaduc",
+			eTypeVoie.VIL, "Ville",
+			eTypeVoie.VLA, "Villa",
+			eTypeVoie.VOIE, "Voie",
+			eTypeVoie.VOIR, "Voirie",
+			eTypeVoie.VOUT, "Voûte",
+			eTypeVoie.VOY, "Voyeul",
+			eTypeVoie.VTE, "Vieille route",
+			eTypeVoie.ZA, "Zone d'Activité",
+			eTypeVoie.ZAC, "Zone d'Aménagement Concerté",
+			eTypeVoie.ZAD, "Zone d'Aménagement Différé",
+			eTypeVoie.ZI, "Zone Industrielle",
+			eTypeVoie.ZONE, "Zone",
+			eTypeVoie.ZUP, "Zone à Urbaniser en Priorité"
+			);
+		
+	}//	public static class cLibellesEnums
+}//	namespace CyteNor.Immeuble.BAL

@@ -1,0 +1,232 @@
+using System;
+using System.Xml.Serialization;
+using CyteNor.Common.Exceptions;
+using CyteNor.Common.ComposantGenerique.Exceptions;
+using CyteNor.Knowledge.DataManager;
+using CyteNor.Common.ComposantGenerique;
+
+namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
+{
+    /// <summary>
+    /// User address in filing format; the fields are not auto-truncated, so over-long values fail
+    /// validation.
+    /// </summary>
+    [Serializable]
+    [XmlType(Namespace = "http://teleactes.real.not/v2008l", TypeName="Adresse_Usager_Type")]
+    public class cAdresse_Usager_Type
+    {        
+        struct AdresseUsagerLabel
+        {
+            public const string RESIDENCE = "Résidence bâtiment";
+            public const string NUMLIBELLE = "Numéro libellé";
+            public const string LIEUDIT = "Lieu-dit";
+            public const string CP = "Code postale";
+            public const string COMMUNE = "Commune";
+            public const string LIEURESIDENCE = "Lieu résidence";
+            public const string TELEPHONE = "Téléphone";
+            public const string FAX = "FAX";
+            public const string MAIL = "Mail";
+
+            public const string ERROR = "Une erreur s'est produite dans l'adresse de l'usager:";
+        }
+
+        private int _i32ExceptionType = 0;
+
+		private cStringMin_Max _Residencebatiment = new cStringMin_Max(1, 32, 1, false, false);
+		private cStringMin_Max _Numerolibelle = new cStringMin_Max(1, 32, 2, false, false);
+		private cStringMin_Max _Lieudit = new cStringMin_Max(1, 32, 3, false, false);
+		private cStringMin_Max _Codepostal = new cStringMin_Max(1, 5, 4, true);
+		private cStringMin_Max _Commune = new cStringMin_Max(1, 26, 5, true, false);
+		private cStringMin_Max _LieuResidence = new cStringMin_Max(1, 32, 6, false, false);
+		/// <summary>
+		/// Telephone and fax use 10 as both bounds, so any non-empty value must be exactly 10
+		/// characters.
+		/// </summary>
+		private cStringBase _Telephone = new cStringBase(10, 10, 7, false, string.Empty);
+		private cStringBase _Fax = new cStringBase(10, 10, 8, false, string.Empty);
+		private bool _Infomel = false;
+		private cStringMin_Max _Mel = new cStringMin_Max(1, 100, 10, false, false);
+
+        /// <summary>
+        /// facultatif (Renseigné uniquement dans le cas d'une addresse sur deux lignes : (RESIDENCE + NUMERO LIBELLE).
+        /// </summary>
+        [XmlAttribute(AttributeName="residence-batiment")]
+		public string strResidencebatiment
+		{
+			get { return ((cStringBase)_Residencebatiment).strXmlValue; }
+			set 
+			{
+				((cStringBase)_Residencebatiment).strValue = value; 
+			}
+		}
+
+        /// <summary>
+        /// Obligatoire.
+        /// </summary>
+        [XmlAttribute(AttributeName = "numero-libelle")]
+        public string strNumerolibelle
+        {
+            get { return ((cStringBase)_Numerolibelle).strXmlValue; }
+            set 
+            {
+                ((cStringBase)_Numerolibelle).strValue = value;
+            }
+        }
+
+        /// <summary>
+        /// facultatif
+        /// </summary>
+        [XmlAttribute(AttributeName = "lieu-dit")]
+        public string strLieudit
+        {
+            // Reading this property also validates it, with a throwaway exception, so an invalid
+            // lieu-dit is serialized as empty.
+            get
+            {
+                cExceptionBase pOutException= new cAdresse_Usager_TypeException(i32ExceptionType);
+                ValidateLieuDit(ref pOutException);
+                return ((cStringBase)_Lieudit).strXmlValue;
+            }
+            set 
+            {
+                ((cStringBase)_Lieudit).strValue = value;  
+            }
+        }
+
+        /// <summary>
+        /// Obligatoire. SOUS-FORMAT[5 - caractères A-Z, espaces, chiffres et CEDEX]
+        /// </summary>
+        [XmlAttribute(AttributeName="code-postal")]
+		public string strCodepostal
+		{
+			get { return ((cStringBase)_Codepostal).strXmlValue; }
+			set
+			{
+				((cStringBase)_Codepostal).strValue = value;
+			}
+		}
+
+        /// <summary>
+        /// Obligatoire. Format alphanumérique. Liste des communes disponibles dans le lexique.
+        /// </summary>
+        [XmlAttribute(AttributeName="commune")]
+		public string strCommune
+		{
+			get { return ((cStringBase)_Commune).strXmlValue; }
+			set 
+			{
+				((cStringBase)_Commune).strValue = value; 
+			}
+		}
+
+        /// <summary>
+        /// Facultatif
+        /// </summary>
+        [XmlAttribute(AttributeName="lieu-residence")]
+		public string strLieuResidence
+		{
+			get { return ((cStringBase)_LieuResidence).strXmlValue; }
+			set 
+			{
+				((cStringBase)_LieuResidence).strValue = value;				
+			}
+		}
+
+        /// <summary>
+        /// Renseigné lorsque le répondant est une APP.
+        /// </summary>
+        [XmlAttribute(AttributeName = "telephone")]
+        public string strTelephone
+        {
+            get { return _Telephone.strXmlValue; }
+            set 
+            { 
+                _Telephone.strValue = value;    
+            }
+        }
+
+        /// <summary>
+        /// Facultatif
+        /// </summary>
+        [XmlAttribute(AttributeName = "fax")]
+        public string strFax
+        {
+            get { return _Fax.strXmlValue; }
+            set 
+            { 
+                _Fax.strValue = value;   
+            }
+        }
+
+        /// <summary>
+        /// Facultatif
+        /// </summary>
+        [XmlAttribute(AttributeName = "info-mel")]
+        public bool Infomel
+        {
+            get { return _Infomel; }
+            set 
+            { 
+                _Infomel = value;                
+            }
+        }
+
+        /// <summary>
+        /// Facultatif. Format email.
+        /// </summary>
+        [XmlAttribute(AttributeName="mel")]
+		public string strMel
+		{
+			get { return ((cStringBase)_Mel).strXmlValue; }
+			set 
+			{
+				((cStringBase)_Mel).strValue = value;				
+			}
+		}
+        
+        [XmlIgnore]
+        public int i32ExceptionType
+        {
+            get { return _i32ExceptionType; }
+            set { _i32ExceptionType = value; }
+        }
+
+        /// <summary>
+        /// Every field is checked even after a failure; errors are grouped under one user-address
+        /// exception and added to the caller's only on failure.
+        /// </summary>
+        public bool IsValid(ref cExceptionBase pExceptions)
+        {
+            bool i32res = true;
+            cExceptionBase pAdresseUsagerEx = new cAdresse_Usager_TypeException(i32ExceptionType);
+
+			i32res &= ((cStringBase)_Residencebatiment).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.RESIDENCE);
+			i32res &= ((cStringBase)_Numerolibelle).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.NUMLIBELLE);
+            i32res &= ValidateLieuDit(ref pAdresseUsagerEx);
+			i32res &= ((cStringBase)_LieuResidence).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.LIEURESIDENCE);
+            i32res &= _Telephone.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.TELEPHONE);
+            i32res &= _Fax.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.FAX);
+			i32res &= ((cStringBase)_Mel).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.MAIL);
+			i32res &= ((cStringBase)_Codepostal).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.CP);
+			i32res &= ((cStringBase)_Commune).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.COMMUNE);
+
+            if (!i32res)
+                pExceptions.LstChildrenException.Add(pAdresseUsagerEx);
+
+            return i32res;            
+        }
+
+        /// <summary>
+        /// Trims the value first, so surrounding spaces neither count toward the 32-character limit
+        /// nor fail validation; null becomes empty. On failure the XML value is cleared.
+        /// </summary>
+        private bool ValidateLieuDit(ref cExceptionBase AdresseUsEx)
+		{
+			//Bug #21620 Lieudit impossible à saisir pour un usager.
+			((cStringBase)_Lieudit).strValue = !string.IsNullOrEmpty(((cStringBase)_Lieudit).strValue) ? ((cStringBase)_Lieudit).strValue.Trim() : string.Empty;
+            bool b = ((cStringBase)_Lieudit).IsValid(ref AdresseUsEx, AdresseUsagerLabel.LIEUDIT);
+            if (!b) ((cStringBase)_Lieudit).strXmlValue = string.Empty;
+			return b;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyteNor.Teleacte2008.Managers
+{
+    public class cEffetRelatif_Inscription_Manager
+    {
+
+    }
+}
