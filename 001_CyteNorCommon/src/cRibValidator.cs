@@ -135,7 +135,7 @@ namespace CyteNor.Common
                 return FindModulo(strModuloResult);
             else
             {
-                if (int.Parse(strModuloResult) > 97)
+                if (int.Parse(strModuloResult) >= 97)
                     return FindModulo(strModuloResult);
                 else
                     return strModuloResult;

@@ -32,11 +32,10 @@ namespace CyteNor.Common.ComposantGenerique
         public cNumerique(int pMinLength, int pMaxLength, int pIType, bool pBolIsValueRequired)
             : this(pMinLength, pMaxLength, pIType, pBolIsValueRequired,false) { }
         /// <summary>
-        /// pBolIsPositiveInteger is not forwarded; this overload always builds a
-        /// non-positive-integer, no-negative component.
+        /// pBolIsPositiveInteger is forwarded; this overload always builds a no-negative component.
         /// </summary>
         public cNumerique(int pMinLength, int pMaxlength, int pIType, bool pBolIsValueRequired, bool pBolIsPositiveInteger)
-            : this(pMinLength, pMaxlength, pIType, pBolIsValueRequired, false,false){}
+            : this(pMinLength, pMaxlength, pIType, pBolIsValueRequired, pBolIsPositiveInteger,false){}
 
         public cNumerique(int pMinLength, int pMaxlength, int pIType, bool pBolIsValueRequired, bool pBolIsInteger,bool pBolAllowNegativeValue)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Diagnostics;
-using CyteNor.Common.Util;
 using System.IO;
 using CyteNor.Common.IO;
 

@@ -5,7 +5,6 @@ namespace CyteNor.Common.Core
     using CyteNor.Common.Etude;
     using CyteNor.Common.Exceptions;
     using CyteNor.Common.Money;
-    using CyteNor.Common.utils;
 
     /// <summary>
     /// Classe contenant les paramètrages (dont des caractéristiques de Société)

@@ -21,11 +21,11 @@ namespace CyteNor.Common.Core
         }
 
         /// <summary>
-        /// Registers a cSingleUserAppBoFolderFactory, not an instance of this class.
+        /// Registers an instance of this class.
         /// </summary>
         public static void CreateInsance()
         {
-            setInstance(new cSingleUserAppBoFolderFactory());
+            setInstance(new cWebMultiUserAppBoFolderFactory());
         }    
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Web.UI.HtmlControls;
 using System.Xml;
-using SautinSoft.RtfToHtml;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Windows.Forms.Design;

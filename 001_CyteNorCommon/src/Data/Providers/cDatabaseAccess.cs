@@ -8,14 +8,13 @@ namespace CyteNor.Common.Data.Providers
 	/// Keeps the connection string and product type so that fresh connections of the same provider
 	/// can be built.
 	/// </summary>
-	public abstract class cDatabaseAccess
+	public abstract class cDatabaseAccess : CyteNor.Common.Data.cDatabaseAccess
 	{
         //[--- Informations connection
         protected string _strConnectionString;
         protected DatabaseProductType _enmDatabaseProductType;
 
-		//[--- Connection (provider is taken away of the Connection object)
-		protected IDbConnection _DbConnection = null;
+		//[--- Connection (provider is taken away of the Connection object): the base's _DbConnection
 
 		//[--- Methods
 		public virtual IDbConnection Clone()
@@ -39,8 +38,9 @@ namespace CyteNor.Common.Data.Providers
 			return objNewConnection;
 		}
 
-		public virtual void Init(string pStrConnectionString, DatabaseProductType pDatabaseProductType)
+		public override void Init(string pStrConnectionString, DatabaseProductType pDatabaseProductType)
 		{
+            base.Init(pStrConnectionString, pDatabaseProductType);
             _strConnectionString = pStrConnectionString;
             _enmDatabaseProductType = pDatabaseProductType;
 
