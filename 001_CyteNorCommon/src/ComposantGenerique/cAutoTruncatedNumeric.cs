@@ -41,7 +41,7 @@ namespace CyteNor.Common.ComposantGenerique
         }
 
         /// <summary>
-        /// pBolIsPositiveInteger reaches a cNumerique overload that does not forward it.
+        /// pBolIsPositiveInteger is passed on to the cNumerique positive-integer mode.
         /// </summary>
         public cAutoTruncatedNumeric(int pMinLength, int pMaxLength, int pIType, bool pBolIsValueRequired, bool pBolIsPositiveInteger)
         {

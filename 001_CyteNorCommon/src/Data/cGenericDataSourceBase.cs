@@ -55,11 +55,16 @@ namespace CyteNor.Common.Data
         /// </summary>
         public DataTable AccessExecReader(string pStrQuery)
         {
+            return this.AccessExecReader(pStrQuery, null);
+        }
+
+        public DataTable AccessExecReader(string pStrQuery, List<object> pQueryParams)
+        {
             DataTable pResult = null;
             try
             {
                 AssumeDbConnection();
-                pResult = _iDbAccessObject.ExecReader(pStrQuery);
+                pResult = _iDbAccessObject.ExecReader(pStrQuery, pQueryParams);
             }
             catch (Exception ex)
             {

@@ -165,7 +165,8 @@ namespace CyteNor.Common.Drawing
 
                                     // création d'icone à partir du flux en memoire
                                     memoryStream.Position = 0;
-                                    iconList.Add(new cIcon(new Icon(memoryStream, width, height), width, height, colorFormat));
+                                    // The icon reads a copy: some runtimes close the stream an Icon is read from.
+                                    iconList.Add(new cIcon(new Icon(new MemoryStream(memoryStream.ToArray()), width, height), width, height, colorFormat));
 
                                     if (bolStopIfSelected)
                                         return iconList;

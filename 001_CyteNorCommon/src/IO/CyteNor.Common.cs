@@ -1090,10 +1090,22 @@ namespace CyteNor.Common.Data
         #region Commands execution controls
         public virtual DataTable ExecReader(string pStrSQLCommand)
         {
+            return this.ExecReader(pStrSQLCommand, null);
+        }
+
+        public virtual DataTable ExecReader(string pStrSQLCommand, List<object> pQueryParams)
+        {
             DataTable dtTableReturned = null;
             IDbCommand dbCommand = _DbConnection.CreateCommand();
             if (null != dbCommand)
             {
+                if (null != pQueryParams)
+                {
+                    foreach (object param in pQueryParams)
+                    {
+                        dbCommand.Parameters.Add(param);
+                    }
+                }
                 IDataReader reader = null;
                 dbCommand.CommandText = pStrSQLCommand;
                 dbCommand.CommandType = CommandType.Text;
