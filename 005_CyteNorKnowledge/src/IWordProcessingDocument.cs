@@ -17,7 +17,7 @@ namespace CyteNor.Knowledge
         /// <summary>
         /// Handle to the word document
         /// </summary>
-        Word.Document Doc { get; }
+        object Doc { get; }
         #endregion
 	}
 }

@@ -23,7 +23,7 @@ namespace CyteNor.Common.Windows.BAL
         /// </summary>
         public bool SendMessageToUser(string pStrMessage, string pStrTitle, IWin32Window pMsgOwner)
         {
-            PromptMessageToUser(pStrMessage, pStrTitle, MessageUserActions.Ok, MessageUserDefaultActionResponse.None, MessageUserImageType.Information, pMsgOwner);
+            PromptMessageToUser(pStrMessage, pStrTitle, MessageUserActions.OK, MessageUserDefaultActionResponse.DefaultIsAction1, MessageUserImageType.Information, pMsgOwner);
             return true;
         }
 
@@ -32,7 +32,7 @@ namespace CyteNor.Common.Windows.BAL
         /// </summary>
         public bool PromptMessageToUser(string pStrMessage, string pStrTitle, MessageUserImageType pImageType)
         {
-            PromptMessageToUser(pStrMessage, pStrTitle, MessageUserActions.Ok, pImageType);
+            PromptMessageToUser(pStrMessage, pStrTitle, MessageUserActions.OK, pImageType);
             return true;
         }
         public MessageResult PromptMessageToUser(string pStrMessage, string pStrTitle, MessageUserActions pActions, MessageUserImageType pImageType)
@@ -41,7 +41,7 @@ namespace CyteNor.Common.Windows.BAL
         }
         public MessageResult PromptMessageToUser(string pStrMessage, string pStrTitle, MessageUserActions pActions, MessageUserImageType pImageType, IWin32Window pMsgOwner)
         {
-            return PromptMessageToUser(pStrMessage, pStrTitle, pActions, MessageUserDefaultActionResponse.None, pImageType, pMsgOwner);
+            return PromptMessageToUser(pStrMessage, pStrTitle, pActions, MessageUserDefaultActionResponse.DefaultIsAction1, pImageType, pMsgOwner);
         }
         public MessageResult PromptMessageToUser(string pStrMessage, string pStrTitle, MessageUserActions pActions, MessageUserDefaultActionResponse pDefaultActionResponse, MessageUserImageType pImageType)
         {
@@ -56,7 +56,7 @@ namespace CyteNor.Common.Windows.BAL
             MessageBoxIcon messageBoxIcon = GetMessageBoxIcon(pImageType);
             // The DialogResult is passed as its integer value, so this relies on MessageResult
             // sharing those numbers.
-            MessageResult.TryConvert((int)MessageBox.Show(pMsgOwner, pStrMessage, pStrTitle, messageBoxButtons, messageBoxIcon, messageBoxDefaultButton), ref result);
+            MessageResult.TryConvert((int)MessageBox.Show(pMsgOwner, pStrMessage, pStrTitle, messageBoxButtons, messageBoxIcon, messageBoxDefaultButton), out result);
             return result;
         }
 
@@ -99,17 +99,17 @@ namespace CyteNor.Common.Windows.BAL
             return result;
         }
         /// <summary>
-        /// Shifted by one: None selects the first button, First the second, Second the third; any
-        /// other value also yields the first.
+        /// DefaultIsAction1 selects the first button, DefaultIsAction2 the second, DefaultIsAction3
+        /// the third; any other value also yields the first.
         /// </summary>
         private MessageBoxDefaultButton GetMessageBoxDefaultButton(MessageUserDefaultActionResponse pDefaultActionResponse)
         {
             MessageBoxDefaultButton result = MessageBoxDefaultButton.Button1;
             switch (pDefaultActionResponse)
             {
-                case MessageUserDefaultActionResponse.None: result = MessageBoxDefaultButton.Button1; break;
-                case MessageUserDefaultActionResponse.First: result = MessageBoxDefaultButton.Button2; break;
-                case MessageUserDefaultActionResponse.Second: result = MessageBoxDefaultButton.Button3; break;
+                case MessageUserDefaultActionResponse.DefaultIsAction1: result = MessageBoxDefaultButton.Button1; break;
+                case MessageUserDefaultActionResponse.DefaultIsAction2: result = MessageBoxDefaultButton.Button2; break;
+                case MessageUserDefaultActionResponse.DefaultIsAction3: result = MessageBoxDefaultButton.Button3; break;
             }
             return result;
         }

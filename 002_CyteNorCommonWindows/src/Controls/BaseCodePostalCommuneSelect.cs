@@ -188,7 +188,7 @@ namespace CyteNor.Common.Windows.Controls
             // The code is matched as a prefix and the name as a substring. For example, code "44"
             // matches every zip code starting with 44, and name "bert" matches any city containing
             // it.
-            return _PopulateItems(this._LocationDataSource.GetCityAndMortgagesOfficeList(FieldSelectionFilter.StartingWith, pStrCode, FieldSelectionFilter.Containing, pStrName, true));
+            return _PopulateItems(this._LocationDataSource.GetCityAndMortgagesOfficeList(FieldSelectionFilter.BEGINSWITH, pStrCode, FieldSelectionFilter.CONTAINS, pStrName, true));
         }
 
         #endregion

@@ -274,7 +274,7 @@ namespace CyteNor.Common.Windows.Controls
             LinkedButtonDisplay = _btDisplayLinked;
             // While animating, resizes come from the steps themselves; outside animation an open
             // panel's new height becomes the height to restore.
-            if (PanelVisible && !_bolOpenCloseDirectly)
+            if (PanelVisible && !_bolIsMinimizingOrMaximizing)
             {
                 _intPanelOriginalHeight = _panel.Height;
             }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CyteNor.Common.Calculation;
-using CyteNor.Common.GenCam;
 
 namespace CyteNor.Common.Windows.Controls
 {

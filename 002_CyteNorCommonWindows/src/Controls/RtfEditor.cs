@@ -176,11 +176,6 @@ namespace CyteNor.Common.Windows.Controls
          _ZoomFactorManager = new _cZoomFactorManager();
          rtbRTF.ZoomFactor  = _ZoomFactorManager.ZoomFactor;
 
-         // The menu item clicks are also wired in InitializeComponent, so each shortcut reaches
-         // its handler twice and zooms two steps per press.
-         tsmZoomMinus.Click += new EventHandler(tsmZoomMinus_Click);
-         tsmZoomPlus.Click  += new EventHandler(tsmZoomPlus_Click);
-
          _RefreshControls();
       }
 

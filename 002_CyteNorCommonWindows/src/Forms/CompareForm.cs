@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Xsl;
 using CyteNor.Common.Core;
-using CyteNor.Common.Resources;
 using CyteNor.Common.Windows.Controls;
 using CyteNor.Common.Xml;
 using Resources = CyteNor.Common.Windows.Properties.Resources;

@@ -42,7 +42,7 @@ namespace CyteNor.Common.Windows.Forms
                 DateTimePickerForm frmPicker            = new DateTimePickerForm(ctrlParent);
                 // The range is copied only for this exact type name; any other parent keeps the
                 // calendar's own default range.
-                if (ctrlParent.GetType().FullName.Equals("CyteNor.Common.Windows.Controls.CytenorDateTimePicker"))
+                if (ctrlParent.GetType().FullName.Equals("CyteNor.Common.Windows.Controls.DatePicker"))
                 {
                     frmPicker.MonthCalendar.MinDate     = ((CyteNor.Common.Windows.Controls.DatePicker)((object)ctrlParent)).MinValue;
                     frmPicker.MonthCalendar.MaxDate     = ((CyteNor.Common.Windows.Controls.DatePicker)((object)ctrlParent)).MaxValue;

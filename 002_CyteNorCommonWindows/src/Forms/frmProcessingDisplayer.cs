@@ -352,11 +352,10 @@ namespace CyteNor.Common.Windows.Forms
 
         public void ResetProgression(int pI32StartValue, int pI32MaxValue)
         {
-            // The bar always restarts at Value 0. If pI32StartValue is above 0, setting Value
-            // below Minimum throws ArgumentOutOfRangeException.
+            // The bar restarts at its start value, the lowest value it accepts.
             this.progressBarProcess.Minimum = pI32StartValue;
             this.progressBarProcess.Maximum = pI32MaxValue;
-            this.progressBarProcess.Value = 0;
+            this.progressBarProcess.Value = pI32StartValue;
         }
 
         public void IncreaseProgression()

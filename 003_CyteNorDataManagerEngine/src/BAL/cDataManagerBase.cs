@@ -5,12 +5,9 @@ using System.Data.OleDb;
 using CyteNor.Common;
 using CyteNor.Common.Money;
 using CyteNor.Common.Xml;
-using CyteNor.Common.Reflection;
-using CyteNor.Common.SystemTools.ConfigurationMgt;
 using CyteNor.Knowledge;
 using CyteNor.Knowledge.DataManager;
 using CyteNor.Knowledge.Frame;
-using CyteNor.Knowledge.Constants;
 using CyteNor.DataManager.Engine.DAL;
 using CyteNor.Immeuble.DAL;
 using CyteNor.Immeuble.BAL;
@@ -419,6 +416,7 @@ namespace CyteNor.DataManager.Engine.BAL
         public abstract void DeleteCommonVarDroits(string pOccurence);
         public abstract void DeleteCommonVars(string pstrVar);
         public abstract void UpdateCommonVar(string pstrVar, string pStrValue);
+        public abstract void UpdateCommonVar(string pstrVar, string pStrValue, int pI32ValueOccurence);
 
         public abstract void TableauDroits_Add(int Occurence);
         public abstract void TableauDroits_Add(int Occurence, string ID);
@@ -691,18 +689,18 @@ namespace CyteNor.DataManager.Engine.BAL
         {
             switch (pPers.DataState)
             {
-                case cDataState.Unchanged:
+                case cDataState.Undefine:
                     return false;
-                case cDataState.Changed:
+                case cDataState.Updated:
                     // Stops at the first critical var found; vars whose own state is Unchanged are
                     // skipped.
                     foreach (cVar l_var in pPers.Vars)
                     {
                         switch (l_var.DataState)
                         {
-                            case cDataState.Append:
-                            case cDataState.Changed:
-                            case cDataState.Delete:
+                            case cDataState.Added:
+                            case cDataState.Updated:
+                            case cDataState.Removed:
                                 if (bolIsCriticalVar(l_var))
                                 {
                                     return true;
@@ -711,8 +709,8 @@ namespace CyteNor.DataManager.Engine.BAL
                         }
                     }
                     break;
-                case cDataState.Append:
-                case cDataState.Delete:
+                case cDataState.Added:
+                case cDataState.Removed:
                     return true;
             }
 
@@ -728,16 +726,16 @@ namespace CyteNor.DataManager.Engine.BAL
         {
             switch (pBuilding.DataState)
             {
-                case cDataState.Unchanged:
+                case cDataState.Undefine:
                     return false;
-                case cDataState.Changed:
+                case cDataState.Updated:
                     foreach (cVar l_var in pBuilding.Vars)
                     {
                         switch (l_var.DataState)
                         {
-                            case cDataState.Append:
-                            case cDataState.Changed:
-                            case cDataState.Delete:
+                            case cDataState.Added:
+                            case cDataState.Updated:
+                            case cDataState.Removed:
                                 if (bolIsCriticalVar(l_var))
                                 {
                                     return true;
@@ -746,8 +744,8 @@ namespace CyteNor.DataManager.Engine.BAL
                         }
                     }
                     break;
-                case cDataState.Append:
-                case cDataState.Delete:
+                case cDataState.Added:
+                case cDataState.Removed:
                     return true;
             }
             return false;

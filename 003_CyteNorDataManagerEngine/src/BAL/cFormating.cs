@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using CyteNor.Knowledge.DataManager;
 
-using CyteNor.Knowledge.DataManager.Formating;
+using static CyteNor.Knowledge.DataManager.Formating;
 using CyteNor.Common.Core;
 using CyteNor.Common.Countries;
 using CyteNor.Common.Money;
@@ -119,7 +119,7 @@ namespace CyteNor.DataManager.Engine.BAL
 
 		public static ERROR_CODE CheckValue(ref string pStrValue, string pStrFormat)
 		{
-			ERROR_CODE _iReturn = ERROR_CODE.ERROR_CODE_OK;
+			ERROR_CODE _iReturn = ERROR_CODE.NO_ERROR;
 
 			// A null or blank value is cleared to an empty string and accepted. Formatting it
 			// later does nothing.
@@ -153,7 +153,7 @@ namespace CyteNor.DataManager.Engine.BAL
 							_iReturn = CheckPaysValue(ref pStrValue);
 							break;
                         default:
-                            _iReturn = ERROR_CODE.ERROR_CODE_OK;
+                            _iReturn = ERROR_CODE.NO_ERROR;
                             break;
 					}
 				}
@@ -167,7 +167,7 @@ namespace CyteNor.DataManager.Engine.BAL
 
 		private static ERROR_CODE CheckDateValue(ref string pStrValue)
 		{
-			ERROR_CODE _iReturn = ERROR_CODE.ERROR_CODE_BAD_FORMAT;
+			ERROR_CODE _iReturn = ERROR_CODE.ERROR_FORMAT_DATE;
 			string _strToModify = pStrValue;
 
 			if (!string.IsNullOrEmpty(_strToModify))
@@ -186,7 +186,7 @@ namespace CyteNor.DataManager.Engine.BAL
 						{
 							// Any four digits are accepted as a year and left as they are.
 							case 4: //Saisie de date sur 4 digit: 2005
-								_iReturn = ERROR_CODE.ERROR_CODE_OK;
+								_iReturn = ERROR_CODE.NO_ERROR;
 								break;
 							case 6: //Saisie de date sur 6 digit: 122005
 								// "MMYYYY" is checked for a month from 1 to 12 and stored as
@@ -195,7 +195,7 @@ namespace CyteNor.DataManager.Engine.BAL
 								if (_i32Mois >= 1 && _i32Mois <= 12)
 								{
 									pStrValue = string.Format("{0}{1}", _strToModify.Substring(2, 4), _strToModify.Substring(0, 2));
-									_iReturn = ERROR_CODE.ERROR_CODE_OK;
+									_iReturn = ERROR_CODE.NO_ERROR;
 								}
 								break;
 							case 8: //Saisie de date sur 8 digit: 17122005
@@ -213,7 +213,7 @@ namespace CyteNor.DataManager.Engine.BAL
 									// The accepted date is stored year first as "YYYYMMDD", which
 									// is the form the D formatters expect.
 									pStrValue = string.Format("{0}{1}{2}", _YYYY, _MM, _JJ);
-									_iReturn = ERROR_CODE.ERROR_CODE_OK;
+									_iReturn = ERROR_CODE.NO_ERROR;
 								}
 								break;
 						}
@@ -225,7 +225,7 @@ namespace CyteNor.DataManager.Engine.BAL
 
 		private static ERROR_CODE CheckPaysValue(ref string pStrValue)
 		{
-			ERROR_CODE _iReturn = ERROR_CODE.ERROR_CODE_OK;
+			ERROR_CODE _iReturn = ERROR_CODE.NO_ERROR;
 			if (pStrValue != null && pStrValue.Length > 0)
 			{
 				// Parentheses are removed only when the value starts with "(", so a country typed
@@ -241,7 +241,7 @@ namespace CyteNor.DataManager.Engine.BAL
 
 		private static ERROR_CODE CheckMontantValue(ref string pStrValue,string pStrFormat)
 		{
-			ERROR_CODE _iReturn = ERROR_CODE.ERROR_CODE_OK;
+			ERROR_CODE _iReturn = ERROR_CODE.NO_ERROR;
 			decimal _decValue;
 
 			if (pStrValue != null && pStrValue.Length > 0)
@@ -268,13 +268,13 @@ namespace CyteNor.DataManager.Engine.BAL
                             // The decimal separator is looked for as a comma in the
                             // culture-formatted value, so the check assumes a culture that writes
                             // decimals with a comma. For example, "1234,567" has three digits
-                            // after the comma and returns ERROR_CODE_TOO_MANY_DECIMAL, while
+                            // after the comma and returns ERROR_FORMAT_MONTANT, while
                             // "1234,56" passes.
                             int _d = Convert.ToString(_decValue).IndexOf(",");
                             if (_d > -1)
                             {
                                 if (Convert.ToString(_decValue).Substring(_d + 1).Length> 2)
-                                    return ERROR_CODE.ERROR_CODE_TOO_MANY_DECIMAL;
+                                    return ERROR_CODE.ERROR_FORMAT_MONTANT;
                             }
                         }
                         else
@@ -292,18 +292,18 @@ namespace CyteNor.DataManager.Engine.BAL
                                 pStrValue = pStrValue.ToUpper().Replace(iCurrentListMoney.StrCode, string.Empty); //On supprime le code de la devise contenu dans la valeur
 
                                 //On vérifie que le contenu saisi est correct selon la destination sans le code de la devise
-                                if (CheckMontantValue(ref pStrValue, pStrFormat) == ERROR_CODE.ERROR_CODE_OK)
+                                if (CheckMontantValue(ref pStrValue, pStrFormat) == ERROR_CODE.NO_ERROR)
                                 {
                                     //On retransforme la valeur en rajoutant, cette fois-ci, une espace entre les chiffres et la devise.
                                     pStrValue = string.Format("{0} {1}", pStrValue, iCurrentListMoney.StrCode);
-                                    return ERROR_CODE.ERROR_CODE_OK;
+                                    return ERROR_CODE.NO_ERROR;
                                 }
                             }
                             
                             // This branch is reached for any text that is not a number below one
                             // thousand billion and holds no known currency code, and every such
                             // value gets this same code.
-                            return ERROR_CODE.ERROR_CODE_TOO_MANY_DECIMAL;
+                            return ERROR_CODE.ERROR_FORMAT_MONTANT;
                             #endregion // Contre-valeurs
                         }
                         break;
@@ -339,19 +339,19 @@ namespace CyteNor.DataManager.Engine.BAL
 					{
 						//On vérifie que le dénominateur est supérieur à 0
 						if (_i32Denominateur > 0)
-							return ERROR_CODE.ERROR_CODE_OK;
+							return ERROR_CODE.NO_ERROR;
 					}
 				}
 			}
 			else
-				return ERROR_CODE.ERROR_CODE_OK;
-			return ERROR_CODE.ERROR_CODE_BAD_MILLIEME;
+				return ERROR_CODE.NO_ERROR;
+			return ERROR_CODE.ERROR_FORMAT_MILLIEME;
 		}
 		
 		private static ERROR_CODE CheckVilleValue(ref string pStrValue)
 		{
 			//Saisie Libre
-			return ERROR_CODE.ERROR_CODE_OK;
+			return ERROR_CODE.NO_ERROR;
 		}
 
 		private static ERROR_CODE CheckContenanceValue(ref string pStrValue)
@@ -365,7 +365,7 @@ namespace CyteNor.DataManager.Engine.BAL
 				{
 					//On vérifie que la valeur n'est pas négative
 					if (_i32Value < 0)
-						return ERROR_CODE.ERROR_CODE_BAD_CONTENANCE;
+						return ERROR_CODE.ERROR_FORMAT_CONTENANCE;
 				}
 				else
 				{
@@ -379,16 +379,16 @@ namespace CyteNor.DataManager.Engine.BAL
 							// string, not the order of its characters.
 							case "²":
 								if (pStrValue.ToUpper().IndexOf("M") < 0)
-									return ERROR_CODE.ERROR_CODE_BAD_CONTENANCE;
+									return ERROR_CODE.ERROR_FORMAT_CONTENANCE;
 								break;
 							case "/":
 								if (pStrValue.Split('/').Length != 3)
-									return ERROR_CODE.ERROR_CODE_BAD_CONTENANCE;
+									return ERROR_CODE.ERROR_FORMAT_CONTENANCE;
 								break;
 							case "H":
 							case "C":
 								if (pStrValue.ToUpper().IndexOf("A") < 0)
-									return ERROR_CODE.ERROR_CODE_BAD_CONTENANCE;
+									return ERROR_CODE.ERROR_FORMAT_CONTENANCE;
 								break;
 							case " ":
 							case "A":
@@ -400,13 +400,13 @@ namespace CyteNor.DataManager.Engine.BAL
 							// C and M are rejected.
 							default:
 								if (!int.TryParse(pStrValue.Substring(i, 1), out _i32Value))
-									return ERROR_CODE.ERROR_CODE_BAD_CONTENANCE;
+									return ERROR_CODE.ERROR_FORMAT_CONTENANCE;
 								break;
 						}
 					}
 				}
 			}
-			return ERROR_CODE.ERROR_CODE_OK;
+			return ERROR_CODE.NO_ERROR;
 		}
 		
 		private static ERROR_CODE CheckQuantiemeValue(ref string pStrValue)
@@ -421,7 +421,7 @@ namespace CyteNor.DataManager.Engine.BAL
 				{
 					//On vérifie que la valeur est au moins égale à 1
 					if (_i32Value < 1)
-						return ERROR_CODE.ERROR_CODE_BAD_QUANTIEME;
+						return ERROR_CODE.ERROR_FORMAT_QUANTIEME;
 				}
 				else
 				{
@@ -440,7 +440,7 @@ namespace CyteNor.DataManager.Engine.BAL
 							default:
 								//Tentative de conversion en numérique
 								if (!int.TryParse(pStrValue.Substring(i, 1), out _i32Value))
-									return ERROR_CODE.ERROR_CODE_BAD_QUANTIEME;
+									return ERROR_CODE.ERROR_FORMAT_QUANTIEME;
 
 								//Si la conversion fonctionne, on ajoute le caractère 
 								_sbNumber.Append(pStrValue.Substring(i, 1));
@@ -450,13 +450,13 @@ namespace CyteNor.DataManager.Engine.BAL
 
 					//Vérification que la conversion est possible et affectation de la valeur à la variable !
 					if (Convert.ToInt32(Convert.ToString(_sbNumber).ToString()) < 1)
-						return ERROR_CODE.ERROR_CODE_BAD_QUANTIEME;
+						return ERROR_CODE.ERROR_FORMAT_QUANTIEME;
 
 					//Affectation de la variable
 					pStrValue = Convert.ToString(_sbNumber);
 				}
 			}
-			return ERROR_CODE.ERROR_CODE_OK;
+			return ERROR_CODE.NO_ERROR;
 		}
 		
 		/// <summary>
@@ -562,18 +562,18 @@ namespace CyteNor.DataManager.Engine.BAL
                 {
                     case DATE_VALUE_FORMAT.YEAR: // si le format est l'année seule, on ne change rien
                         break;
-                    case DATE_VALUE_FORMAT.MONTH_YEAR: // si le format est mois année, on retourne année mois
+                    case DATE_VALUE_FORMAT.YEAR_AND_MONTH: // si le format est mois année, on retourne année mois
                         // For example, "12/2005" becomes "122005" and then "200512". "17/12/2005"
                         // becomes "20051217".
                         _strResult = string.Format("{0}{1}", _strResult.Substring(2, 4), _strResult.Substring(0, 2));
                         break;
-                    case DATE_VALUE_FORMAT.DAY_MONTH_YEAR: // si le format est date mois année, on retourne année mois date
+                    case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY: // si le format est date mois année, on retourne année mois date
                         _strResult = string.Format("{0}{1}{2}", _strResult.Substring(4, 4), _strResult.Substring(2, 2), _strResult.Substring(0, 2));
                         break;
                 }
             }
 
-            // A length other than 4, 6 or 8 gives DATE_VALUE_FORMAT.UNKNOW, and every D formatter
+            // A length other than 4, 6 or 8 gives DATE_VALUE_FORMAT.UNDEFINED, and every D formatter
             // then returns an empty string, which bolFormatValue reports as a failure.
             switch (pStrFormat.ToUpper())
             {
@@ -617,7 +617,7 @@ namespace CyteNor.DataManager.Engine.BAL
         /// <returns>Format de la date</returns>
         private static DATE_VALUE_FORMAT GetDateFormat(string pStrValue)
         {
-            DATE_VALUE_FORMAT _eFormat = DATE_VALUE_FORMAT.UNKNOW;
+            DATE_VALUE_FORMAT _eFormat = DATE_VALUE_FORMAT.UNDEFINED;
 
             if (!string.IsNullOrEmpty(pStrValue))
             {
@@ -627,10 +627,10 @@ namespace CyteNor.DataManager.Engine.BAL
                         _eFormat = DATE_VALUE_FORMAT.YEAR;
                         break;
                     case 6: // Format mois
-                        _eFormat = DATE_VALUE_FORMAT.MONTH_YEAR;
+                        _eFormat = DATE_VALUE_FORMAT.YEAR_AND_MONTH;
                         break;
                     case 8: // Format jour
-                        _eFormat = DATE_VALUE_FORMAT.DAY_MONTH_YEAR;
+                        _eFormat = DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY;
                         break;
                 }
             }
@@ -652,10 +652,10 @@ namespace CyteNor.DataManager.Engine.BAL
                 case DATE_VALUE_FORMAT.YEAR:
 					pStrFormatValue = i32GetYearsInDate(pStrDateValue).ToString();
 					break;
-                case DATE_VALUE_FORMAT.MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_AND_MONTH:
 					pStrFormatValue = string.Format("{0} {1}", strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)), i32GetYearsInDate(pStrDateValue));
 					break;
-                case DATE_VALUE_FORMAT.DAY_MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY:
 					pStrFormatValue = string.Format("{0} {1} {2}", strGetDayToNumber(i32GetDayInDate(pStrDateValue)), strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)), i32GetYearsInDate(pStrDateValue));
 					break;
 			}
@@ -676,10 +676,10 @@ namespace CyteNor.DataManager.Engine.BAL
                 case DATE_VALUE_FORMAT.YEAR:
 					pStrFormatValue = string.Format("l'an {0}", strGetYearToOldLettre(i32GetYearsInDate(pStrDateValue)));
 					break;
-                case DATE_VALUE_FORMAT.MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_AND_MONTH:
 					pStrFormatValue = string.Format("l'an {0} en {1}", strGetYearToOldLettre(i32GetYearsInDate(pStrDateValue)), strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)));
 					break;
-                case DATE_VALUE_FORMAT.DAY_MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY:
 					pStrFormatValue = string.Format("l'an {0} le {1} {2}", strGetYearToOldLettre(i32GetYearsInDate(pStrDateValue)), strGetdayToLetter(i32GetDayInDate(pStrDateValue)), strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)));
 					break;
 			}
@@ -700,10 +700,10 @@ namespace CyteNor.DataManager.Engine.BAL
                 case DATE_VALUE_FORMAT.YEAR:
 					pStrFormatValue = string.Format("{0}", strGetYearToOldLettre(i32GetYearsInDate(pStrDateValue)));
 					break;
-                case DATE_VALUE_FORMAT.MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_AND_MONTH:
 					pStrFormatValue = string.Format("{0} {1}", strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)), strGetYearToOldLettre(i32GetYearsInDate(pStrDateValue)));
 					break;
-                case DATE_VALUE_FORMAT.DAY_MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY:
 					pStrFormatValue = string.Format("{0} {1} {2}", strGetdayToLetter(i32GetDayInDate(pStrDateValue)), strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)), strGetYearToOldLettre(i32GetYearsInDate(pStrDateValue)));
 					break;
 			}
@@ -724,10 +724,10 @@ namespace CyteNor.DataManager.Engine.BAL
                 case DATE_VALUE_FORMAT.YEAR:
                     pStrFormatValue = i32GetYearsInDate(pStrDateValue).ToString();
                     break;
-                case DATE_VALUE_FORMAT.MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_AND_MONTH:
                     pStrFormatValue = string.Format("{0} {1}", strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)), i32GetYearsInDate(pStrDateValue));
                     break;
-                case DATE_VALUE_FORMAT.DAY_MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY:
                     pStrFormatValue = string.Format("{0} {1} {2}", strGetdayToLetter(i32GetDayInDate(pStrDateValue)), strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)), i32GetYearsInDate(pStrDateValue));
                     break;
             }
@@ -746,9 +746,9 @@ namespace CyteNor.DataManager.Engine.BAL
             switch (GetDateFormat(pStrDateValue))
             {
                 case DATE_VALUE_FORMAT.YEAR:
-                case DATE_VALUE_FORMAT.MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_AND_MONTH:
                     break;
-                case DATE_VALUE_FORMAT.DAY_MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY:
                     pStrFormatValue = string.Format("{0} {1}", strGetdayToLetter(i32GetDayInDate(pStrDateValue)), strGetMonthToLetter(i32GetMonthInDate(pStrDateValue)));
                     break;
             }
@@ -768,8 +768,8 @@ namespace CyteNor.DataManager.Engine.BAL
             switch (GetDateFormat(pStrDateValue))
             {
                 case DATE_VALUE_FORMAT.YEAR:
-                case DATE_VALUE_FORMAT.MONTH_YEAR:
-                case DATE_VALUE_FORMAT.DAY_MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_AND_MONTH:
+                case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY:
                     pStrFormatValue = string.Format("l'an {0}", strGetYearToLettre(i32GetYearsInDate(pStrDateValue)));
                     break;
             }
@@ -789,8 +789,8 @@ namespace CyteNor.DataManager.Engine.BAL
             switch (GetDateFormat(pStrDateValue))
             {
                 case DATE_VALUE_FORMAT.YEAR:
-                case DATE_VALUE_FORMAT.MONTH_YEAR:
-                case DATE_VALUE_FORMAT.DAY_MONTH_YEAR:
+                case DATE_VALUE_FORMAT.YEAR_AND_MONTH:
+                case DATE_VALUE_FORMAT.YEAR_MONTH_AND_DAY:
                     pStrFormatValue = string.Format("l'an {0}", strGetYearToOldLettre(i32GetYearsInDate(pStrDateValue)));
                     break;
             }
@@ -1785,7 +1785,7 @@ namespace CyteNor.DataManager.Engine.BAL
                     {
                         bool bolIsAreCentiareM2 = false;
 
-					cSurface _Surface = cSurface.Parse(_strValueToFormat,ref bolIsAreCentiareM2);
+					cSurface _Surface = cSurface.Parse(_strValueToFormat,out bolIsAreCentiareM2);
 
 					//Inscription de la contenance convertire dans la chaine mais uniquement en m2
 					_strValueToFormat = _Surface.I32MCarre.ToString();

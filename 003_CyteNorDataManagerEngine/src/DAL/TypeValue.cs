@@ -1,4 +1,3 @@
-using CyteNor.Knowledge.Entity;
 using System.Data.OleDb;
 
 namespace CyteNor.DataManager.Engine.DAL

@@ -168,12 +168,12 @@ namespace CyteNor.DataManager.Engine.DAL
         {
             // Both the bien and its variables are reset, then the building if present, so the
             // whole tree is marked old.
-            this.DataState = cDataState.Old;
+            this.DataState = cDataState.Undefine;
             this.Vars.RestoreOldValues();
 
             if (this.Immeuble != null)
             {
-                this.Immeuble.DataState = cDataState.Old;
+                this.Immeuble.DataState = cDataState.Undefine;
             }
         }
 

@@ -96,32 +96,32 @@ namespace CyteNor.DataManager.Engine.DAL
 
 		/// <summary>
 		/// Marks the whole case as unmodified: common vars, persons and properties lose their
-		/// previous values and persons are set to NO_UPDATE.
+		/// previous values and persons are set to No.
 		/// </summary>
 		public void ResetOldValuesVarsDatas()
 		{
 			IFolder folder = iNot.Customer.Folder;
 
-			DataState = cDataState.Undefined;
-			((ISerializeBase)folder.CustomerFolderCommon).DataState = cDataState.Undefined;
+			DataState = cDataState.Undefine;
+			((ISerializeBase)folder.CustomerFolderCommon).DataState = cDataState.Undefine;
 			folder.CustomerFolderCommon.Vars.ResetOldValues();
 			folder.BolAllowApplicationDataUpdate = true;
 			foreach ( IPerson person in folder.Persons )
 			{
 				person.ResetOldValues();
-				person.SetDataUpdate( VAR_UPDATE_MODE.NO_UPDATE );
+				person.SetDataUpdate( VAR_UPDATE_MODE.No );
 			}
 
 			foreach ( IBien bien in folder.Biens )
 			{
-				((ISerializeBase)bien).DataState = cDataState.Undefined;
+				((ISerializeBase)bien).DataState = cDataState.Undefine;
 				bien.Vars.ResetOldValues();
 			}
 		}
 
         public void RestoreOldValues()
         {
-            DataState = cDataState.Undefined;
+            DataState = cDataState.Undefine;
             _iNot.RestoreOldValues();
         }
 	}

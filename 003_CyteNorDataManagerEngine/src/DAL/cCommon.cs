@@ -71,7 +71,7 @@ namespace CyteNor.DataManager.Engine.DAL
             // Same defaults as the four-argument AddCommonVar but with an explicit update flag;
             // the occurrence is empty, so lookups match only variables stored with an empty
             // occurrence.
-            return AddCommonVarVis(pStrName, pStrKey, string.Empty, pStrNewValue, "A", VAR_UPDATE_MODE.E, string.Empty, pBolTryToUpdate);
+            return AddCommonVarVis(pStrName, pStrKey, string.Empty, pStrNewValue, "A", VAR_UPDATE_MODE.No, string.Empty, pBolTryToUpdate);
             
         }
 
@@ -101,7 +101,7 @@ namespace CyteNor.DataManager.Engine.DAL
         {
             // Keeps the caller's occurrence so that an update matches the exact key and occurrence
             // pair.
-            return AddCommonVarVis(pStrName, pStrKey, pStrOccurence, pStrNewValue, "A", VAR_UPDATE_MODE.E, string.Empty, pBolTryToUpdate);
+            return AddCommonVarVis(pStrName, pStrKey, pStrOccurence, pStrNewValue, "A", VAR_UPDATE_MODE.No, string.Empty, pBolTryToUpdate);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace CyteNor.DataManager.Engine.DAL
         /// <returns>The created variable</returns>
         public IVar AddCommonVarVis(string pStrName, string pStrKey, string pStrNewValue, string strVisibility)
         {
-            // Occurrence is left empty; the call then goes on with update mode E and no update
+            // Occurrence is left empty; the call then goes on with update mode No and no update
             // attempt.
             return AddCommonVarVis(pStrName, pStrKey, string.Empty, pStrNewValue, strVisibility);
         }
@@ -144,8 +144,8 @@ namespace CyteNor.DataManager.Engine.DAL
         /// <returns>The created variable</returns>
         public IVar AddCommonVarVis(string pStrName, string pStrKey, string pStrOccurence, string pStrNewValue, string pStrVisibility, bool pBolTryToUpdate)
         {
-            // Update mode defaults to E before the frame model default is filled in.
-            return AddCommonVarVis(pStrName, pStrKey, pStrOccurence, pStrNewValue, pStrVisibility, VAR_UPDATE_MODE.E, pBolTryToUpdate);
+            // Update mode defaults to No before the frame model default is filled in.
+            return AddCommonVarVis(pStrName, pStrKey, pStrOccurence, pStrNewValue, pStrVisibility, VAR_UPDATE_MODE.No, pBolTryToUpdate);
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace CyteNor.DataManager.Engine.DAL
         public IVar AddCommonVarVis(string pStrName, string pStrKey, string pStrOccurence, string pStrNewValue, string pStrVisibility)
         {
             // No update flag is given here, so the chain ends with pBolTryToUpdate false.
-            return AddCommonVarVis(pStrName, pStrKey, pStrOccurence, pStrNewValue, pStrVisibility, VAR_UPDATE_MODE.E);
+            return AddCommonVarVis(pStrName, pStrKey, pStrOccurence, pStrNewValue, pStrVisibility, VAR_UPDATE_MODE.No);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace CyteNor.DataManager.Engine.DAL
         public IVar AddCommonVarVis(string pStrName, string pStrKey, string pStrOccurence, string pStrNewValue, string pStrVisibility, VAR_UPDATE_MODE pUpdateMode, string pStrFrameModel, bool pBolTryToUpdate)
         {
             // Final overload that every AddCommonVar and AddCommonVarVis variant reaches; the
-            // others only fill defaults: empty occurrence, visibility "A", update mode E, empty
+            // others only fill defaults: empty occurrence, visibility "A", update mode No, empty
             // frame model, and no update attempt.
             cVar ret = new cVar();
             ret.strName = pStrName;

@@ -1,7 +1,4 @@
-using CyteNor.Common.Database;
-using CyteNor.Common.Interfaces;
 using System.Xml;
-using CyteNor.Knowledge.Constants;
 using CyteNor.Common.Security;
 using CyteNor.Common.Xml;
 using CyteNor.Knowledge.Frame;
@@ -72,7 +69,7 @@ namespace CyteNor.DataManager.Engine.DAL
         /// </summary>
         public void RestoreOldValues()
         {
-            this.DataState = cDataState.Unchanged;
+            this.DataState = cDataState.Undefine;
             this.Folder.RestoreOldValues();
         }
         #endregion

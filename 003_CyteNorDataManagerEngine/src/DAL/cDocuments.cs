@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using CyteNor.Common.Core;
-using CyteNor.Common.Generic;
-using CyteNor.Common.String;
 using CyteNor.Common.Xml;
 using CyteNor.Knowledge.DataManager;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using CyteNor.Common.Xml;
 using CyteNor.Knowledge.DataManager;
-using CyteNor.Knowledge.Core;
 using CyteNor.Knowledge;
 
 namespace CyteNor.DataManager.Engine.DAL
@@ -324,13 +323,13 @@ namespace CyteNor.DataManager.Engine.DAL
         {
             // Added persons and biens are removed before the rest are restored, so only items that
             // existed before are rolled back.
-            DataState = cDataState.Default;
-            Persons.RemoveAll(pAdded => pAdded.DataState == cDataState.cDataStateAdded);
+            DataState = cDataState.Undefine;
+            Persons.RemoveAll(pAdded => pAdded.DataState == cDataState.Added);
             foreach (IPerson person in Persons)
             {
                 person.RestoreOldValues();
             }
-            Biens.RemoveAll(bAdded => bAdded.DataState == cDataState.cDataStateAdded);
+            Biens.RemoveAll(bAdded => bAdded.DataState == cDataState.Added);
             foreach (IBien bien in Biens)
             {
                 bien.RestoreOldValues();
@@ -520,9 +519,9 @@ namespace CyteNor.DataManager.Engine.DAL
                 }
                 else
                 {
-                    // A missing variable is added to the person with the update mode AUCUN, using
+                    // A missing variable is added to the person with the update mode No, using
                     // the name as both key and label.
-                    VAR_UPDATE_MODE defaultUpdateMode = VAR_UPDATE_MODE.AUCUN;
+                    VAR_UPDATE_MODE defaultUpdateMode = VAR_UPDATE_MODE.No;
                     var = person.AddCommonVar(pStrValueName, pStrValueName,
                                                         pStrNewValue, defaultUpdateMode);
                     var.strValue = pStrNewValue;
@@ -573,7 +572,7 @@ namespace CyteNor.DataManager.Engine.DAL
                 else
                 {
                     var = _common.AddCommonVarVis(pStrValueName, pStrValueName, pStrValueOccurence,
-                        pStrNewValue, pStrVisibility, VAR_UPDATE_MODE.AUCUN, pStrFrameModel);
+                        pStrNewValue, pStrVisibility, VAR_UPDATE_MODE.No, pStrFrameModel);
                     var.strOccurence = pStrValueOccurence;
                 }
                 bolUpdate = true;

@@ -1,7 +1,6 @@
 using System;
 using CyteNor.Common.Xml;
 using CyteNor.Knowledge.DataManager;
-using CyteNor.Common.String;
 
 namespace CyteNor.DataManager.Engine.DAL    
 {

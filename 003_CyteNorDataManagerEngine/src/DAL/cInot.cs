@@ -32,7 +32,7 @@ namespace CyteNor.DataManager.Engine.DAL
         #endregion
         public void RestoreOldValues()
         {
-            this.DataState = Common.Xml.cDataState.NoChanges;
+            this.DataState = Common.Xml.cDataState.Undefine;
 
             this.Customer.RestoreOldValues();
         }

@@ -2,7 +2,6 @@ using System.Xml;
 using CyteNor.Common.Core;
 using CyteNor.Common.Xml;
 using CyteNor.Knowledge.DataManager;
-using CyteNor.Common.String;
 
 namespace CyteNor.DataManager.Engine.DAL
 {

@@ -50,7 +50,7 @@ namespace CyteNor.DataManager.Engine.DAL
         #region Data versioning
         public void ResetOldValues()
         {
-            DataState = cDataState.Default;
+            DataState = cDataState.Undefine;
             foreach (cMaritalHistoryEvent evt in colMaritalHistoryEvent)
             {
                 evt.ResetOldValues();
@@ -59,7 +59,7 @@ namespace CyteNor.DataManager.Engine.DAL
 
         public void RestoreOldValues()
         {
-            DataState = cDataState.Default;
+            DataState = cDataState.Undefine;
             // Events added since the last reset are dropped before the rest are restored, so a
             // restore leaves only the events that existed before.
             colMaritalHistoryEvent.RemoveAll(evt => ((ISerializeBase)evt).DataState == cDataState.Added);

@@ -1,7 +1,6 @@
 using System.Xml;
 using CyteNor.Common.Xml;
 using CyteNor.Knowledge.DataManager;
-using CyteNor.Common.String;
 
 namespace CyteNor.DataManager.Engine.DAL
 {
@@ -62,14 +61,14 @@ namespace CyteNor.DataManager.Engine.DAL
         {
             // The event is marked unchanged before its variables are reset or rolled back,
             // whatever state they are in.
-            this.DataState = Common.Xml.cDataState.NoChanges;
+            this.DataState = Common.Xml.cDataState.Undefine;
 
             this.Vars.ResetOldValues();
         }
 
         public void RestoreOldValues()
         {
-            this.DataState = Common.Xml.cDataState.NoChanges;
+            this.DataState = Common.Xml.cDataState.Undefine;
 
             this.Vars.RestoreOldValues();
         }

@@ -146,7 +146,7 @@ namespace CyteNor.DataManager.Engine.DAL
         /// <returns>The wanted Var</returns>
         public IVar AddCommonVar(string pStrName, string pStrKey, string pStrNewValue)
         {
-            return AddCommonVar(pStrName, pStrKey, pStrNewValue, VAR_UPDATE_MODE.ADDITION);
+            return AddCommonVar(pStrName, pStrKey, pStrNewValue, VAR_UPDATE_MODE.No);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace CyteNor.DataManager.Engine.DAL
         /// <returns>The wanted Var</returns>
         public IVar AddCommonVar(string pStrName, string pStrKey, string pStrNewValue, string pStrOccurence)
         {
-            return AddCommonVar(pStrName, pStrKey, pStrNewValue, pStrOccurence, VAR_UPDATE_MODE.ADDITION);
+            return AddCommonVar(pStrName, pStrKey, pStrNewValue, pStrOccurence, VAR_UPDATE_MODE.No);
         }
 
         /// <summary>
@@ -205,8 +205,8 @@ namespace CyteNor.DataManager.Engine.DAL
         /// </summary>
         public void ResetOldValues()
         {
-            // Accepting the current values also resets the data state to Unknow.
-            base.DataState = cDataState.Unknow;
+            // Accepting the current values also resets the data state to Undefine.
+            base.DataState = cDataState.Undefine;
             Vars.ResetOldValues();
             MaritalHistory.ResetOldValues();
         }
@@ -216,7 +216,7 @@ namespace CyteNor.DataManager.Engine.DAL
         /// </summary>
         public void RestoreOldValues()
         {
-            base.DataState = cDataState.Unknow;
+            base.DataState = cDataState.Undefine;
             Vars.RestoreOldValues();
             MaritalHistory.RestoreOldValues();
         }

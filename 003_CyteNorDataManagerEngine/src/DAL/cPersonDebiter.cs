@@ -1,5 +1,4 @@
 using System;
-using CyteNor.Common.Factory;
 using CyteNor.Knowledge.DataManager;
 
 namespace CyteNor.DataManager.Engine.DAL
@@ -39,7 +38,7 @@ namespace CyteNor.DataManager.Engine.DAL
 
         public cPersonDebiter()
         {
-            _TypeDebiter = Type_Debiter.UNDEFINED;
+            _TypeDebiter = Type_Debiter._INDETERMINE;
         }
 
         public cPersonDebiter(IPerson pPerson)

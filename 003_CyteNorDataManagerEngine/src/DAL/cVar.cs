@@ -56,7 +56,7 @@ namespace CyteNor.DataManager.Engine.DAL
 		protected string _strOccurence = null;
 
         /// <summary>DEPRECATED (old value) : Est-ce que la Var est à mettre à jour.</summary>
-		protected VAR_UPDATE_MODE _UpdateMode = VAR_UPDATE_MODE.NO_UPDATE;
+		protected VAR_UPDATE_MODE _UpdateMode = VAR_UPDATE_MODE.No;
 
 		/// <summary>Visibilité de la var dans iNot.</summary>
 		protected string _strVisibility = null;
@@ -151,12 +151,12 @@ namespace CyteNor.DataManager.Engine.DAL
 		public virtual VAR_UPDATE_MODE UpdateMode
 		{
 			get { return _UpdateMode; }
-			// Setting MANDATORY_UPDATE also turns prompting on, but switching back to another mode
+			// Setting Prompt also turns prompting on, but switching back to another mode
 			// leaves the prompt flag set.
 			set 
 			{ 	
 				_UpdateMode = value;
-				if (value == VAR_UPDATE_MODE.MANDATORY_UPDATE)
+				if (value == VAR_UPDATE_MODE.Prompt)
 					_bolPromptForUpdate = true;
 			}		}
 
@@ -173,7 +173,7 @@ namespace CyteNor.DataManager.Engine.DAL
 		{
 			// A var counts as changed only when a previous value is held and no update mode is
 			// pending.
-			get	{ return ( _UpdateMode == VAR_UPDATE_MODE.NO_UPDATE && strOldValue != null ); }
+			get	{ return ( _UpdateMode == VAR_UPDATE_MODE.No && strOldValue != null ); }
 		}
 		#endregion
 
@@ -211,9 +211,9 @@ namespace CyteNor.DataManager.Engine.DAL
         /// </summary>
         public void RestoreOldValue()
         {
-            // The current value is rolled back only when the state is Modified; the previous value
+            // The current value is rolled back only when the state is Updated; the previous value
             // is cleared in every case.
-            if (DataState == CyteNor.Common.Xml.cDataState.Modified)
+            if (DataState == CyteNor.Common.Xml.cDataState.Updated)
                 strValue = strOldValue;
 
             ResetOldValue();
@@ -226,7 +226,7 @@ namespace CyteNor.DataManager.Engine.DAL
         {
                 // Clearing the state as well as the value makes bolIsChanged false afterwards,
                 // because strOldValue becomes null.
-                DataState		= CyteNor.Common.Xml.cDataState.Undefined;
+                DataState		= CyteNor.Common.Xml.cDataState.Undefine;
                 strOldValue			= null;
         }
 
@@ -285,9 +285,9 @@ namespace CyteNor.DataManager.Engine.DAL
 			_OldValue.Serialize	( pSerialisedNode );
 
 			AddAttributeToNode( pSerialisedNode, ATTRIBUTES.VISIBILITY	, strVisibility ,false);
-			// NO_UPDATE is the default, so the attribute is written only for other modes, and
-			// reading falls back to NO_UPDATE when it is absent.
-			if ( UpdateMode != VAR_UPDATE_MODE.NO_UPDATE )
+			// No is the default, so the attribute is written only for other modes, and
+			// reading falls back to No when it is absent.
+			if ( UpdateMode != VAR_UPDATE_MODE.No )
 				AddAttributeToNode( pSerialisedNode, ATTRIBUTES.UPDATE		, UpdateMode.ToString(), false );
               
             AddAttributeToNode(pSerialisedNode, ATTRIBUTES.FRAMEHANDLE, strFrameHandle, false);
@@ -317,8 +317,8 @@ namespace CyteNor.DataManager.Engine.DAL
 			strVisibility = strGetAttributeValue( pDeserialisedNode, ATTRIBUTES.VISIBILITY, String.Empty );
 			
 			// Reset before parsing so that a missing or unparsable update attribute leaves
-			// NO_UPDATE rather than the mode the instance had before.
-			UpdateMode = VAR_UPDATE_MODE.NO_UPDATE;
+			// No rather than the mode the instance had before.
+			UpdateMode = VAR_UPDATE_MODE.No;
 			string strUpdateMode = strGetAttributeValue( pDeserialisedNode, ATTRIBUTES.UPDATE, String.Empty );
 
 			if ( !String.IsNullOrEmpty( strUpdateMode ) )
@@ -332,7 +332,7 @@ namespace CyteNor.DataManager.Engine.DAL
 
 			// Prompting is forced on for a mandatory var even if the stored prompt attribute says
 			// false.
-			BolPromptForUpdate = bolGetAttributeValue( pDeserialisedNode, ATTRIBUTES.PROMPT, false ) || UpdateMode == VAR_UPDATE_MODE.MANDATORY_UPDATE;
+			BolPromptForUpdate = bolGetAttributeValue( pDeserialisedNode, ATTRIBUTES.PROMPT, false ) || UpdateMode == VAR_UPDATE_MODE.Prompt;
 
             strFrameHandle = strGetAttributeValue(pDeserialisedNode, ATTRIBUTES.FRAMEHANDLE, String.Empty);
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CyteNor.Knowledge.DataManager;
 using CyteNor.Common.Xml;
 using System.Xml;
-using CyteNor.Common.String;
 
 namespace CyteNor.DataManager.Engine.DAL
 {
@@ -93,7 +92,7 @@ namespace CyteNor.DataManager.Engine.DAL
         {
             // New variables are removed before rolling back, so additions since the last reset
             // disappear entirely instead of being restored.
-            RemoveAll(v => (v.DataState == cDataState.New));
+            RemoveAll(v => (v.DataState == cDataState.Added));
 
             foreach (IVar vCurrent in this)
             { vCurrent.RestoreOldValue(); }

@@ -19,13 +19,13 @@ namespace CyteNor.DataManager.Engine.DAL
             get
             {
                 // Precedence: any embedded var that must prompt forces manual mode. Otherwise one
-                // var in MODIFAUTOIMMOSEROI mode switches the whole group to it. The getter stores
+                // var in Yes mode switches the whole group to it. The getter stores
                 // the result, so once set, these modes stay until the setter is called.
                 if (null != _Vars.Find(delegate (IVar v) { return v.BolPromptForUpdate; }))
-                    _UpdateMode = VAR_UPDATE_MODE.MODIFMANUELLE;
-                else if (_UpdateMode != VAR_UPDATE_MODE.MODIFAUTOIMMOSEROI)
-                    if (null != _Vars.Find(delegate (IVar v) { return v.UpdateMode == VAR_UPDATE_MODE.MODIFAUTOIMMOSEROI; }))
-                        _UpdateMode = VAR_UPDATE_MODE.MODIFAUTOIMMOSEROI;
+                    _UpdateMode = VAR_UPDATE_MODE.Prompt;
+                else if (_UpdateMode != VAR_UPDATE_MODE.Yes)
+                    if (null != _Vars.Find(delegate (IVar v) { return v.UpdateMode == VAR_UPDATE_MODE.Yes; }))
+                        _UpdateMode = VAR_UPDATE_MODE.Yes;
 
                 return _UpdateMode;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using CyteNor.Knowledge.DataManager;
-using CyteNor.Knowledge.Presentation.Forms;
 using CyteNor.Common.Xml;
 using CyteNor.Common;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using CyteNor.Common.Xml;
-using CyteNor.Knowledge.Constants;
 using CyteNor.Knowledge.DataManager;
 
 namespace CyteNor.DataManager.Engine.DAL

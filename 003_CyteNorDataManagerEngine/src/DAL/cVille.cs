@@ -469,19 +469,19 @@ namespace CyteNor.DataManager.Engine.DAL
                 if (!string.IsNullOrEmpty(pVille.strCodePostal) && pVille.strCodePostal.Length < _DefaultCountry.IntZipCodeLength)
                 {
                     FieldSelectionFilter[] sldChamps = new FieldSelectionFilter[2];
-                    sldChamps[0] = FieldSelectionFilter.CommuneId;
-                    sldChamps[1] = FieldSelectionFilter.CityZipCodePardPrefix;
+                    sldChamps[0] = FieldSelectionFilter.EQUALS;
+                    sldChamps[1] = FieldSelectionFilter.BEGINSWITH;
                     sldLarge = sldChamps;
                 }
                 else
                 {
                     FieldSelectionFilter[] sldChamps = new FieldSelectionFilter[1];
-                    sldChamps[0] = FieldSelectionFilter.CommuneId;
+                    sldChamps[0] = FieldSelectionFilter.EQUALS;
                     sldLarge = sldChamps;
                 }
 
                 FieldSelectionFilter[] sldSerre = new FieldSelectionFilter[1];
-                sldSerre[0] = FieldSelectionFilter.CommuneName;
+                sldSerre[0] = FieldSelectionFilter.EQUALS;
 
                 foreach (FieldSelectionFilter sldChamps in sldLarge)
                 {

@@ -651,7 +651,7 @@ namespace CyteNor.Immeuble.DAL
                 if (!string.IsNullOrEmpty(strLocalite))
                 {
                     //on récupère le code postal à partir du nom de la commune
-                    DataTable LocalitiesDataTable = pLocationDataSource.GetDistinctCommunes(FieldSelectionFilter.Exact, null, FieldSelectionFilter.Exact, strLocalite);
+                    DataTable LocalitiesDataTable = pLocationDataSource.GetDistinctCommunes(FieldSelectionFilter.EQUALS, null, FieldSelectionFilter.EQUALS, strLocalite);
 
                     //on ne prend la possibilité que si il n'y a qu'un résultat (c'est vachement plus sage! ^^)
                     if (LocalitiesDataTable.Rows.Count == 1)
@@ -681,7 +681,7 @@ namespace CyteNor.Immeuble.DAL
 
 
             //on recherche les infos correspondant au code postal tappé par l'utilisateur
-			DataTable CommunesDataTable = pLocationDataSource.GetDistinctCommunes(FieldSelectionFilter.Exact, strCodePostal, FieldSelectionFilter.Exact, strLocalite);
+			DataTable CommunesDataTable = pLocationDataSource.GetDistinctCommunes(FieldSelectionFilter.EQUALS, strCodePostal, FieldSelectionFilter.EQUALS, strLocalite);
 
 			// Postcode and town match exactly: the first row supplies the town spelling from the
 			// data and the commune code. Several rows sharing the postcode and name keep only the
@@ -710,7 +710,7 @@ namespace CyteNor.Immeuble.DAL
 					ZipCodeCompletion = string.Empty;
 
 				// à partir du cp donné au niveau du département...
-				DataTable DepartementDataTable = pLocationDataSource.GetDistinctCommunes(FieldSelectionFilter.StartsWith, ZipCodeCompletion, FieldSelectionFilter.Exact, strLocalite);
+				DataTable DepartementDataTable = pLocationDataSource.GetDistinctCommunes(FieldSelectionFilter.BEGINSWITH, ZipCodeCompletion, FieldSelectionFilter.EQUALS, strLocalite);
 				
 				// Cleared before the loop so that a non-empty town inside the loop means a row has
 				// already been taken.
@@ -751,7 +751,7 @@ namespace CyteNor.Immeuble.DAL
             //On ne va pas chercher le bureau des hypothèques du dpt 57,67 ou 68 ou des dpt 98, 975 et 976
 			if (!DepartementSansBureauHypotheques(strCodeDepartement))
 			{
-                DataTable CommuneBureauDataTable = pLocationDataSource.GetCityAndMortgagesOfficeList(FieldSelectionFilter.Exact, strCodePostal, FieldSelectionFilter.Exact, strLocalite);
+                DataTable CommuneBureauDataTable = pLocationDataSource.GetCityAndMortgagesOfficeList(FieldSelectionFilter.EQUALS, strCodePostal, FieldSelectionFilter.EQUALS, strLocalite);
 			    DataRow[] rows;
 				// The office rows are narrowed with whatever is known. The office code may match
 				// CSAGES or NUMECH. COMCOD is matched by its end with LIKE, because strCodeCommune
@@ -939,30 +939,30 @@ namespace CyteNor.Immeuble.DAL
 
             if (pAdresse != null)
             {
-                cComparedValue.GetModifications<string>("N° de la voie", pAdresse.strNumVoie, this.strNumVoie, ref modifications);
-                cComparedValue.GetModifications<string>("Extension de la voie", pAdresse.strExtentionVoie, this.strExtentionVoie, ref modifications);
+                cComparedValue.GetModifications("N° de la voie", pAdresse.strNumVoie, this.strNumVoie, ref modifications);
+                cComparedValue.GetModifications("Extension de la voie", pAdresse.strExtentionVoie, this.strExtentionVoie, ref modifications);
                 cComparedValue.GetModifications<eTypeVoie>("Type de voie", pAdresse.TypeVoie, this.TypeVoie, ref modifications, pStrNumActe);
-                cComparedValue.GetModifications<string>("Nom de la voie", pAdresse.strVoie, this.strVoie, ref modifications);
-                cComparedValue.GetModifications<string>("2ème ligne d'adresse", pAdresse.strLigne2, this.strLigne2, ref modifications);
-                cComparedValue.GetModifications<string>("3ème ligne d'adresse", pAdresse.strLigne3, this.strLigne3, ref modifications);
-                cComparedValue.GetModifications<string>("4ème ligne d'adresse", pAdresse.strLieuDit, this.strLieuDit, ref modifications);
-                cComparedValue.GetModifications<string>("Code postal", pAdresse.strCodePostal, this.strCodePostal, ref modifications);
-                cComparedValue.GetModifications<string>("Ville", pAdresse.strLocalite, this.strLocalite, ref modifications);
-                cComparedValue.GetModifications<string>("Code INSEE de la commune", pAdresse.strCodeCommune, this.strCodeCommune, ref modifications);
-                cComparedValue.GetModifications<string>("N° du département", pAdresse.strCodeDepartement, this.strCodeDepartement, ref modifications);
+                cComparedValue.GetModifications("Nom de la voie", pAdresse.strVoie, this.strVoie, ref modifications);
+                cComparedValue.GetModifications("2ème ligne d'adresse", pAdresse.strLigne2, this.strLigne2, ref modifications);
+                cComparedValue.GetModifications("3ème ligne d'adresse", pAdresse.strLigne3, this.strLigne3, ref modifications);
+                cComparedValue.GetModifications("4ème ligne d'adresse", pAdresse.strLieuDit, this.strLieuDit, ref modifications);
+                cComparedValue.GetModifications("Code postal", pAdresse.strCodePostal, this.strCodePostal, ref modifications);
+                cComparedValue.GetModifications("Ville", pAdresse.strLocalite, this.strLocalite, ref modifications);
+                cComparedValue.GetModifications("Code INSEE de la commune", pAdresse.strCodeCommune, this.strCodeCommune, ref modifications);
+                cComparedValue.GetModifications("N° du département", pAdresse.strCodeDepartement, this.strCodeDepartement, ref modifications);
                 cComparedValue.GetModifications<cCadastreCollection>("Références cadastrales", pAdresse.Cadastres, this.Cadastres, ref modifications, pStrNumActe);
-                cComparedValue.GetModifications<string>("Code SAGES du bureau d'hypothèques", pAdresse.strCodeBureauHypotheque, this.strCodeBureauHypotheque, ref modifications);
-                cComparedValue.GetModifications<string>("Nom du bureau d'hypothèques", pAdresse.strNomBureauHypotheque, this.strNomBureauHypotheque, ref modifications);
+                cComparedValue.GetModifications("Code SAGES du bureau d'hypothèques", pAdresse.strCodeBureauHypotheque, this.strCodeBureauHypotheque, ref modifications);
+                cComparedValue.GetModifications("Nom du bureau d'hypothèques", pAdresse.strNomBureauHypotheque, this.strNomBureauHypotheque, ref modifications);
                 // Derived from the name: "CALAIS 2 BUREAU" gives "2"; a name not ending in BUREAU
                 // gives an empty string, so a change there shows as a removed number.
-                cComparedValue.GetModifications<string>("N° du bureau d'hypothèques", pAdresse.strNumeroBureauHypotheque, this.strNumeroBureauHypotheque, ref modifications);
+                cComparedValue.GetModifications("N° du bureau d'hypothèques", pAdresse.strNumeroBureauHypotheque, this.strNumeroBureauHypotheque, ref modifications);
                 // Derived from the name: "CALAIS 2 BUREAU" gives "CALAIS"; a name without a
                 // trailing BUREAU is returned whole.
-                cComparedValue.GetModifications<string>("Ville du bureau d'hypothèques", pAdresse.strVilleBureauHypotheque, this.strVilleBureauHypotheque, ref modifications);
-                cComparedValue.GetModifications<string>("Code du bureau des cadastres", pAdresse.strCodeBureauBelgeCadastre, this.strCodeBureauBelgeCadastre, ref modifications);
-                cComparedValue.GetModifications<string>("Code du bureau communal", pAdresse.strCodeBureauBelgeCommunal, this.strCodeBureauBelgeCommunal, ref modifications);
-                cComparedValue.GetModifications<string>("Code du bureau provincial", pAdresse.strCodeBureauBelgeProvincial, this.strCodeBureauBelgeProvincial, ref modifications);
-                cComparedValue.GetModifications<string>("Pays", pAdresse.strPays, this.strPays, ref modifications);
+                cComparedValue.GetModifications("Ville du bureau d'hypothèques", pAdresse.strVilleBureauHypotheque, this.strVilleBureauHypotheque, ref modifications);
+                cComparedValue.GetModifications("Code du bureau des cadastres", pAdresse.strCodeBureauBelgeCadastre, this.strCodeBureauBelgeCadastre, ref modifications);
+                cComparedValue.GetModifications("Code du bureau communal", pAdresse.strCodeBureauBelgeCommunal, this.strCodeBureauBelgeCommunal, ref modifications);
+                cComparedValue.GetModifications("Code du bureau provincial", pAdresse.strCodeBureauBelgeProvincial, this.strCodeBureauBelgeProvincial, ref modifications);
+                cComparedValue.GetModifications("Pays", pAdresse.strPays, this.strPays, ref modifications);
             }
             return modifications;
         }

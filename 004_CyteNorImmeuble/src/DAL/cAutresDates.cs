@@ -121,6 +121,11 @@ namespace CyteNor.Immeuble.DAL {
 				return this._lstDates.Count;
 			}
 		}
+		public DateTime this[int pI32Index] {
+			get {
+				return this._lstDates[pI32Index];
+			}
+		}
 		public static string DateFormat {
 			get {
 				return _strDateFormat;

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using CyteNor.Common;
-using CyteNor.Common.CyteNor;
 using CyteNor.Common.Compare;
 using CyteNor.Immeuble.DAL;
-using CyteNor.Common.cEDocument;
-using CyteNor.Common.cIO;
 using CyteNor.Immeuble.BAL;
 
 namespace CyteNor.Immeuble.DAL

@@ -1277,7 +1277,7 @@ namespace CyteNor.Immeuble.DAL
       _i32NbWC              = i32GetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strNB_WC, _DEFAULT_VALUES.i32NB_WC);
       // A non-zero "surface-carrez" attribute stops "srf-hab" from being read. The habitable
       // surface then keeps the value it had before loading.
-      decimal surfaceCarrez = decGetAttributeValue(pDeserialisedNode, "surface-carrez", 0);
+      decimal surfaceCarrez = decGetAttributeValue(pDeserialisedNode, "surface-carrez", 0M);
       if(surfaceCarrez == 0)
       {
         _decSurfaceHabitable  = decGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strSURFACE_HABITABLE, _DEFAULT_VALUES.decSURFACE_HABITABLE);

@@ -83,7 +83,7 @@ namespace CyteNor.Immeuble.DAL
 			if (pFicheGarage == null)
 			{
 				_ndecEtage = _DEFAULT_VALUES.ndecETAGE;
-				_fraisCopropriete = new cMonetaire_1_10(0);
+				_fraisCopropriete = new cMonetaire_1_10(0M);
 				_i32NbPlaces = 0;
 				_decSurfaceTerrain = new Decimal(0);
 				_type = eTypeGarage.INCONNU;

@@ -84,5 +84,13 @@ namespace CyteNor.Immeuble.DAL
       return base.IsValid();
     }
 
+    /// <summary>
+    /// A volume lot has no designation of its own.
+    /// </summary>
+    public override string strGetDesignation()
+    {
+      return string.Empty;
+    }
+
   }
 }

@@ -1437,15 +1437,9 @@ namespace CyteNor.Immeuble.DAL
             _bolCellier = bolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strCELLIER, false);
             _bolEtang = bolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strETANG, false);
             _bolGrenierCombles = bolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strGRENIER_COMBLES, false);
-            // The default passed here is false, not _DEFAULT_VALUES.nbolMETRE. A node without the
-            // attribute may therefore load as false instead of null, depending on what the helper
-            // returns. Serialising writes the nullable value, so null may not survive a save and
-            // load.
-            _nbolMetre = bolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strMETRE, false);
+            _nbolMetre = nbolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strMETRE, false);
             _bolPiscine = bolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strPISCINE, false);
-            // The default here is false, as for nbolMetre, rather than the null default that the
-            // constructors use.
-            _nbolPrimoAccedant = bolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strPRIMO_ACCEDANT, false);
+            _nbolPrimoAccedant = nbolGetAttributeValue(pDeserialisedNode, _ATTRIBUTES.strPRIMO_ACCEDANT, false);
             // The legacy "soussol-cave" attribute is read first and wins when it is true. The
             // current attribute is only consulted when the legacy one is absent or false, so an
             // old file with "soussol-cave" set still loads with a basement.

@@ -4,7 +4,7 @@ using System.Xml;
 
 using CyteNor.Common.Compare;
 using CyteNor.Immeuble.BAL;
-using CyteNor.Immeuble.XML.cXmlAttributesValues;
+using static CyteNor.Immeuble.XML.cXmlAttributesValues;
 using System.Text;
 
 namespace CyteNor.Immeuble.DAL

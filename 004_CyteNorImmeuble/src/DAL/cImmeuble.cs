@@ -110,10 +110,7 @@ namespace CyteNor.Immeuble.DAL
             _bolImmeubleBelgique = false;
             _strLanguage = string.Empty;
             _bolNouvelleCaledonieMode = null;
-            // This replaces the origin text created above, and the new one uses the Pacific
-            // free-text tag name. A record built here and serialized before deserialization writes
-            // its origin under that tag.
-            _rtfOrigine = new cRichText(_TEXTELIBREPACIFIQUE_TAGNAME, String.Empty);
+            _rtfTexteLibrePacifique = new cRichText(_TEXTELIBREPACIFIQUE_TAGNAME, String.Empty);
         }
 
         /// <summary>
@@ -124,7 +121,7 @@ namespace CyteNor.Immeuble.DAL
         public cImmeuble(cImmeuble pImmeuble, cLot pLotParent)
             : base()
         {
-            _Adresses = new cAdresseCollection(pImmeuble._Adresses, pImmeuble);
+            _Adresses = new cAdresseCollection(pImmeuble._Adresses, this);
             // A null EDD/RCP collection stays null in the copy, because serialization and
             // comparison treat null as "never set", which is different from an empty collection.
             _colEDDRCP = pImmeuble._colEDDRCP == null ? null : new cEDDRCPCollection(pImmeuble._colEDDRCP, this);

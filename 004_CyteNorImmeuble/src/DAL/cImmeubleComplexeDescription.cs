@@ -28,5 +28,13 @@ namespace CyteNor.Immeuble.DAL
         {
             return base.GetModifications(pImmeubleComplexeDescription, pStrNumActe);
         }
+
+        /// <summary>
+        /// A complex building has no designation of its own.
+        /// </summary>
+        public override string strGetDesignation()
+        {
+            return string.Empty;
+        }
     } // cImmeubleComplexeDescription
 }

@@ -218,6 +218,15 @@ namespace CyteNor.Immeuble.Properties {
         }
         
         /// <summary>
+        ///   Recherche une chaîne localisée semblable à Immeuble.
+        /// </summary>
+        internal static string LOT_Immeuble {
+            get {
+                return ResourceManager.GetString("LOT_Immeuble", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Recherche une ressource localisée de type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap Validate {

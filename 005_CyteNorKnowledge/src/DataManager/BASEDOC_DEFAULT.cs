@@ -1,4 +1,3 @@
-using CyteNor.Common.Logging;
 using CyteNor.Knowledge;
 
 

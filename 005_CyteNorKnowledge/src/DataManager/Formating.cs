@@ -1,11 +1,8 @@
 using System.Xml.Serialization;
 
 using CyteNor.Common.Money;
-using CyteNor.Common.Language;
 using CyteNor.Common.Countries;
-using CyteNor.Common.Units;
 using CyteNor.Common.Exceptions;
-using CyteNor.Common.DataBase;
 
 namespace CyteNor.Knowledge.DataManager
 {

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using CyteNor.Common.Money;
 using CyteNor.Common.Exceptions;
 using CyteNor.Common.Xml;
-using CyteNor.Knowledge.DataManager.Formatters;
 
 namespace CyteNor.Knowledge.DataManager
 {

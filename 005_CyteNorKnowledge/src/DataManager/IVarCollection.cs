@@ -31,6 +31,7 @@ namespace CyteNor.Knowledge.DataManager
         int RemoveAll(Predicate<IVar> match);
         List<IVar> FindAll(Predicate<IVar> match);
         void InsertRange(int pIntStartIndex, IEnumerable<IVar> pColVarsToAdd);
+        void AddRange(IEnumerable<IVar> pColVarsToAdd);
 
     }
 }

@@ -2,11 +2,7 @@ using System;
 using System.Xml.Serialization;
 
 using CyteNor.Common.IO;
-using CyteNor.Common.Text;
-using CyteNor.Common.String;
 using CyteNor.Common.Exceptions;
-using CyteNor.Common.Logging;
-using CyteNor.Common.Language;
 
 namespace CyteNor.Knowledge.DataManager
 {

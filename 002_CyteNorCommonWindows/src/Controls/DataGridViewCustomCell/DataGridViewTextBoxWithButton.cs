@@ -5,6 +5,17 @@ using System.ComponentModel;
 
 namespace CyteNor.Common.Windows.Controls.DataGridViewCustomCell
 {
+    /// <summary>
+    /// Search handler of the column: gets the typed text, sets the text to show and returns the
+    /// tag stored on the cell.
+    /// </summary>
+    public delegate object DataGridViewTextBoxWithButtonColumnSearch(string pStrValue, out string pStrOutputValue);
+
+    /// <summary>
+    /// Validate handler of the column: false when the typed text is not accepted.
+    /// </summary>
+    public delegate bool DataGridViewTextBoxWithButtonColumnValidate(string pStrValue);
+
     // Embedded Button control in DataGridView.
     [System.Drawing.ToolboxBitmap(typeof(DataGridViewTextBoxWithButtonColumn),
      "CyteNor.Common.Windows.Controls.DataGridViewCustomCell.DataGridViewTextBoxWithButtonColumn.bmp")]

@@ -3,7 +3,6 @@ using CyteNor.Knowledge.DataManager;
 using CyteNor.Immeuble.DAL;
 using CyteNor.Knowledge;
 using CyteNor.Immeuble.BAL.Providers;
-using CyteNor.Immeuble.BMI;
 
 
 

@@ -99,7 +99,7 @@ namespace CyteNor.DataManager.Engine.BAL.ImmeubleProviders
                             {
                                 return pBien;
                             }
-                            else if (pBien.Immeuble != null && pBien.Immeuble.TypeFiche == Immeuble.BAL.eTypeFiche.EnsembleVolumetrique)
+                            else if (pBien.Immeuble != null && pBien.Immeuble.TypeFiche == Immeuble.BAL.eTypeFiche.ENSEMBLE_VOLUMETRIQUE)
                             {
                                 // The cast holds only if a volumetric fiche type is always built
                                 // as a complex.

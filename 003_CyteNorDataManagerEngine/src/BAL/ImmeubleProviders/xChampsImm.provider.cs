@@ -138,7 +138,7 @@ namespace CyteNor.DataManager.Engine.BAL.ImmeubleProviders
                         // recherche directe dans les lots des biens multi-immeubles
                         foreach (IBien bien in pBOFolder.iNot.Customer.Folder.Biens)
                         {
-                            if (bien.Immeuble != null && bien.Immeuble.TypeFiche == eTypeFiche.Complexe)
+                            if (bien.Immeuble != null && bien.Immeuble is cImmeubleComplexe)
                             {
                                 // This pass matches on the lot's strNumFiche rather than on its
                                 // lot number, for lots addressed by their own fiche number.
@@ -241,7 +241,7 @@ namespace CyteNor.DataManager.Engine.BAL.ImmeubleProviders
                     // A volumetric bien is not returned as stored but converted into a
                     // co-ownership view; the cast assumes every volumetric building is a
                     // cImmeubleComplexe.
-                    if (((IBien)oParent).Immeuble != null && ((IBien)oParent).Immeuble.Nature == eNatureImmeuble.Volumetrique)
+                    if (((IBien)oParent).Immeuble != null && ((IBien)oParent).Immeuble.Nature == eNatureImmeuble.EnsembleVolumetrique)
                     {
                         return EnsembleVolumetriqueVersCopropriete((cImmeubleComplexe)((IBien)oParent).Immeuble);
                     }

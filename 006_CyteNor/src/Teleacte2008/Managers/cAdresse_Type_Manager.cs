@@ -50,7 +50,7 @@ namespace CyteNor.Teleacte2008.Managers
                     }
 
                     //Test de la commune
-                    if (persistence.GetDistinctCommunes(FieldSelectionFilter.All, string.Empty, FieldSelectionFilter.All, strToTest.ToString()).Rows.Count > 0)
+                    if (persistence.GetDistinctCommunes(FieldSelectionFilter.EQUALS, string.Empty, FieldSelectionFilter.EQUALS, strToTest.ToString()).Rows.Count > 0)
                     {
                         // The first mask with a known commune wins, so larger masks and the later
                         // pieces are preferred over shorter candidates.
@@ -102,7 +102,7 @@ namespace CyteNor.Teleacte2008.Managers
 
             // With no street type, line 2 holds the lieu-dit. The remaining lines move up one
             // place to fill the gap.
-            if (adaptedAddress.VoieType == eTypeVoie.NON_PRECISE)
+            if (adaptedAddress.VoieType == eTypeVoie.NON_DEFINI)
             {
                 adaptedAddress.strLieudit = adaptedAddress.strLigne2;
                 adaptedAddress.strLigne2 = adaptedAddress.strLigne3;
@@ -129,7 +129,7 @@ namespace CyteNor.Teleacte2008.Managers
             {
                 cAdresse_Type me = (cAdresse_Type)pImmeuble.Adresses[0];
 
-                if (me.VoieType == eTypeVoie.NON_PRECISE)
+                if (me.VoieType == eTypeVoie.NON_DEFINI)
                 {
                     // The free-text line 2 is parsed first. Only when parsing fails is line 2
                     // treated as a lieu-dit, so the two shifts never both apply.
@@ -153,11 +153,11 @@ namespace CyteNor.Teleacte2008.Managers
         /// <returns>Vrai si le type de voie, la voie et le numéro ont pu être extraits.</returns>
         private static bool TryParse(ref cAdresse_Type pAdresse)
         {
-            cAdresse oAdresse = cAdresseParser.Parse(pAdresse.strLigne2);
+            cAdresse oAdresse = cAdresse.Parse(pAdresse.strLigne2);
             
             // All three parts, a known street type, a street name and a number, are required.
             // Otherwise the address is left untouched and false is returned.
-            if (oAdresse.TypeVoie != eTypeVoie.NON_PRECISE && !String.IsNullOrEmpty(oAdresse.strVoie) && !String.IsNullOrEmpty(oAdresse.strNumVoie))
+            if (oAdresse.TypeVoie != eTypeVoie.NON_DEFINI && !String.IsNullOrEmpty(oAdresse.strVoie) && !String.IsNullOrEmpty(oAdresse.strNumVoie))
             {
                 pAdresse.VoieType = oAdresse.TypeVoie;
                 pAdresse.strVoie = oAdresse.strVoie;
@@ -197,10 +197,10 @@ namespace CyteNor.Teleacte2008.Managers
         {
             pCommonAddress.complexData_NumVoie = new cCommonComplexData(ComplexDataTypeID.NUMVOIE, pAdresse.strVoieNumero, pAdresse.strVoieNumero);
             pCommonAddress.complexData_ExtVoie = new cCommonComplexData(ComplexDataTypeID.EXTVOIE, pAdresse.strVoieExtension, pAdresse.strVoieExtension);
-            // No label is shown for NON_PRECISE or AUCUN, but the enum value is still passed so
+            // No label is shown for NON_DEFINI, but the enum value is still passed so
             // the combo can select it.
             pCommonAddress.complexData_TypeVoie = new cCommonComplexListData(ComplexDataTypeID.TYPEVOIE,
-                                                                        (pAdresse.VoieType != Immeuble.BAL.eTypeVoie.NON_PRECISE && pAdresse.VoieType != Immeuble.BAL.eTypeVoie.AUCUN) ? Immeuble.BAL.cLibellesEnums.TypeVoie.ToString(pAdresse.VoieType) : null,
+                                                                        pAdresse.VoieType != Immeuble.BAL.eTypeVoie.NON_DEFINI ? Immeuble.BAL.cLibellesEnums.TypeVoie.ToString(pAdresse.VoieType) : null,
                                                                         pAdresse.VoieType,
                                                                         pListTypeVoie);
             pCommonAddress.complexData_Voie = new cCommonComplexData(ComplexDataTypeID.VOIE, pAdresse.strVoie, pAdresse.strVoie);
@@ -245,7 +245,7 @@ namespace CyteNor.Teleacte2008.Managers
 
             // This repeats the lieu-dit shift, so an address edited through the generic fields
             // comes back in the same layout as FillAdressePersonne produces.
-            if (m_oAdresse.VoieType == Immeuble.BAL.eTypeVoie.NON_PRECISE)
+            if (m_oAdresse.VoieType == Immeuble.BAL.eTypeVoie.NON_DEFINI)
             {
                 m_oAdresse.strLieudit = m_oAdresse.strLigne2;
                 m_oAdresse.strLigne2 = m_oAdresse.strLigne3;

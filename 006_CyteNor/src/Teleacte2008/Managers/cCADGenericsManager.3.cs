@@ -1,15 +1,5 @@
 using System.Collections.Generic;
 using CyteNor.Teleacte.Base.BAL;
-using CyteNor.Immeuble.RBAC.BAL;
-using CyteNor.Immeuble.RBAC;
-using CyteNor.Teleacte2008.Bean.ACTEINFORMATIONSACTE;
-using CyteNor.Teleacte2008.Bean.ACTEPROTAGONISTE;
-using CyteNor.Teleacte2008.Bean.ACTEIMMOBILIER;
-using CyteNor.Teleacte2008.Bean.ACTEREGLEMENTDIVERS;
-using CyteNor.Teleacte2008.Bean.ACTEEXCEPTIONNELLE;
-using CyteNor.Teleacte2008.Bean;
-using Telerik.WinControls.UI;
-using CyteNor.Teleacte2008.Bean.ACTEPROTAGONISTE.BeanComponents;
 using System.Windows.Forms;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL;

@@ -6,7 +6,6 @@ using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using Enum_CadCombo = CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Enum_Categorie_Juridique;
 using CyteNor.Teleacte.Base.BAL.Enums;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL;
-using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Manager;
 
 namespace CyteNor.Teleacte2008.Managers
 {

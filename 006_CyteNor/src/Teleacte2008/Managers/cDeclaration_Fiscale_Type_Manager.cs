@@ -17,8 +17,8 @@ namespace CyteNor.Teleacte2008.Managers
         }
 
         /// <summary>
-        /// Builds one tax declaration for each relative effect whose Publication is not U; effects
-        /// with U are skipped.
+        /// Builds one tax declaration for each relative effect whose Publication is not AVANT_1956;
+        /// effects published before 1956 are skipped.
         /// </summary>
         public static List<cDeclaration_Fiscale_Type> BuildDesclarationFiscal(IBoFolderInova pBoFolder, cImmeuble pImmeuble, List<cEffetRelatif> pLstEffetRelatif) {
 
@@ -32,7 +32,7 @@ namespace CyteNor.Teleacte2008.Managers
             int l_Num_EffetRelatif;
             // Each iteration reads Publication, so the list must not hold null entries.
             foreach (cEffetRelatif p_EffetRelatif in pLstEffetRelatif) {
-                if (p_EffetRelatif.Publication != CyteNor.Immeuble.BAL.ePublication.U) {
+                if (p_EffetRelatif.Publication != CyteNor.Immeuble.BAL.ePublication.AVANT_1956) {
                     // Finds the 1-based position of this effect in the reference list by matching
                     // i32Id. If no id matches, the count ends at the list's length.
                     l_Num_EffetRelatif = 0;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Telerik.WinControls.UI;
 using Xmod=CyteNor.Teleacte2008.Xml;
 
 namespace CyteNor.Teleacte2008.Managers

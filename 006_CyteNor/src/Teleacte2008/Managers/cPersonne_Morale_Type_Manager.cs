@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using Cad =CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using Xmod=CyteNor.Teleacte2008.Xml;

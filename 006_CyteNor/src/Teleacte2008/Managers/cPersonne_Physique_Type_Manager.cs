@@ -78,7 +78,7 @@ namespace CyteNor.Teleacte2008.Managers
 
             oPersonnePhysiqueType.EtatCivil = new cEtat_Civil_Type();
 
-            oPersonnePhysiqueType.EtatCivil.Civilite = pPerson.complexData_Civilite.Tag != null ? (Enum_Civilite)pPerson.complexData_Civilite.Tag : Enum_Civilite.M;
+            oPersonnePhysiqueType.EtatCivil.Civilite = pPerson.complexData_Civilite.Tag != null ? (Enum_Civilite)pPerson.complexData_Civilite.Tag : Enum_Civilite.monsieur;
             oPersonnePhysiqueType.EtatCivil.strNom = pPerson.complexData_Nom.Tag != null ? (string)pPerson.complexData_Nom.Tag : string.Empty;
 
 
@@ -113,8 +113,8 @@ namespace CyteNor.Teleacte2008.Managers
                 oPersonnePhysiqueType.EtatCivil.strLibellePaysNaissance = "FRANCE";
             }
 
-            oPersonnePhysiqueType.EtatCivil.DateNaissance.strValue = pPerson.complexData_DateNaissance.Tag != null ? (string)pPerson.complexData_DateNaissance.Tag : string.Empty;
-            oPersonnePhysiqueType.EtatCivil.strCodeCommuneNaissanceTopad = pPerson.complexData_CommuneNaissance.Tag != null ? (string)pPerson.complexData_CommuneNaissance.Tag : string.Empty;
+            oPersonnePhysiqueType.EtatCivil.DateNaissance.strValue = pPerson.complexData_DateNaissance.Tag != null ? ((CyteNor.Common.ComposantGenerique.cDateNaissance)pPerson.complexData_DateNaissance.Tag).strValue : string.Empty;
+            oPersonnePhysiqueType.EtatCivil.strCommuneNaissance = pPerson.complexData_CommuneNaissance.Tag != null ? (string)pPerson.complexData_CommuneNaissance.Tag : string.Empty;
             // First names go into the EtatCivil created above; this must run after EtatCivil is
             // assigned.
             BuildPrenomsFromGeneric(ref oPersonnePhysiqueType, pPerson);
@@ -167,8 +167,7 @@ namespace CyteNor.Teleacte2008.Managers
             }
 
             oPersone.EtatCivil.PrenomForXml = lstPrenom.ToArray();
-            // The date Tag is expected to be a cDateNaissance here, whereas BuildPartieFromGeneric
-            // casts the same Tag to string.
+            // The date Tag is a cDateNaissance, as in BuildPartieFromGeneric.
             if (pCommonPersonne.complexData_DateNaissance.Tag != null && !string.IsNullOrEmpty(pCommonPersonne.complexData_DateNaissance.Tag.ToString()))
                 oPersone.EtatCivil.DateNaissance.strValue = ((CyteNor.Common.ComposantGenerique.cDateNaissance)pCommonPersonne.complexData_DateNaissance.Tag).strValue;
 

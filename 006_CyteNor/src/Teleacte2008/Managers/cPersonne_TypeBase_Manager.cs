@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Telerik.WinControls.UI;
 using Cad =CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 

@@ -24,7 +24,7 @@ namespace CyteNor.Teleacte2008.Managers
                 OReference = new cRef_Type1_Type(string.Empty)
                 {
                     strAnnee = pCommonClass.complexData_Donnee1.Tag != null ? pCommonClass.complexData_Donnee1.Tag.ToString() : null,
-                    LettreEnliassement = (Enum_Lettre_Enliassement)(pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag : Enum_Lettre_Enliassement.Nonrenseigne),
+                    LettreEnliassement = (Enum_Lettre_Enliassement)(pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag : Enum_Lettre_Enliassement.Unknown),
                     strNumeroEnliassement = pCommonClass.complexData_Donnee3 != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
                 };
             }
@@ -58,7 +58,7 @@ namespace CyteNor.Teleacte2008.Managers
                 OReference = new cRef_Type1_Type(string.Empty)
                 {
                     strAnnee = pCommonClass.complexData_Donnee1.Tag != null ? pCommonClass.complexData_Donnee1.Tag.ToString() : null,
-                    LettreEnliassement = (Enum_Lettre_Enliassement)(pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag : Enum_Lettre_Enliassement.Nonrenseigne),
+                    LettreEnliassement = (Enum_Lettre_Enliassement)(pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag : Enum_Lettre_Enliassement.Unknown),
                     strNumeroEnliassement = pCommonClass.complexData_Donnee3 != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
                 };
             }

@@ -7,6 +7,11 @@ namespace CyteNor.Common.ComposantGenerique.Xml.DAL
     /// </summary>
     public class cStringBaseException : cExceptionBase
     {
+        /// <summary>
+        /// Codes des erreurs propres aux chaînes : MaskError signale une valeur qui ne suit pas le format attendu.
+        /// </summary>
+        public enum StringBaseExceptionChildren { NonDefinie = 0, MaskError = 1 }
+
         #region Constructeurs
 
 		#region cStringBaseException(int)

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CyteNor.Teleacte.Base.Constantes;
 using Telerik.WinControls.UI;
 
 namespace CyteNor.Teleacte.Base.Controls

@@ -285,8 +285,9 @@ namespace CyteNor.Teleacte.Base.Controls
         /// </summary>
         public void ResizeWebBrowser()
         {
-            // Body is null until the document has loaded. In that case the size is left unchanged.
-            if (_webBrowser != null && _webBrowser.Document.Body != null)
+            // Document and Body are null until the document has loaded. In that case the size is
+            // left unchanged.
+            if (_webBrowser != null && _webBrowser.Document != null && _webBrowser.Document.Body != null)
             {
                 _bolUserResize = true;
                 // Scroll bars are disabled, so the browser is made as tall as its whole content.

@@ -12,54 +12,23 @@ using System.Xml.Xsl;
 using CyteNor.Common;
 using CyteNor.Common.Core;
 using CyteNor.Common.Windows.Controls;
+using CyteNor.Common.Windows.Forms;
 using CyteNor.Common.Xml;
-using CyteNor.Common.XML.XSL;
 
 using CyteNor.Teleacte.Base.BAL;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques.XSL;
 using CyteNor.Teleacte.Base.BAL.Enums;
-using CyteNor.Teleacte.Base.BAL.DSClasses.ActeLibreACDC;
 using CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques;
-using CyteNor.Teleacte.Base.BAL.Acte;
-using CyteNor.Teleacte.Base.BAL.HtmlMetier;
-using CyteNor.Teleacte.Base.BAL.HtmlMetier.ActeLibre;
-using CyteNor.Teleacte.Base.BAL.Immeuble;
-using CyteNor.Teleacte.Base.BAL.Operation;
-using CyteNor.Teleacte.Base.BAL.Partie;
-using CyteNor.Teleacte.Base.BAL.StatutFiscal;
-using CyteNor.Teleacte.Base.BAL.MODJurisprudence;
 
 using CyteNor.Teleacte.Base.Forms;
 using CyteNor.Teleacte.Base.Controls;
-using CyteNor.Teleacte.Base.Controls.MODJurisprudence;
-using CyteNor.Teleacte.Base.Controls.StatutFiscal;
-using CyteNor.Teleacte.Base.Controls.Manager;
-using CyteNor.Teleacte.Base.Controls.Partie;
 using CyteNor.Teleacte.Base.Controls.ActeLibre;
 using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
-using CyteNor.Teleacte.Base.Controls.ActeLibreACDC;
-using CyteNor.Teleacte.Base.Controls.ActeLibreACDC.Urbanisme.DemandeCU;
-using CyteNor.Teleacte.Base.Controls.ActeLibreACDC.Urbanisme.DA;
-using CyteNor.Teleacte.Base.Controls.ActeLibreACDC.Urbanisme.Terrain;
-using CyteNor.Teleacte.Base.Controls.Acte;
-using CyteNor.Teleacte.Base.Controls.Immeuble;
-using CyteNor.Teleacte.Base.Controls.Immeuble.AutresOperations;
-using CyteNor.Teleacte.Base.Controls.Immeuble.BaseForControls;
-using CyteNor.Teleacte.Base.Controls.Immeuble.ModificationDescriptif;
-using CyteNor.Teleacte.Base.Controls.Immeuble.Urbanisme;
-using CyteNor.Teleacte.Base.Controls.Immeuble.Gestion;
-using CyteNor.Teleacte.Base.Controls.Operation.PrixModalite;
-using CyteNor.Teleacte.Base.Controls.Operation.PrixModalite.Vente;
 
 using CyteNor.Teleacte.Base.Manager;
 using CyteNor.Teleacte.Base.Manager.ActeLibre;
 using CyteNor.Teleacte.Base.Manager.ActeLibre.ComposantsGeneriques;
-using CyteNor.Teleacte.Base.Manager.ActeLibre.PropertyManager;
-using CyteNor.Teleacte.Base.Manager.Tools;
-using CyteNor.Teleacte.Base.Manager.Gestion;
-using CyteNor.Teleacte.Base.Manager.Gestion.Annuaire;
-using CyteNor.Teleacte.Base.Manager.Gestion.Logging;
 
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -444,7 +413,8 @@ namespace CyteNor.Teleacte.Base.Forms
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            frmLoading.StartWait("Visualisation en cours de préparation ...");
+            frmProcessingDisplayer.StartWait();
+            frmProcessingDisplayer.SetNewMessage("Visualisation en cours de préparation ...");
 
             try
             {
@@ -466,7 +436,7 @@ namespace CyteNor.Teleacte.Base.Forms
             }
             finally
             {
-                frmLoading.StopWait();
+                frmProcessingDisplayer.StopWait();
                 this.TheFadeInEffect();
             }
 
@@ -553,8 +523,8 @@ namespace CyteNor.Teleacte.Base.Forms
 
         /// <summary>
         /// The arrow copies the text selected in the section's rendered page into the field. The
-        /// page must define a getSelText script. An empty or whitespace-only selection changes
-        /// nothing and leaves the deed unmodified.
+        /// page must define a getSelText script. An empty or whitespace-only selection, or a page
+        /// not loaded yet, changes nothing and leaves the deed unmodified.
         /// </summary>
         private void OnClickArrow(Object sender, EventArgs e)
         {
@@ -566,7 +536,7 @@ namespace CyteNor.Teleacte.Base.Forms
                 {
                     DSSection currentSection = label.Tag as DSSection;
 
-                    Object objSelText = currentSection.WebBrowserSection.Document.InvokeScript("getSelText");
+                    Object objSelText = currentSection.WebBrowserSection.Document != null ? currentSection.WebBrowserSection.Document.InvokeScript("getSelText") : null;
                     string strSelText = null;
 
                     if (objSelText != null)
@@ -771,7 +741,7 @@ namespace CyteNor.Teleacte.Base.Forms
         {
             if (_formState == EnumCADFormState.LOADED)
             {
-                if (PageView.SelectedPage == _pageTexteLiteral)
+                if (PageView.SelectedPage == _pageTexteLiteral && _webBrowserPartieDeveloppee.Document != null)
                 {
                     _webBrowserPartieDeveloppee.Document.Focus();
                 }

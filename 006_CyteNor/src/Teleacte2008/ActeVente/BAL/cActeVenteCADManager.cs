@@ -862,7 +862,7 @@ namespace CyteNor.Teleacte2008.ActeVente.BAL
             }
             else
             {
-                cApplicationBoFolderBase.Current.MessageManager.PromptMessageToUser("Impossible de sélectionner le texte de la partie: le document xml est null", "Document XML null", MessageUserActions.Ok, MessageUserImageType.Error);
+                cApplicationBoFolderBase.Current.MessageManager.PromptMessageToUser("Impossible de sélectionner le texte de la partie: le document xml est null", "Document XML null", MessageUserActions.OK, MessageUserImageType.Error);
             }
 
             // When _xmlDoc is null, newDoc is still null at this point.
@@ -1121,7 +1121,7 @@ namespace CyteNor.Teleacte2008.ActeVente.BAL
 
         private eTypeVoie GetTypeVoieFromString(string pStrToAnalyze, ref cCommonComplexListData pCommonComplexData)
         {
-            return eTypeVoie.INCONNUE;
+            return eTypeVoie.NON_DEFINI;
         }
 
         private Enum_Regime_Matrimonial GetRegimeMatrimonialFromString(string pStrToAnalyze, ref cCommonComplexListData pCommonComplexData)
@@ -1560,7 +1560,7 @@ namespace CyteNor.Teleacte2008.ActeVente.BAL
                     // The country is never left blank: the display falls back to "France" while
                     // the Tag is emptied, and the user is told of the substitution.
                     pCommonComplexData.StrValueToDisplay = _strFrance;
-                    cApplicationBoFolderBase.Current.MessageManager.PromptMessageToUser("La valeur du Pays ne pouvant être nulle, la France lui est assignée par défaut.", "Automatisme Télé@ctes", MessageUserActions.Ok, MessageUserImageType.Information);
+                    cApplicationBoFolderBase.Current.MessageManager.PromptMessageToUser("La valeur du Pays ne pouvant être nulle, la France lui est assignée par défaut.", "Automatisme Télé@ctes", MessageUserActions.OK, MessageUserImageType.Information);
                     break;
                 case ComplexDataTypeID.IMMEUBLE_AUTREFORMALITEPUBLIEE_DONNEE1:
                 case ComplexDataTypeID.IMMEUBLE_EFFETRELATIF_DONNEE1:

@@ -1,6 +1,5 @@
 using CyteNor.Common.Core;
 using CyteNor.Common;
-using CyteNor.Teleacte.Base.Data;
 using CyteNor.Teleacte.Base.BAL.ActeLibre;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL;

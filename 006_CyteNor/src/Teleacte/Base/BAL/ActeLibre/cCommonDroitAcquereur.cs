@@ -10,15 +10,10 @@ using CyteNor.Teleacte.Base.Manager.ActeLibre;
 using CyteNor.Teleacte.Base.BAL;
 using CyteNor.Teleacte.Base.BAL.Enums;
 using CyteNor.Teleacte.Base.Manager.ActeLibre.ComposantsGeneriques;
-using CyteNor.Teleacte.Base.BAL.Exceptions;
 using CyteNor.Teleacte.Base.Controls.ActeLibre;
-using CyteNor.Teleacte.Base.DAL.Settings;
-using CyteNor.Teleacte.Base.Base;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.Controls;
-using CyteNor.Teleacte.Base.Controls.ActeLibre.MasterData;
-using CyteNor.Teleacte.Base.BAL.ActeLibre.Structures.MasterData;
 using Telerik.WinControls.UI;
 
 #endregion

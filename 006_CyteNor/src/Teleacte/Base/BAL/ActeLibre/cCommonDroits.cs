@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using CyteNor.Teleacte.Base.BAL.Enums;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
-using CyteNor.Teleacte.Base.BAL.ActeLibre.ProvidersClasses;
 using CyteNor.Teleacte.Base.Manager.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.Manager.ActeLibre;
 using CyteNor.Teleacte.Base.Controls;
@@ -19,7 +18,6 @@ using CyteNor.Common;
 using System.Diagnostics;
 using CyteNor.Teleacte.Base.Controls.ActeLibre;
 using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
-using CyteNor.Common.Serialization;
 using CyteNor.Common.Windows;
 
 namespace CyteNor.Teleacte.Base.BAL.ActeLibre

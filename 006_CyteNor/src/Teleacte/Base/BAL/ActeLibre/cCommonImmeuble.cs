@@ -398,9 +398,9 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                     {
                         foreach (CadComboItem item in _adresse.complexData_TypeVoie.ListAvailableItems)
                         {
-                            // Entries whose key is eTypeVoie.Undefined or -1 are left out of the
+                            // Entries whose key is eTypeVoie.NON_DEFINI (-1) are left out of the
                             // list, so the user can only pick a real street type.
-                            if ((eTypeVoie)item.Key != eTypeVoie.Undefined && (int)(eTypeVoie)item.Key != -1)
+                            if ((eTypeVoie)item.Key != eTypeVoie.NON_DEFINI && (int)(eTypeVoie)item.Key != -1)
                             {
                                 RadListDataItem it = new RadListDataItem(item.Value);
                                 it.Value = item.Key;

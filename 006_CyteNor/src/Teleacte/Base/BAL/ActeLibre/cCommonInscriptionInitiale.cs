@@ -8,7 +8,6 @@ using CyteNor.Teleacte.Base.Controls.ActeLibre;
 using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.Manager.ActeLibre;
 using CyteNor.Teleacte.Base.Manager.ActeLibre.ComposantsGeneriques;
-using CyteNor.Teleacte.Base.Manager.ActeLibre.Immeuble;
 
 namespace CyteNor.Teleacte.Base.BAL.ActeLibre
 {

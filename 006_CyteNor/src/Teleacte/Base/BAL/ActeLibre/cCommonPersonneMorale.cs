@@ -8,8 +8,6 @@ using CyteNor.Teleacte.Base.BAL.Enums;
 using System.Windows.Forms;
 using CyteNor.Teleacte.Base.Manager.ActeLibre.ComposantsGeneriques;
 using CyteNor.Common.Exceptions;
-using CyteNor.Teleacte.Base.Manager.ActeLibre.Interface;
-using CyteNor.Teleacte.Base.Manager.ActeLibre.presentation;
 using Telerik.WinControls.UI;
 
 namespace CyteNor.Teleacte.Base.BAL.ActeLibre
@@ -391,10 +389,10 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                         foreach ( CadComboItem param in _adresse.complexData_TypeVoie.ListAvailableItems)
                         {
 
-                            // Keys equal to eTypeVoie.ND or to -1 are never added as choices. The
+                            // Keys equal to eTypeVoie.NON_DEFINI (-1) are never added as choices. The
                             // Adresse setter fills the same combo without this filter, so the
                             // contents depend on which setter runs first.
-                            if (((CyteNor.Immeuble.BAL.eTypeVoie)param.Key) != CyteNor.Immeuble.BAL.eTypeVoie.ND && (int)((CyteNor.Immeuble.BAL.eTypeVoie)param.Key) != -1)
+                            if (((CyteNor.Immeuble.BAL.eTypeVoie)param.Key) != CyteNor.Immeuble.BAL.eTypeVoie.NON_DEFINI && (int)((CyteNor.Immeuble.BAL.eTypeVoie)param.Key) != -1)
                             {
                                 item = new RadListDataItem((string)((CadComboItem)param).Value);
                                 item.Value = param.Key;

@@ -12,7 +12,6 @@ using CyteNor.Teleacte.Base.Manager.ActeLibre;
 using System.Windows.Forms;
 using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.Controls.ActeLibre;
-using CyteNor.Teleacte.Base.Controls.Partailles;
 
 namespace CyteNor.Teleacte.Base.BAL.ActeLibre
 {
@@ -587,10 +586,9 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
 
                         foreach (CadComboItem oItem in _adresse.complexData_TypeVoie.ListAvailableItems)
                         {
-                            // Keys are cast to eTypeVoie. The "Autre" entry and the entry whose
-                            // key is -1 are left out of the dropdown, so neither can be chosen
-                            // here.
-                            if (((CyteNor.Immeuble.BAL.eTypeVoie)oItem.Key) != CyteNor.Immeuble.BAL.eTypeVoie.Autre && ((int)((CyteNor.Immeuble.BAL.eTypeVoie)oItem.Key)) != -1)
+                            // Keys are cast to eTypeVoie. The NON_DEFINI entry (key -1) is left
+                            // out of the dropdown, so it cannot be chosen here.
+                            if (((CyteNor.Immeuble.BAL.eTypeVoie)oItem.Key) != CyteNor.Immeuble.BAL.eTypeVoie.NON_DEFINI && ((int)((CyteNor.Immeuble.BAL.eTypeVoie)oItem.Key)) != -1)
                             {
                                 dataItem = new RadListDataItem(oItem.Value);
                                 dataItem.Value = oItem.Key;

@@ -10,7 +10,6 @@ using CyteNor.Common.Xml;
 
 using CyteNor.Teleacte.Base.BAL.Enums;
 using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
-using CyteNor.Teleacte.Base.Facade;
 
 namespace CyteNor.Teleacte.Base.Controls.ActeLibre
 {
@@ -304,7 +303,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.ucPrintableRepeater1.BolIsReadOnly = false;
             this.ucPrintableRepeater1.bolIsRequired = true;
             this.ucPrintableRepeater1.BolReadOnly = false;
-            this.ucPrintableRepeater1.DataState = CyteNor.Common.Xml.cDataState.UNCHANGED;
+            this.ucPrintableRepeater1.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.ucPrintableRepeater1.Location = new System.Drawing.Point(3, 34);
             this.ucPrintableRepeater1.Name = "ucPrintableRepeater1";
             this.ucPrintableRepeater1.ObjectType = null;
@@ -323,7 +322,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblDonnee1.BolReadOnly = false;
             this.lblDonnee1.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblDonnee1.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblDonnee1.DataState = CyteNor.Common.Xml.cDataState.UNCHANGED;
+            this.lblDonnee1.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblDonnee1.IsActivated = false;
             this.lblDonnee1.Location = new System.Drawing.Point(0, 0);
             this.lblDonnee1.Margin = new System.Windows.Forms.Padding(0);
@@ -342,7 +341,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblDonnee2.BolReadOnly = false;
             this.lblDonnee2.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblDonnee2.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblDonnee2.DataState = CyteNor.Common.Xml.cDataState.UNCHANGED;
+            this.lblDonnee2.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblDonnee2.IsActivated = false;
             this.lblDonnee2.Location = new System.Drawing.Point(0, 21);
             this.lblDonnee2.Margin = new System.Windows.Forms.Padding(0);
@@ -361,7 +360,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblDonnee3.BolReadOnly = false;
             this.lblDonnee3.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblDonnee3.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblDonnee3.DataState = CyteNor.Common.Xml.cDataState.UNCHANGED;
+            this.lblDonnee3.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblDonnee3.IsActivated = false;
             this.lblDonnee3.Location = new System.Drawing.Point(0, 42);
             this.lblDonnee3.Margin = new System.Windows.Forms.Padding(0);

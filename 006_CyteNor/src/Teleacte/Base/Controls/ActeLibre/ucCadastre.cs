@@ -142,7 +142,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblCadastre.bolIsRequired = true;
             this.lblCadastre.BolReadOnly = false;
             this.lblCadastre.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
-            this.lblCadastre.DataState = CyteNor.Common.Xml.cDataState.UNCHANGED;
+            this.lblCadastre.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblCadastre.Location = new System.Drawing.Point(0, 2);
             this.lblCadastre.Margin = new System.Windows.Forms.Padding(0);
             this.lblCadastre.Name = "lblCadastre";

@@ -193,7 +193,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblNumeroImmeuble.bolIsRequired = true;
             this.lblNumeroImmeuble.BolReadOnly = false;
             this.lblNumeroImmeuble.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
-            this.lblNumeroImmeuble.DataState = CyteNor.Common.Xml.cDataState.Unchanged;
+            this.lblNumeroImmeuble.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblNumeroImmeuble.Location = new System.Drawing.Point(0, 0);
             this.lblNumeroImmeuble.Margin = new System.Windows.Forms.Padding(0);
             this.lblNumeroImmeuble.Name = "lblNumeroImmeuble";
@@ -209,7 +209,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.repeaterImmeubleDeclarationFiscale.BolIsReadOnly = false;
             this.repeaterImmeubleDeclarationFiscale.bolIsRequired = true;
             this.repeaterImmeubleDeclarationFiscale.BolReadOnly = false;
-            this.repeaterImmeubleDeclarationFiscale.DataState = CyteNor.Common.Xml.cDataState.Unchanged;
+            this.repeaterImmeubleDeclarationFiscale.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.repeaterImmeubleDeclarationFiscale.Location = new System.Drawing.Point(1, 23);
             this.repeaterImmeubleDeclarationFiscale.Name = "repeaterImmeubleDeclarationFiscale";
             this.repeaterImmeubleDeclarationFiscale.ObjectType = null;

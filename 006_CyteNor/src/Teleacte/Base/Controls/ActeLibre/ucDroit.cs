@@ -14,7 +14,6 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
     using CyteNor.Teleacte.Base.Controls.ActeLibre;
     using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
 
-    using CyteNor.Common.Windows.Utils;
 
     public partial class ucDroit : cSerializableControl
     {

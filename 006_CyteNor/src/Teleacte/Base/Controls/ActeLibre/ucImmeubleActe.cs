@@ -619,7 +619,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblPays.BolReadOnly = false;
             this.lblPays.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblPays.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblPays.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblPays.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblPays.IsActivated = false;
             this.lblPays.Location = new System.Drawing.Point(0, 269);
             this.lblPays.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -638,7 +638,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblLocalite.BolReadOnly = false;
             this.lblLocalite.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblLocalite.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblLocalite.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblLocalite.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblLocalite.IsActivated = false;
             this.lblLocalite.Location = new System.Drawing.Point(0, 248);
             this.lblLocalite.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -657,7 +657,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblCodePostal.BolReadOnly = false;
             this.lblCodePostal.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblCodePostal.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblCodePostal.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblCodePostal.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblCodePostal.IsActivated = false;
             this.lblCodePostal.Location = new System.Drawing.Point(0, 227);
             this.lblCodePostal.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -676,7 +676,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblLieuDit.BolReadOnly = false;
             this.lblLieuDit.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblLieuDit.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblLieuDit.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblLieuDit.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblLieuDit.IsActivated = false;
             this.lblLieuDit.Location = new System.Drawing.Point(0, 206);
             this.lblLieuDit.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -695,7 +695,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblVoie.BolReadOnly = false;
             this.lblVoie.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblVoie.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblVoie.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblVoie.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblVoie.IsActivated = false;
             this.lblVoie.Location = new System.Drawing.Point(0, 143);
             this.lblVoie.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -714,7 +714,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblNumVoie.BolReadOnly = false;
             this.lblNumVoie.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblNumVoie.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblNumVoie.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblNumVoie.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblNumVoie.IsActivated = false;
             this.lblNumVoie.Location = new System.Drawing.Point(0, 77);
             this.lblNumVoie.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -733,7 +733,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblExtVoie.BolReadOnly = false;
             this.lblExtVoie.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblExtVoie.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblExtVoie.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblExtVoie.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblExtVoie.IsActivated = false;
             this.lblExtVoie.Location = new System.Drawing.Point(0, 98);
             this.lblExtVoie.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -749,7 +749,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.ucPrintableRepeater1.BolIsReadOnly = false;
             this.ucPrintableRepeater1.bolIsRequired = true;
             this.ucPrintableRepeater1.BolReadOnly = false;
-            this.ucPrintableRepeater1.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.ucPrintableRepeater1.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.ucPrintableRepeater1.Location = new System.Drawing.Point(3, 34);
             this.ucPrintableRepeater1.Name = "ucPrintableRepeater1";
             this.ucPrintableRepeater1.ObjectType = null;
@@ -775,7 +775,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.cbxTypeVoie.bolIsRequired = true;
             this.cbxTypeVoie.BolReadOnly = false;
             this.cbxTypeVoie.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
-            this.cbxTypeVoie.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.cbxTypeVoie.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.cbxTypeVoie.Location = new System.Drawing.Point(0, 119);
             this.cbxTypeVoie.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
             this.cbxTypeVoie.Name = "cbxTypeVoie";
@@ -793,7 +793,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblLigne3.BolReadOnly = false;
             this.lblLigne3.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblLigne3.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblLigne3.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblLigne3.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblLigne3.IsActivated = false;
             this.lblLigne3.Location = new System.Drawing.Point(0, 185);
             this.lblLigne3.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -812,7 +812,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblLigne2.BolReadOnly = false;
             this.lblLigne2.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblLigne2.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblLigne2.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblLigne2.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblLigne2.IsActivated = false;
             this.lblLigne2.Location = new System.Drawing.Point(0, 164);
             this.lblLigne2.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -831,7 +831,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblNumero.BolReadOnly = false;
             this.lblNumero.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
             this.lblNumero.Cursor = System.Windows.Forms.Cursors.Default;
-            this.lblNumero.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.lblNumero.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblNumero.IsActivated = false;
             this.lblNumero.Location = new System.Drawing.Point(0, 0);
             this.lblNumero.Margin = new System.Windows.Forms.Padding(0, 0, 0, 2);
@@ -849,7 +849,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.cbxNature.bolIsRequired = true;
             this.cbxNature.BolReadOnly = false;
             this.cbxNature.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
-            this.cbxNature.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.cbxNature.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.cbxNature.Location = new System.Drawing.Point(0, 21);
             this.cbxNature.Margin = new System.Windows.Forms.Padding(0, 0, 0, 2);
             this.cbxNature.Name = "cbxNature";
@@ -901,7 +901,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.repeaterVolumeCadastre.BolIsReadOnly = false;
             this.repeaterVolumeCadastre.bolIsRequired = true;
             this.repeaterVolumeCadastre.BolReadOnly = false;
-            this.repeaterVolumeCadastre.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.repeaterVolumeCadastre.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.repeaterVolumeCadastre.Location = new System.Drawing.Point(0, 298);
             this.repeaterVolumeCadastre.Margin = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.repeaterVolumeCadastre.Name = "repeaterVolumeCadastre";
@@ -920,7 +920,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.repeaterLots.BolIsReadOnly = false;
             this.repeaterLots.bolIsRequired = true;
             this.repeaterLots.BolReadOnly = false;
-            this.repeaterLots.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.repeaterLots.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.repeaterLots.Location = new System.Drawing.Point(0, 358);
             this.repeaterLots.Margin = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.repeaterLots.Name = "repeaterLots";
@@ -941,7 +941,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.taDescription.bolIsRequired = true;
             this.taDescription.BolReadOnly = false;
             this.taDescription.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
-            this.taDescription.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.taDescription.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.taDescription.Location = new System.Drawing.Point(0, 418);
             this.taDescription.Margin = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.taDescription.Name = "taDescription";
@@ -957,7 +957,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.repeaterDroitAcquereur.BolIsReadOnly = false;
             this.repeaterDroitAcquereur.bolIsRequired = true;
             this.repeaterDroitAcquereur.BolReadOnly = false;
-            this.repeaterDroitAcquereur.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.repeaterDroitAcquereur.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.repeaterDroitAcquereur.Location = new System.Drawing.Point(0, 464);
             this.repeaterDroitAcquereur.Margin = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.repeaterDroitAcquereur.Name = "repeaterDroitAcquereur";
@@ -975,7 +975,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.repeaterAutresFormalitesPubliees.BolIsReadOnly = false;
             this.repeaterAutresFormalitesPubliees.bolIsRequired = true;
             this.repeaterAutresFormalitesPubliees.BolReadOnly = false;
-            this.repeaterAutresFormalitesPubliees.DataState = CyteNor.Common.Xml.cDataState.Normal;
+            this.repeaterAutresFormalitesPubliees.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.repeaterAutresFormalitesPubliees.Location = new System.Drawing.Point(0, 524);
             this.repeaterAutresFormalitesPubliees.Margin = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.repeaterAutresFormalitesPubliees.Name = "repeaterAutresFormalitesPubliees";

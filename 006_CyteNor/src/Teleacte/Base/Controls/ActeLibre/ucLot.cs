@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CyteNor.Common.GUI;
 using CyteNor.Common.Xml;
-using CyteNor.Common.Utils;
 using CyteNor.Teleacte.Base.BAL;
 using System.Xml;
 using CyteNor.Teleacte.Base.BAL.Enums;

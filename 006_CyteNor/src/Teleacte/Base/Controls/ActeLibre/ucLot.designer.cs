@@ -43,7 +43,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.lblLot.BolIsReadOnly = false;
             this.lblLot.bolIsRequired = true;
             this.lblLot.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
-            this.lblLot.DataState = CyteNor.Common.Xml.cDataState.NoData;
+            this.lblLot.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.lblLot.Location = new System.Drawing.Point(0, 0);
             this.lblLot.Margin = new System.Windows.Forms.Padding(0);
             this.lblLot.Name = "lblLot";

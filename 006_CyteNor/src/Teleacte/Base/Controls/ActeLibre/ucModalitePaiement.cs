@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CyteNor.Common.Windows.Controls;
 using CyteNor.Teleacte.Base.BAL;
 using CyteNor.Teleacte.Base.BAL.Enums;
-using CyteNor.Teleacte.Base.BAL.Exceptions;
 using CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques;
 using CyteNor.Common;
 

@@ -45,7 +45,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.cbxModalitePaiement.BolIsReadOnly = false;
             this.cbxModalitePaiement.bolIsRequired = true;
             this.cbxModalitePaiement.ComplexDataType = CyteNor.Teleacte.Base.BAL.Enums.ComplexDataTypeID.NULL;
-            this.cbxModalitePaiement.DataState = CyteNor.Common.Xml.cDataState.NoData;
+            this.cbxModalitePaiement.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.cbxModalitePaiement.Location = new System.Drawing.Point(0, 0);
             this.cbxModalitePaiement.Margin = new System.Windows.Forms.Padding(0);
             this.cbxModalitePaiement.Name = "cbxModalitePaiement";

@@ -120,7 +120,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             this.repeaterDroits.BolIsReadOnly = false;
             this.repeaterDroits.bolIsRequired = true;
             this.repeaterDroits.BolReadOnly = false;
-            this.repeaterDroits.DataState = CyteNor.Common.Xml.cDataState.None;
+            this.repeaterDroits.DataState = CyteNor.Common.Xml.cDataState.Undefine;
             this.repeaterDroits.Location = new System.Drawing.Point(0, 0);
             this.repeaterDroits.Name = "repeaterDroits";
             this.repeaterDroits.ObjectType = null;

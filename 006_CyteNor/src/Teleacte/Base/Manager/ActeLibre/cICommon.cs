@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using CyteNor.Teleacte.Base.BAL.ActeLibre;
 using CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques;
 using CyteNor.Teleacte.Base.BAL.Enums;
 
@@ -162,6 +164,38 @@ namespace CyteNor.Teleacte.Base.Manager.ActeLibre
         #region Properties
 
         cCommonComplexData complexData_NumeroImmeuble { get; set; }
+
+        #endregion Properties
+    }
+
+    /// <summary>
+    /// interface commune pour un volume et ses références cadastrales
+    /// </summary>
+    public interface IVolumeCadastreCommon : CyteNor.Teleacte.Base.Manager.ActeLibre.ComposantsGeneriques.ICommonClass, IDisposable
+    {
+        #region Fields
+
+        string strNumeroVolume { get; set; }
+
+        #endregion Fields
+
+        #region Properties
+
+        cCommonComplexData complexData_NumeroVolume { get; set; }
+
+        List<cCommonCadastre> LstCadastres { set; }
+
+        #endregion Properties
+    }
+
+    /// <summary>
+    /// interface commune pour le projet de liquidation des droits
+    /// </summary>
+    public interface IProjetLiqDroitsCommon : CyteNor.Teleacte.Base.Manager.ActeLibre.ComposantsGeneriques.ICommonClass, IDisposable
+    {
+        #region Properties
+
+        List<cCommonDroits> LstDroits { set; }
 
         #endregion Properties
     }

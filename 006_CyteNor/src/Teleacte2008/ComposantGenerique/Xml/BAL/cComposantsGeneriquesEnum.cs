@@ -23,7 +23,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL
         /// Property natures. "non-bati" keeps its hyphen and "copropriété" keeps its accent because
         /// each entry is emitted verbatim as a token value.
         /// </summary>
-        public static string[] strNatureImmeuble = new string[] { "bati", "non-bati", "copropriété", "lotissement" };
+        public static string[] strNatureImmeuble = new string[] { "bati", "non-bati", "copropriété", "lotissement", "volume" };
         /// <summary>
         /// Registration states. The accented, capitalised spellings are the serialized values, so a
         /// spelling change produces a different token.

@@ -222,6 +222,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
             }
             set
             {
+                _CommuneNaissance.Value = value;
             }
         }
 

@@ -484,20 +484,20 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 
             switch (pImmeuble.Nature)
             {
-                case eNatureImmeuble.Copro:
+                case eNatureImmeuble.Copropriete:
                     NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.copropriete;
                         break;
                 case eNatureImmeuble.Lot:
                     // A lot takes its nature from its parent complex: a lot in a co-ownership is a
                     // co-ownership, a lot in a subdivision depends on its sheet type. Requires Lot
                     // and its parent to be non-null and of type cImmeuble.
-                    if(((cImmeuble)pImmeuble.Lot.ImmeubleComplexeParent).Nature == eNatureImmeuble.Copro)
+                    if(((cImmeuble)pImmeuble.Lot.ImmeubleComplexeParent).Nature == eNatureImmeuble.Copropriete)
                         NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.copropriete;
                     else if(((cImmeuble)pImmeuble.Lot.ImmeubleComplexeParent).Nature == eNatureImmeuble.Lotissement)
                     {
-                        if(pImmeuble.TypeFiche == eTypeFiche.BienBati)
+                        if(pImmeuble.TypeFiche == eTypeFiche.MAISON)
                             NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.bati;
-                        else if(pImmeuble.TypeFiche == eTypeFiche.LotNonBati)
+                        else if(pImmeuble.TypeFiche == eTypeFiche.TERRAIN)
                             NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.nonbati;
                         else
                             _NatureImmeubleTeleacteSpecified = false;
@@ -508,13 +508,13 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
                 case eNatureImmeuble.Lotissement:
                     NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.lotissement;
                     break;
-                case eNatureImmeuble.BienBati:
+                case eNatureImmeuble.ProprieteBatie:
                     NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.bati;
                     break;
-                case eNatureImmeuble.LotNonBati:
+                case eNatureImmeuble.TerrainNu:
                     NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.nonbati;
                     break;
-                case eNatureImmeuble.VolumeCopro:
+                case eNatureImmeuble.VolumeSeul:
                     NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.volume;
                     break;
                 default:

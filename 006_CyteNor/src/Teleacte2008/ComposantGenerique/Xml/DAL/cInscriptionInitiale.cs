@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 
 using CyteNor.Teleacte.Base.BAL;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL;
-using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.MainForm;
 using CyteNor.Common.ComposantGenerique;
 using CyteNor.Common.Exceptions;
 

@@ -2,7 +2,6 @@ using System;
 using CyteNor.Common.ComposantGenerique;
 using System.Xml.Serialization;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL;
-using CyteNor.Knowledge.Metier;
 using CyteNor.DataManager.Engine;
 using CyteNor.Common.Exceptions;
 

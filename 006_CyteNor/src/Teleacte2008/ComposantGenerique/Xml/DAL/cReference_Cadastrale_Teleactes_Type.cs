@@ -6,7 +6,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using CyteNor.Common.ComposantGenerique;
 using CyteNor.Common.ComposantGenerique.Xml.DAL;
-using CyteNor.Common.DAL;
 using CyteNor.Common.Exceptions;
 using CyteNor.Common.Xml;
 

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 
 using CyteNor.Common.Exceptions;
-using CyteNor.Common.WCF.ExceptionHandler;
 using CyteNor.Common.ComposantGenerique;
 
 namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL

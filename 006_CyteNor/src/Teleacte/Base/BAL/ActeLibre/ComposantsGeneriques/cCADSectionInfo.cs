@@ -29,6 +29,13 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques
             _typePartie = pTypePartie;
         }
 
+        /// <summary>
+        /// Without a party type the section belongs to the first part of the deed.
+        /// </summary>
+        public cCADSectionInfo(string pStrTitle, List<string> pLstTextXPath, List<ICommonClass> pLstICommonClass, TypeSectionEnum pTypeSection)
+            : this(pStrTitle, pLstTextXPath, pLstICommonClass, pTypeSection, TypePartie.PremierePartie) {
+        }
+
         public string StrTitle {
             get { return _strTitle; }
             set { _strTitle = value; }

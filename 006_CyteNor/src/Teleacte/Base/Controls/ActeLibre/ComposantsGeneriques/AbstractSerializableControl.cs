@@ -33,7 +33,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques
         }
 
         //----> ISERIALIZE
-        private cDataState _DataState = cDataState.None;
+        private cDataState _DataState = cDataState.Undefine;
         //<---- ISERIALIZE
 
         // Contient la chaine d'exceptions
@@ -1232,7 +1232,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques
                 //----> DATASTATE
 
                 // on charge le noeud DataState                
-                this._DataState = cDataState.None;
+                this._DataState = cDataState.Undefine;
 
                 string strTest = this.strGetAttributeValue(pReaderNode, BASE_ATTRIBUTES.DATA_STATE, false);
                 if (!string.IsNullOrEmpty(strTest))
@@ -1291,7 +1291,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques
                 pXmlNodeParent.AppendChild(node);
 
                 //----> DataState
-                if ((this.DataState != cDataState.None)) this.AddAttributeToNode(node, BASE_ATTRIBUTES.DATA_STATE, this.DataState.ToString(), false);
+                if ((this.DataState != cDataState.Undefine)) this.AddAttributeToNode(node, BASE_ATTRIBUTES.DATA_STATE, this.DataState.ToString(), false);
 
                 this.OnSerializing(node);
             }

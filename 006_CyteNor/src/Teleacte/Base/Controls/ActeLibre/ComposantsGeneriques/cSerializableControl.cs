@@ -6,7 +6,6 @@ using System.Xml;
 
 using CyteNor.Common.Xml;
 
-using CyteNor.Teleacte.Base.DataAdapter;
 using CyteNor.Teleacte.Base.BAL.Enums;
 
 namespace CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques

@@ -1,5 +1,3 @@
-using CyteNor.Common.ComposantGenerique.Xml.BAL;
-
 namespace CyteNor.Teleacte2008.Xml.Flux.ActeVente.BAL
 {
     /// <summary>

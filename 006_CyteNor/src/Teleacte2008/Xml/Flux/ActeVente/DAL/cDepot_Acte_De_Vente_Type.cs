@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using CyteNor.Common.ComposantGenerique;
 using CyteNor.Common.ComposantGenerique.Xml.DAL;
-using CyteNor.Common.DAL;
 using CyteNor.Common.Exceptions;
 using CyteNor.Common.Xml;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL;
@@ -230,7 +229,7 @@ namespace CyteNor.Teleacte2008.Xml.Flux.ActeVente.DAL
                 {
                     // The error type is set just before each check, so extracts added through
                     // LstExtraitM1 are labelled too.
-                    cExMTemp.i32ExceptionType = (int)cDepot_Acte_Vente_Exception.DepotActeVenteChildrenException.ExtraitM1;
+                    cExMTemp.i32ExceptionType = (int)cDepot_Acte_Vente_Exception.DepotActeVenteChildrenException.Extraitm1;
                     bolIsValid &= cExMTemp.IsValid(ref _exceptionChildren);
                 }
             }

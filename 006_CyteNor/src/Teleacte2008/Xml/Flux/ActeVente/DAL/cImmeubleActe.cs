@@ -6,7 +6,6 @@ using CyteNor.Common.ComposantGenerique;
 using CyteNor.Common.ComposantGenerique.Xml.DAL;
 using CyteNor.Common.Exceptions;
 using System.Xml.Serialization;
-using CyteNor.Teleacte.Exceptions;
 using CyteNor.Teleacte2008.Xml.Flux.ActeVente.BAL;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL;
 using TypeExceptionException = CyteNor.Teleacte2008.Xml.Flux.ActeVente.DAL.cTeleacteExceptions;

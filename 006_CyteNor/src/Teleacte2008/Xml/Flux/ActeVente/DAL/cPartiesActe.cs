@@ -137,7 +137,7 @@ namespace CyteNor.Teleacte2008.Xml.Flux.ActeVente.DAL
 
             if (_Lstpersonne_TypeBase.Count == 0)
             {
-                _PartiesActeEx.LstChildrenException.Add(new cPersonne_TypeBaseException(cPartiesActe_Exception.nPERSONNE_TYPEBASE, PartiesActeLabel.PARTIESACTES));
+                _PartiesActeEx.LstChildrenException.Add(new cPersonne_TypeBaseException((int)cPartiesActe_Exception.PartiesActeChildrenException.LstPersonneBase, PartiesActeLabel.PARTIESACTES));
                 blnRes = false;
             }
             else
@@ -146,7 +146,7 @@ namespace CyteNor.Teleacte2008.Xml.Flux.ActeVente.DAL
                 {
                     // Tags the person's errors with the person-slot code before validating, so
                     // they are reported under this container.
-                    _Pers.i32Exception = cPartiesActe_Exception.nPERSONNE_TYPEBASE;
+                    _Pers.i32Exception = (int)cPartiesActe_Exception.PartiesActeChildrenException.LstPersonneBase;
                     blnRes &= _Pers.IsValid(ref _PartiesActeEx);
 
                     // The address check sits here rather than in the person's own validation. A
@@ -157,7 +157,7 @@ namespace CyteNor.Teleacte2008.Xml.Flux.ActeVente.DAL
                     {
                         if ((_Pers as cPersonne_Physique_Type).LstAdresses.Count == 0)
                         {
-                            _PartiesActeEx.LstChildrenException.Add(new cAdresse_TypeException(cPersonne_Physique_Type_Exception.nADRESSE_TYPE, cPersonne_Physique_Type_Label.PERSONNEPHYSIQUETYPEADRESSE));
+                            _PartiesActeEx.LstChildrenException.Add(new cAdresse_TypeException((int)cPersonnePhysiqueException.PersonnePhysiqueChildrenException.ListOfAdresse, cPersonne_Physique_Type_Label.PERSONNEPHYSIQUETYPEADRESSE));
                             blnRes = false;
                         }
                     }
@@ -165,7 +165,7 @@ namespace CyteNor.Teleacte2008.Xml.Flux.ActeVente.DAL
                     {
                         if ((_Pers as cPersonne_Morale_Type).Adresse == null)
                         {
-                            _PartiesActeEx.LstChildrenException.Add(new cAdresse_TypeException(cPersonne_Morale_Type_Exception.nADRESSE_TYPE, cPersonne_Morale_Type_Label.PERSONNEMORALETYPEADRESSE));
+                            _PartiesActeEx.LstChildrenException.Add(new cAdresse_TypeException((int)cPersonneMoraleException.PersonneMoraleChildrenException.Adresse, cPersonne_Morale_Type_Label.PERSONNEMORALETYPEADRESSE));
                             blnRes = false;
                         }
                     }
