@@ -178,6 +178,15 @@ namespace CyteNor.Common.Windows.Forms
             if (_thread == null || !_thread.IsAlive)
             {
                 _frmWait = new frmProcessingDisplayer();
+                // Mono's X11 driver shares one display connection between UI threads and hangs
+                // when a second one pumps messages: there the window shows on the calling thread.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    _thread = Thread.CurrentThread;
+                    _frmWait.Show();
+                    _frmWait.Refresh();
+                    return;
+                }
                 // The dialog gets its own thread so StartWait returns at once and the calling
                 // thread can keep working.
                 _thread = new Thread(showwait);

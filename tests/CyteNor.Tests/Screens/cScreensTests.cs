@@ -220,14 +220,6 @@ namespace CyteNor.Tests.Screens
 
             frmShowCADDeedPreview frm = new frmShowCADDeedPreview(provider, false);
             frm.LstSectionData = lstSections;
-            // The wait window shows on a UI thread of its own, which Mono's X11 driver cannot run
-            // beside the preview's (a scroll then waits forever): a live thread in its slot keeps
-            // StartWait from opening it.
-            FieldInfo fieldThread = typeof(frmProcessingDisplayer).GetField("_thread", BindingFlags.NonPublic | BindingFlags.Static);
-            Thread threadIdle = new Thread(() => { try { Thread.Sleep(Timeout.Infinite); } catch (ThreadInterruptedException) { } });
-            threadIdle.IsBackground = true;
-            threadIdle.Start();
-            fieldThread.SetValue(null, threadIdle);
             try
             {
                 frm.Show();
@@ -273,8 +265,6 @@ namespace CyteNor.Tests.Screens
             finally
             {
                 frm.Dispose();
-                fieldThread.SetValue(null, null);
-                threadIdle.Interrupt();
             }
         }
     }

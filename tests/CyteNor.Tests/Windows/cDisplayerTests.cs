@@ -67,15 +67,15 @@ namespace CyteNor.Tests.Windows
         }
 
         [Fact]
-        public void WaitScreenRunsOnItsOwnThread()
+        public void WaitScreenShowsItsMessageUntilStopped()
         {
             frmProcessingDisplayer.StartWait();
             frmProcessingDisplayer.SetNewMessage("Envoi en cours");
-            Thread thread = (Thread)typeof(frmProcessingDisplayer).GetField("_thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            Assert.True(thread.IsAlive);
-            Thread.Sleep(500);
+            frmProcessingDisplayer frm = (frmProcessingDisplayer)typeof(frmProcessingDisplayer).GetField("_frmWait", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            Assert.True(frm.Visible);
+            Assert.Equal("Envoi en cours", frm.StrText);
             frmProcessingDisplayer.StopWait();
-            Assert.True(thread.Join(5000));
+            Assert.True(frm.IsDisposed);
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace CyteNor.Tests.Windows
     [Collection("Windows")]
     public abstract class cWinTest : IDisposable
     {
-        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
+        protected readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
         protected readonly Form _host = new Form();
 
         protected cWinTest()
@@ -71,7 +71,7 @@ namespace CyteNor.Tests.Windows
         }
 
         /// <summary>
-        /// Acts on the next modal window (dialog or message box) once it is open.
+        /// Acts on the next modal window (dialog or message box) that this thread opens.
         /// </summary>
         protected static void WhenDialogOpens(Action<Form> pAction)
         {
@@ -81,7 +81,7 @@ namespace CyteNor.Tests.Windows
             {
                 foreach (Form frm in new ArrayList(Application.OpenForms))
                 {
-                    if (frm.Modal && frm.Visible)
+                    if (frm.Modal && frm.Visible && !frm.InvokeRequired)
                     {
                         timer.Stop();
                         timer.Dispose();
