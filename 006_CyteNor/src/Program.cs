@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using CyteNor.Common.Core;
 using CyteNor.Teleacte2008.ActeVente.BAL;
 using CyteNor.Teleacte2008.Xml.ActeVente;
@@ -31,7 +30,8 @@ namespace CyteNor
 
         /// <summary>
         /// Vérifie les arguments et le fichier, puis ouvre l'aperçu. Un fichier absent ou illisible
-        /// donne un message à l'utilisateur et false.
+        /// (Deserialize rend null) donne un message à l'utilisateur et false : l'aperçu, qui relit
+        /// le fichier, lèverait sinon une exception sur son propre thread.
         /// </summary>
         public static bool Open(string[] args)
         {
@@ -44,7 +44,7 @@ namespace CyteNor
                 return false;
             }
 
-            cActeVenteStructuredData acte = File.Exists(strFilePath) ? ActeVenteManager.Deserialize(strFilePath) : null;
+            cActeVenteStructuredData acte = ActeVenteManager.Deserialize(strFilePath);
             if (acte == null || acte.ActeVente == null)
             {
                 cApplicationBoFolderBase.Current.MessageManager.SendMessageToUser(string.Format(MSG_FILE_NOT_READ, strFilePath), TITLE);

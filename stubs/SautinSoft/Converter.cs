@@ -1,10 +1,8 @@
 // Stand-in for the outside RTF-to-HTML converter that cRichTextConverter calls.
 // Only the members the project uses; the conversion itself is handed on to the RtfPipe package.
-using System.Text;
-
 namespace SautinSoft.RtfToHtml
 {
-    public enum eHtmlParts { Html_completely, Html_body }
+    public enum eHtmlParts { Html_body }
 
     public enum eEncoding { UTF_8 }
 
@@ -16,10 +14,12 @@ namespace SautinSoft.RtfToHtml
 
         public eEncoding Encoding { get; set; }
 
+        /// <summary>
+        /// The body of the HTML page, the only part the project asks for.
+        /// </summary>
         public string ConvertString(string pStrRtf)
         {
-            string strBody = RtfPipe.Rtf.ToHtml(pStrRtf);
-            return HtmlParts == eHtmlParts.Html_body ? strBody : "<html><body>" + strBody + "</body></html>";
+            return RtfPipe.Rtf.ToHtml(pStrRtf);
         }
     }
 }

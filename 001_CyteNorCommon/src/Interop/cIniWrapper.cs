@@ -5,8 +5,8 @@ using CyteNor.Common.IO;
 namespace CyteNor.Common.Interop
 {
     /// <summary>
-    /// Lecture et écriture de sections et de valeurs d'un fichier INI, chaque appel relisant et
-    /// réécrivant le fichier au moyen de cIniFile.
+    /// Lecture et écriture de sections et de valeurs d'un fichier INI au moyen de cIniFile : chaque
+    /// appel relit le fichier, et chaque écriture le réécrit.
     /// </summary>
     public static class cIniWrapper
     {
