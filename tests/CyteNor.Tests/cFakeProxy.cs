@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 
-namespace CyteNor.Tests.Immeuble
+namespace CyteNor.Tests
 {
     /// <summary>
     /// Test double for an interface that the program's caller hands in: each call goes to the

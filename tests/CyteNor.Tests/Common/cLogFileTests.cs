@@ -8,7 +8,6 @@ using Xunit;
 
 namespace CyteNor.Tests.Common
 {
-    [Collection("Common")]
     public class cLogFileTests
     {
         private static string NewDirectory()

@@ -8,7 +8,6 @@ using Xunit;
 
 namespace CyteNor.Tests.Common
 {
-    [Collection("Common")]
     public class cSerializeBaseTests
     {
         // The parts that serialize their data derive from these two classes the same way.

@@ -1,10 +1,10 @@
-using CyteNor.Common.ComposantGenerique.Xml.DAL;
 using CyteNor.Common.Exceptions;
 using CyteNor.DataManager.Engine.BAL;
 using CyteNor.DataManager.Engine.DAL;
 using CyteNor.Immeuble.DAL;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL;
 using CyteNor.Tests.Start;
+using CyteNor.Tests.Teleacte;
 using Xunit;
 
 namespace CyteNor.Tests.Database
@@ -13,19 +13,8 @@ namespace CyteNor.Tests.Database
     /// The town and country checks of the parts, through the program's application and its
     /// database.
     /// </summary>
-    [Collection("Common")]
     public class cApplicationLocationTests : cStartTest
     {
-        private delegate bool Controle(ref cExceptionBase pErreurs);
-
-        private static string _Erreurs(Controle pControle)
-        {
-            cExceptionBase erreurs = new cStringBaseException(0);
-            pControle(ref erreurs);
-            int i32Numero = 0;
-            return erreurs.GetNumberedListOfExceptionDescriptions(ref i32Numero);
-        }
-
         [Fact]
         public void VerifieDonneesVille_FillsTheTownFromTheDatabase()
         {
@@ -56,15 +45,15 @@ namespace CyteNor.Tests.Database
         public void CountryChecks_ReadTheDatabaseCountryList()
         {
             cAdresse_Type adresse = new cAdresse_Type { strCodePostal = "1000", strLocalite = "BRUXELLES", strLibellePays = "Belgique" };
-            Assert.Equal(string.Empty, _Erreurs(adresse.IsValid));
+            Assert.Equal(string.Empty, cActeVenteTests._Erreurs(adresse.IsValid, true));
             adresse.strLibellePays = "Atlantide";
-            Assert.Equal("1°)  : Le pays de l'adresse (ATLANTIDE) est incorrect (Avertissement)\r\n\r\n", _Erreurs(adresse.IsValid));
+            Assert.Equal("1°)  : Le pays de l'adresse (ATLANTIDE) est incorrect (Avertissement)\r\n\r\n", cActeVenteTests._Erreurs(adresse.IsValid, false));
 
             cEtat_Civil_Type etatCivil = new cEtat_Civil_Type { strNom = "MARTIN", DateNaissanceForXml = "1950-01-02", strCommuneNaissance = "BERLIN", strLibellePaysNaissance = "ALLEMAGNE" };
             etatCivil.LstPrenom.Add(new cPrenom_Etat_Civil_Type { strNumero = "1", strPrenom = "Jean" });
-            Assert.Equal(string.Empty, _Erreurs((ref cExceptionBase e) => etatCivil.IsValid(ref e, "MARTIN Jean")));
+            Assert.Equal(string.Empty, cActeVenteTests._Erreurs((ref cExceptionBase e) => etatCivil.IsValid(ref e, "MARTIN Jean"), true));
             etatCivil.strLibellePaysNaissance = "Atlantide";
-            Assert.Equal("1°) MARTIN Jean : Le pays de naissance (ATLANTIDE) est incorrect (Avertissement)\r\n\r\n", _Erreurs((ref cExceptionBase e) => etatCivil.IsValid(ref e, "MARTIN Jean")));
+            Assert.Equal("1°) MARTIN Jean : Le pays de naissance (ATLANTIDE) est incorrect (Avertissement)\r\n\r\n", cActeVenteTests._Erreurs((ref cExceptionBase e) => etatCivil.IsValid(ref e, "MARTIN Jean"), false));
         }
 
         [Fact]

@@ -14,21 +14,9 @@ namespace CyteNor.Tests.Engine
     /// The deed data file (acte_data.xml): a succession with the deceased, the spouse, two heirs
     /// (the second one added since the last save), a flat in a co-ownership and the deed itself.
     /// </summary>
-    public class cBoFolderTests : IDisposable
+    public class cBoFolderTests : cTempFolderTest
     {
         public static readonly string FICHIER = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Engine", "acte_data.xml");
-
-        private readonly string _strDossier = Path.Combine(Path.GetTempPath(), "acte" + Guid.NewGuid().ToString("N"));
-
-        public cBoFolderTests()
-        {
-            Directory.CreateDirectory(_strDossier);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(_strDossier, true);
-        }
 
         private static IVar _Commune(IBoFolderInova pBoFolder, string pStrCle)
         {

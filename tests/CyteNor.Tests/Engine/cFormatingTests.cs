@@ -1,5 +1,3 @@
-using System;
-using System.Globalization;
 using CyteNor.Common.Money;
 using CyteNor.DataManager.Engine.BAL;
 using CyteNor.Knowledge.DataManager;
@@ -12,20 +10,8 @@ namespace CyteNor.Tests.Engine
     /// program does. Tens from twenty to ninety-nine are left out, because spelling them asks the
     /// application for its country (Belgian "septante").
     /// </summary>
-    public class cFormatingTests : IDisposable
+    public class cFormatingTests
     {
-        private readonly CultureInfo _Culture = CultureInfo.CurrentCulture;
-
-        public cFormatingTests()
-        {
-            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
-        }
-
-        public void Dispose()
-        {
-            CultureInfo.CurrentCulture = _Culture;
-        }
-
         private static cMoneyList _Monnaies()
         {
             cMoneyList monnaies = new cMoneyList();

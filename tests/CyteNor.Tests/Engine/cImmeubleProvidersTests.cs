@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using CyteNor.DataManager.Engine.BAL;
 using CyteNor.DataManager.Engine.BAL.ImmeubleProviders;
 using CyteNor.DataManager.Engine.DAL;
@@ -15,20 +13,9 @@ namespace CyteNor.Tests.Engine
     /// Property records kept inside the deed data file (bien 12: a co-ownership, lot 3 described,
     /// lot 4 not) and in the building files of a folder.
     /// </summary>
-    public class cImmeubleProvidersTests : IDisposable
+    public class cImmeubleProvidersTests : cTempFolderTest
     {
-        private readonly string _strDossier = Path.Combine(Path.GetTempPath(), "imm" + Guid.NewGuid().ToString("N"));
         private readonly cBoFolderInova _Acte = cBOFolderManager.Read(cBoFolderTests.FICHIER);
-
-        public cImmeubleProvidersTests()
-        {
-            Directory.CreateDirectory(_strDossier);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(_strDossier, true);
-        }
 
         private IBien _Bien
         {

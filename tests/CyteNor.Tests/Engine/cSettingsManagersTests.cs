@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using CyteNor.Common.Etude;
 using CyteNor.Common.Money;
@@ -11,18 +10,8 @@ namespace CyteNor.Tests.Engine
     /// <summary>
     /// Currencies and office settings kept as XML files.
     /// </summary>
-    public class cSettingsManagersTests : IDisposable
+    public class cSettingsManagersTests : cTempFolderTest
     {
-        private readonly string _strDossier = Path.Combine(Path.GetTempPath(), "param" + Guid.NewGuid().ToString("N"));
-
-        public void Dispose()
-        {
-            if (Directory.Exists(_strDossier))
-            {
-                Directory.Delete(_strDossier, true);
-            }
-        }
-
         [Fact]
         public void Moneys_RoundTripThroughAFileCreatedWithItsFolder()
         {

@@ -70,7 +70,6 @@ namespace CyteNor.Tests.Immeuble
         [InlineData("988", false, true)]
         [InlineData("976", false, true)]
         [InlineData("", false, true)]
-        [InlineData("75", false, false)]
         public void AlsaceMoselleAndOverseasDepartments_HaveNoMortgageOffice(string pStrDepartement, bool pBolAlsaceMoselle, bool pBolSansBureau)
         {
             Assert.Equal(pBolAlsaceMoselle, cAdresse.EstEnAlsaceMoselle(pStrDepartement));

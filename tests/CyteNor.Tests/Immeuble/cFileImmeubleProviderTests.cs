@@ -8,20 +8,8 @@ using Xunit;
 
 namespace CyteNor.Tests.Immeuble
 {
-    public class cFileImmeubleProviderTests : IDisposable
+    public class cFileImmeubleProviderTests : cTempFolderTest
     {
-        private readonly string _strDossier = Path.Combine(Path.GetTempPath(), "imm" + Guid.NewGuid().ToString("N"));
-
-        public cFileImmeubleProviderTests()
-        {
-            Directory.CreateDirectory(_strDossier);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(_strDossier, true);
-        }
-
         private static cImmeubleComplexe _Copropriete(string pStrId)
         {
             cImmeubleComplexe copro = (cImmeubleComplexe)cImmeubleProvider.Create(pStrId, null, eNatureImmeuble.Copropriete);

@@ -1,7 +1,5 @@
 using System;
-using System.Globalization;
 using System.IO;
-using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 using CyteNor.Common.Xml;
@@ -57,22 +55,13 @@ namespace CyteNor.Tests.Immeuble
         [Fact]
         public void AutresDates_ReadsFrenchTextSortsAndIndexesTheDates()
         {
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
-            try
-            {
-                cAutresDates dates = new cAutresDates("12 mars 2008 et 01/02/2008");
+            cAutresDates dates = new cAutresDates("12 mars 2008 et 01/02/2008");
 
-                Assert.Equal(2, dates.Count);
-                Assert.Equal(new DateTime(2008, 2, 1), dates[0]);
-                Assert.Equal(new DateTime(2008, 3, 12), dates.dteDerniereDate);
-                Assert.Equal("et les 1er février 2008 et 12 mars 2008", dates.ToString());
-                Assert.Throws<ArgumentOutOfRangeException>(() => dates[2]);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            Assert.Equal(2, dates.Count);
+            Assert.Equal(new DateTime(2008, 2, 1), dates[0]);
+            Assert.Equal(new DateTime(2008, 3, 12), dates.dteDerniereDate);
+            Assert.Equal("et les 1er février 2008 et 12 mars 2008", dates.ToString());
+            Assert.Throws<ArgumentOutOfRangeException>(() => dates[2]);
         }
 
         #endregion

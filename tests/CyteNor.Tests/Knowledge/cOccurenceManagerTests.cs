@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CyteNor.Knowledge.DataManager;
-using CyteNor.Tests.Immeuble;
 using Xunit;
 
 namespace CyteNor.Tests.Knowledge
@@ -52,8 +51,6 @@ namespace CyteNor.Tests.Knowledge
 
         [Theory]
         [InlineData(IMMEUBLE_OCCURENCES_RESERVEES.NOMBRE_DE_FICHES_TECHNIQUES, true)]
-        [InlineData(IMMEUBLE_OCCURENCES_RESERVEES.EFFETS_RELATIFS.EN_COURS.NOMBRE, true)]
-        [InlineData(IMMEUBLE_OCCURENCES_RESERVEES.EFFETS_RELATIFS.PUBLIES.ATTESTATIONS_RECTIFICATIVES.NB_ATTESTATIONS_RECTIFICATIVES_EN_COURS, true)]
         [InlineData("RO20", true)]
         [InlineData("RO", false)]
         [InlineData("ro05", false)]

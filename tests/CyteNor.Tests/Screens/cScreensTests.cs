@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using CyteNor.Common.Windows.Controls;
@@ -27,7 +25,6 @@ namespace CyteNor.Tests.Screens
     /// The deed preview and its section controls: lines that take a value by drop or by the
     /// arrow, choice lists, the blocks built by the section classes, and the preview form.
     /// </summary>
-    [Collection("Windows")]
     public class cScreensTests : cWinTest
     {
         /// <summary>

@@ -23,7 +23,6 @@ namespace CyteNor.Tests.Start
     /// What every part asks the program's application for: its messages, the folders and files
     /// of its settings (CyteNor.exe.config), its currencies, office parameters and data sources.
     /// </summary>
-    [Collection("Common")]
     public class cApplicationTests : cStartTest
     {
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using CyteNor.Common.Core;
 
@@ -11,7 +10,7 @@ namespace CyteNor.Tests.Start
     /// Program.Main installs it, with its messages kept instead of shown in message boxes. The
     /// previous factory comes back afterwards.
     /// </summary>
-    public abstract class cStartTest : IDisposable
+    public abstract class cStartTest : cReflectionTest, IDisposable
     {
         /// <summary>
         /// The program's application; only its messages are recorded.
@@ -44,33 +43,6 @@ namespace CyteNor.Tests.Start
         public virtual void Dispose()
         {
             cAppBoFolderFactoryBase.Current = _previousFactory;
-        }
-
-        protected static T Get<T>(object pTarget, string pStrName)
-        {
-            for (Type t = pTarget.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(pStrName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(pTarget);
-            }
-            throw new MissingFieldException(pStrName);
-        }
-
-        /// <summary>
-        /// Runs a non-public handler, as the event it handles would.
-        /// </summary>
-        protected static void Call(object pTarget, string pStrName, params object[] pArgs)
-        {
-            for (Type t = pTarget.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(pStrName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null)
-                {
-                    try { m.Invoke(pTarget, pArgs); return; }
-                    catch (TargetInvocationException e) { throw e.InnerException; }
-                }
-            }
-            throw new MissingMethodException(pStrName);
         }
     }
 }

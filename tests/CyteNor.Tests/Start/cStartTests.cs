@@ -21,7 +21,6 @@ namespace CyteNor.Tests.Start
     /// <summary>
     /// The program's start: CyteNor.exe opens a structured sale deed in the preview window.
     /// </summary>
-    [Collection("Common")]
     public class cStartTests : cStartTest
     {
         private static readonly string SAMPLE = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "acte_vente.xml");

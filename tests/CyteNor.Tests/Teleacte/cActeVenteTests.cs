@@ -17,7 +17,7 @@ namespace CyteNor.Tests.Teleacte
     /// The structured data of a sale deed: written and read back, checked against the Télé@ctes
     /// rules, cleaned before signing.
     /// </summary>
-    public class cActeVenteTests : cCultureFr
+    public class cActeVenteTests
     {
         /// <summary>
         /// A sale of a flat in Nantes by Jean MARTIN, without any address, so that no check needs
@@ -92,9 +92,9 @@ namespace CyteNor.Tests.Teleacte
         /// <summary>
         /// Runs a check and returns the numbered list of its messages.
         /// </summary>
-        private delegate bool Controle(ref cExceptionBase pErreurs);
+        internal delegate bool Controle(ref cExceptionBase pErreurs);
 
-        private static string _Erreurs(Controle pControle, bool pBolAttendu)
+        internal static string _Erreurs(Controle pControle, bool pBolAttendu)
         {
             cExceptionBase erreurs = new cStringBaseException(0);
             Assert.Equal(pBolAttendu, pControle(ref erreurs));

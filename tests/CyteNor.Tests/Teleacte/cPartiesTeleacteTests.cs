@@ -16,7 +16,6 @@ using CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL;
 using CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL;
 using CyteNor.Teleacte2008.Managers;
 using CyteNor.Teleacte2008.Xml.Flux.ActeVente.DAL;
-using CyteNor.Tests.Immeuble;
 using Xunit;
 
 namespace CyteNor.Tests.Teleacte
@@ -25,7 +24,7 @@ namespace CyteNor.Tests.Teleacte
     /// The Télé@ctes parts built from the deed data (acte_vente.xml: a sale drafted by Me DUPONT,
     /// paid in cash and by a loan) and from the property records.
     /// </summary>
-    public class cPartiesTeleacteTests : cCultureFr
+    public class cPartiesTeleacteTests
     {
         private static readonly string FICHIER = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Teleacte", "acte_vente.xml");
 
@@ -112,17 +111,9 @@ namespace CyteNor.Tests.Teleacte
             Assert.Equal(2, declarations.Count);
             Assert.Equal(90000m, declarations[0].dPrixAcquisition.dValue);
             Assert.Equal(new DateTime(1991, 2, 3), declarations[0].DatePublication);
-            Assert.Equal(string.Empty, _Erreurs(declarations[0]));
+            Assert.Equal(string.Empty, cActeVenteTests._Erreurs(declarations[0].IsValid, true));
             // The effect still being published has no date yet: its declaration names it.
-            Assert.Contains("La date de l'acte n'est pas valide (3ème\u00A0effet\u00A0relatif", _Erreurs(declarations[1]));
-        }
-
-        private static string _Erreurs(cDeclaration_Fiscale_Type pDeclaration)
-        {
-            CyteNor.Common.Exceptions.cExceptionBase erreurs = new CyteNor.Common.ComposantGenerique.Xml.DAL.cStringBaseException(0);
-            pDeclaration.IsValid(ref erreurs);
-            int i32Numero = 0;
-            return erreurs.GetNumberedListOfExceptionDescriptions(ref i32Numero);
+            Assert.Contains("La date de l'acte n'est pas valide (3ème\u00A0effet\u00A0relatif", cActeVenteTests._Erreurs(declarations[1].IsValid, false));
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace CyteNor.Tests.Teleacte
     /// What the user types into a section (dates, sums, a marriage regime in free text), the
     /// choice lists of the preview, and the lock of an exchange file.
     /// </summary>
-    public class cSaisieTests : cCultureFr
+    public class cSaisieTests
     {
         [Fact]
         public void DateSection_WritesAndReadsBackTheDateInWords()

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CyteNor.Common.Windows.Controls;
 using Xunit;
 
 namespace CyteNor.Tests.Windows
 {
-    [Collection("Windows")]
     public class cControlsTests : cWinTest
     {
         [Fact]
@@ -57,9 +55,6 @@ namespace CyteNor.Tests.Windows
             Assert.Equal(10.5f, fs.SelectedSize);
             Assert.Equal(2, i32Changes);
 
-            // The fraction is read by cMaths, which keeps the decimal separator of the first culture
-            // it meets: it runs in the runner's culture, as in the other parts' tests.
-            Thread.CurrentThread.CurrentCulture = _culture;
             FractionBox fb = Host(new FractionBox());
             fb.Text = "3/ 4";
             Assert.Equal("3 / 4", fb.Text);

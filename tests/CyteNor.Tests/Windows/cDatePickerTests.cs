@@ -8,7 +8,6 @@ using Xunit;
 
 namespace CyteNor.Tests.Windows
 {
-    [Collection("Windows")]
     public class cDatePickerTests : cWinTest
     {
         [Fact]

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using CyteNor.Common.Core;
 using CyteNor.Common.Windows;
@@ -11,9 +10,8 @@ namespace CyteNor.Tests.Windows
 {
     /// <summary>
     /// Wait screens and messages. The displayers' ShowMessageBox reads the application object,
-    /// which no part registers yet, so it is not run here.
+    /// which these tests do not install, so it is not run here.
     /// </summary>
-    [Collection("Windows")]
     public class cDisplayerTests : cWinTest
     {
         [Fact]

@@ -11,7 +11,6 @@ using Xunit;
 
 namespace CyteNor.Tests.Windows
 {
-    [Collection("Windows")]
     public class cLookupTests : cWinTest
     {
         private object[] _args;
@@ -27,7 +26,7 @@ namespace CyteNor.Tests.Windows
             foreach (string strRow in pStrRows) table.Rows.Add(strRow.Split('|'));
             KnowledgeCodePostalCommuneSelect sel = Host(new KnowledgeCodePostalCommuneSelect());
             sel.NameTextAutoDropDown = false;
-            sel.LocationDataSource = cFake<ILocationDataSource>.Create((m, a) => { _args = a; return table; });
+            sel.LocationDataSource = cFakeProxy<ILocationDataSource>.Create((m, a) => { _args = a; return table; });
             return sel;
         }
 

@@ -13,7 +13,6 @@ namespace CyteNor.Tests.Windows
     /// <summary>
     /// The WebBrowser has no engine under Mono: these tests read the HTML the controls build.
     /// </summary>
-    [Collection("Windows")]
     public class cWebTests : cWinTest
     {
         private const string _XSL_HEAD = "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform' xmlns:t='urn:t' exclude-result-prefixes='t'>";
