@@ -48,7 +48,7 @@ namespace CyteNor.Tests.Start
 
         /// <summary>
         /// Starts the program on pArgs as Main does (on its own thread, since the preview is modal),
-        /// runs pAction on the preview's thread once it is loaded, then closes it with OK.
+        /// runs pAction on the preview's thread once it is loaded, then closes it with Fermer.
         /// </summary>
         private static void Open(string[] pArgs, Action<frmShowCADDeedPreview> pAction)
         {
@@ -68,7 +68,7 @@ namespace CyteNor.Tests.Start
             {
                 try { pAction(frm); }
                 catch (Exception e) { error = e; }
-                frm.DialogResult = DialogResult.OK;
+                Call(Get<Button>(frm, "btnQuit"), "OnClick", EventArgs.Empty);
             });
             Assert.True(thread.Join(60000));
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
@@ -187,6 +187,17 @@ namespace CyteNor.Tests.Start
                 frmSigne.LstSectionData = frm.LstSectionData;
                 Assert.Contains("<img src=\"sceau.png\" alt=\"Sceau\"><img src=\"signature.png\" alt=\"Signature\">", Printed(frmSigne));
             });
+        }
+
+        [Fact]
+        public void Fermer_ReleasesThePreviewSoNoFinalizerIsLeftToFail()
+        {
+            frmShowCADDeedPreview frmFerme = null;
+            Open(new[] { SAMPLE }, frm => frmFerme = frm);
+
+            Assert.True(frmFerme.IsDisposed);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         [Fact]

@@ -157,19 +157,17 @@ namespace CyteNor.Teleacte2008.ActeVente.BAL
         #endregion
         #region Methods Public
         /// <summary>
-        /// Shows the preview modally. Form and section resources are released only when the user
-        /// confirms with OK. On any other result the form is kept and can be shown again.
+        /// Shows the preview modally. Form and section resources are released once the form is
+        /// closed, whatever the dialog result.
         /// </summary>
         public void ShowDeedDataPreview()
         {
             if (frmShowDeed != null)
             {
-                if (frmShowDeed.ShowDialog() == DialogResult.OK)
-                {
-                    frmShowDeed.Dispose();
-                    frmShowDeed = null;
-                    FreeResources();
-                }
+                frmShowDeed.ShowDialog();
+                frmShowDeed.Dispose();
+                frmShowDeed = null;
+                FreeResources();
             }
         }
         #endregion Methods Public

@@ -572,9 +572,9 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             {
                 components.Dispose();
             }
-            // lblAdresse is disposed directly even when disposing is false, since it is not
-            // registered in components.
-            lblAdresse.Dispose();
+            // lblAdresse is not registered in components, so it is disposed here directly.
+            if (disposing)
+                lblAdresse.Dispose();
             base.Dispose(disposing);
         }
 

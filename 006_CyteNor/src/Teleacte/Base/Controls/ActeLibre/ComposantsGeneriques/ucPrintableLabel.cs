@@ -250,7 +250,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques
 			this.lblDelete.Text = "×";
 			this.lblDelete.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.lblDelete.Visible = false;
-			this.toolTip.SetToolTip(this.lblDelete, "Remettre la valeur d'origine");
+			this.toolTip.SetToolTip(this.lblDelete, "Remettre à zéro la valeur");
 			this.lblDelete.Click += new System.EventHandler(this.lblDelete_Click);
 			// 
 			// ucPrintableLabel
