@@ -1,5 +1,7 @@
 // Stand-in for the outside RTF-to-HTML converter that cRichTextConverter calls.
 // Only the members the project uses; the conversion itself is handed on to the RtfPipe package.
+using System.Text.RegularExpressions;
+
 namespace SautinSoft.RtfToHtml
 {
     public enum eHtmlParts { Html_body }
@@ -15,11 +17,12 @@ namespace SautinSoft.RtfToHtml
         public eEncoding Encoding { get; set; }
 
         /// <summary>
-        /// The body of the HTML page, the only part the project asks for.
+        /// The body of the HTML page, the only part the project asks for. RtfPipe writes a tab as an
+        /// empty inline-block span; the caller reads a tab as a character.
         /// </summary>
         public string ConvertString(string pStrRtf)
         {
-            return RtfPipe.Rtf.ToHtml(pStrRtf);
+            return Regex.Replace(RtfPipe.Rtf.ToHtml(pStrRtf), "<span style=\"display:inline-block;width:[^\"]*\"></span>", "\t");
         }
     }
 }

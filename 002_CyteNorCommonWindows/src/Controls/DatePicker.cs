@@ -860,8 +860,10 @@ namespace CyteNor.Common.Windows.Controls
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.btnCalendar = new System.Windows.Forms.Button();
             this.txtDate = new System.Windows.Forms.TextBox();
+            this._pToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.SuspendLayout();
             // 
             // btnCalendar

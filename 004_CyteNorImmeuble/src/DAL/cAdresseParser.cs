@@ -38,7 +38,16 @@ namespace CyteNor.Immeuble.DAL
 
 			List<string> lstLignes = _Decoupe(pStrAddress, new char[] { '\r', '\n' });
 			if (lstLignes.Count == 1)
+			{
 				lstLignes = _Decoupe(lstLignes[0], new char[] { ',' });
+				// "12, rue de la Paix" : la virgule qui suit le numéro ne coupe pas la voie.
+				Match mSeulNumero = _regNumero.Match(lstLignes.Count > 1 ? lstLignes[0] : string.Empty);
+				if (mSeulNumero.Success && mSeulNumero.Groups[3].Value.Length == 0)
+				{
+					lstLignes[1] = lstLignes[0] + " " + lstLignes[1];
+					lstLignes.RemoveAt(0);
+				}
+			}
 			if (lstLignes.Count == 0)
 				return adresse;
 

@@ -20,5 +20,11 @@ namespace CyteNor.Tests.Common
             Assert.Equal(string.Empty, cRichTextConverter.RtfToText(null));
             Assert.EndsWith(" }", cRichTextConverter.TextToRtf(null));
         }
+
+        [Fact]
+        public void RtfToText_TabSeparatesLikeASpace()
+        {
+            Assert.Equal("Prix 100", cRichTextConverter.RtfToText(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0 Prix\tab 100\par}").TrimEnd());
+        }
     }
 }

@@ -48,6 +48,19 @@ namespace CyteNor.Tests.Immeuble
             Assert.Equal("Le Clos Fleuri", adresse.strVoie);
         }
 
+        [Fact]
+        public void Parse_OneLineAddressKeepsTheNumberWithItsStreetAfterAComma()
+        {
+            cAdresse adresse = cAdresse.Parse("12, rue de la Paix, 75002 Paris");
+
+            Assert.Equal("12", adresse.strNumVoie);
+            Assert.Equal(eTypeVoie.RUE, adresse.TypeVoie);
+            Assert.Equal("de la Paix", adresse.strVoie);
+            Assert.Equal("", adresse.strLigne2);
+            Assert.Equal("75002", adresse.strCodePostal);
+            Assert.Equal("PARIS", adresse.strLocalite);
+        }
+
         #endregion
 
         #region Règles des bureaux des hypothèques

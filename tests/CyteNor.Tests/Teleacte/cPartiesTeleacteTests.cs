@@ -185,5 +185,19 @@ namespace CyteNor.Tests.Teleacte
 
             Assert.Equal("volume", cImmeubleTeleActe_Manager.GetNatureImmeuble(NatureImmeubleTeleacteEnum.volume));
         }
+
+        [Fact]
+        public void PacsPartner_GoesToThePreviewAndBackWithItsRegime()
+        {
+            cPersonne_Physique_Type personne = (cPersonne_Physique_Type)cActeVenteTests.Acte().ActeVente.Formalite.LstParties[0].LstPersonneTypeBase[0];
+            personne.RegimeMatrimonial = Enum_Regime_Matrimonial.Pactecivildesolidarite;
+            personne.LstAdresses.Add(new cAdresse_Type());
+            cCommonPersonnePhysique apercu = new cCommonPersonnePhysique();
+            cPersonne_Physique_Type_Manager.BuildPersonForGeneric(personne, "1", Enum_QualiteIntervention.D, ref apercu);
+
+            cPersonne_Physique_Type relue = (cPersonne_Physique_Type)cPersonne_Physique_Type_Manager.BuildPartieFromGeneric(apercu).LstPersonneTypeBase[0];
+            Assert.Equal(Enum_Regime_Matrimonial.Pactecivildesolidarite, relue.RegimeMatrimonial);
+            Assert.True(relue.RegimeMatrimonialSpecified);
+        }
     }
 }

@@ -48,6 +48,18 @@ namespace CyteNor.Tests.Windows
         }
 
         [Fact]
+        public void DatePickerToolTipsShowTheDateOrTheGivenText()
+        {
+            DatePicker dp = Host(new DatePicker());
+            dp.TextValue = "12/03/2024";
+            Assert.Equal(new DateTime(2024, 3, 12).ToString("D"), dp.TextToolTip);
+
+            dp.TextToolTipDateFormat = "";
+            dp.TextToolTip = "Date de signature";
+            Assert.Equal("Date de signature", dp.TextToolTip);
+        }
+
+        [Fact]
         public void CalendarOpensInThePickerRangeAndReturnsTheDay()
         {
             DatePicker dp = Host(new DatePicker());
@@ -183,6 +195,29 @@ namespace CyteNor.Tests.Windows
             Assert.Equal("75", strSeen);
             txt.Text = "44100";
             Call(ctl, "textBoxControl_KeyDown", txt, new KeyEventArgs(Keys.Return));
+            Assert.Equal(2, i32Searches);
+        }
+
+        [Fact]
+        public void GridSearchButtonTakesTheEditedCellsColumnWhenTheWholeRowIsSelected()
+        {
+            DataGridViewTextBoxWithButtonColumn col = new DataGridViewTextBoxWithButtonColumn();
+            int i32Searches = 0;
+            col.OnSearch += (string pStrValue, out string pStrOutput) => { i32Searches++; pStrOutput = "44000 NANTES"; return 44; };
+            col.OnValidate += pStrValue => pStrValue.StartsWith("44");
+            GDataGridView grid = Host(new GDataGridView());
+            grid.Columns.Add(new DataGridViewTextBoxColumn());
+            Grid(grid, col).CurrentCell = grid[1, 0];
+            DataGridViewTextBoxWithButtonEditingControl ctl = new DataGridViewTextBoxWithButtonEditingControl();
+            ctl.EditingControlDataGridView = grid;
+            ctl.EditingControlRowIndex = 0;
+            ctl.PrepareEditingControlForEdit(true);
+
+            Call(ctl, "ButtonControl_Click", null, EventArgs.Empty);
+            Assert.Equal(44, grid[1, 0].Tag);
+            TextBox txt = Get<TextBox>(ctl, "textBoxControl");
+            txt.Text = "75";
+            Call(ctl, "textBoxControl_KeyDown", txt, new KeyEventArgs(Keys.Tab));
             Assert.Equal(2, i32Searches);
         }
     }

@@ -280,9 +280,8 @@ namespace CyteNor.Common.Windows.Controls.DataGridViewCustomCell
         {
             //Get the Column
             DataGridViewTextBoxWithButtonColumn gridColumn = null;
-            // Uses the first selected cell, which with several cells selected may differ from the
-            // cell being edited.
-            int columnIndex = this.EditingControlDataGridView.SelectedCells[0].ColumnIndex;
+            // Uses the column of the cell being edited, as PrepareEditingControlForEdit does.
+            int columnIndex = this.EditingControlDataGridView.CurrentCell.ColumnIndex;
             gridColumn = (DataGridViewTextBoxWithButtonColumn)this.EditingControlDataGridView.Columns[columnIndex];
 
             if (gridColumn != null)
@@ -326,7 +325,7 @@ namespace CyteNor.Common.Windows.Controls.DataGridViewCustomCell
             }
             else if (e.KeyCode == Keys.Return)
             {
-                int columnIndex = this.EditingControlDataGridView.SelectedCells[0].ColumnIndex;
+                int columnIndex = this.EditingControlDataGridView.CurrentCell.ColumnIndex;
                 DataGridViewTextBoxWithButtonColumn gridColumn = (DataGridViewTextBoxWithButtonColumn)this.EditingControlDataGridView.Columns[columnIndex];
                 if (gridColumn != null)
                 {
@@ -341,7 +340,7 @@ namespace CyteNor.Common.Windows.Controls.DataGridViewCustomCell
             }
             else if (e.KeyCode == Keys.Tab)
             {
-                int columnIndex = this.EditingControlDataGridView.SelectedCells[0].ColumnIndex;
+                int columnIndex = this.EditingControlDataGridView.CurrentCell.ColumnIndex;
                 DataGridViewTextBoxWithButtonColumn gridColumn = (DataGridViewTextBoxWithButtonColumn)this.EditingControlDataGridView.Columns[columnIndex];
                 if (gridColumn != null)
                 {

@@ -70,9 +70,10 @@ namespace CyteNor.Teleacte2008.Managers
                 ||(Enum_Regime_Matrimonial)pPerson.complexData_RegimePatrimonial.Tag == Enum_Regime_Matrimonial.Cteconventionnellemeublesetacquets
                 ||(Enum_Regime_Matrimonial)pPerson.complexData_RegimePatrimonial.Tag == Enum_Regime_Matrimonial.Divorce)
             {
-                // For these three regimes the spouse name is copied and its Tag must not be null;
-                // for every other regime neither the flag nor the spouse name is set.
+                // For these three regimes the regime and the spouse name are copied, and the
+                // spouse name Tag must not be null; for every other regime neither is set.
                 oPersonnePhysiqueType.RegimeMatrimonialSpecified = true;
+                oPersonnePhysiqueType.RegimeMatrimonial = (Enum_Regime_Matrimonial)pPerson.complexData_RegimePatrimonial.Tag;
                 oPersonnePhysiqueType.strNomconjoint = pPerson.complexData_NomConjoint.Tag.ToString();
             }
 
