@@ -41,7 +41,7 @@ namespace CyteNor.Immeuble.DAL
 			{
 				lstLignes = _Decoupe(lstLignes[0], new char[] { ',' });
 				// "12, rue de la Paix" : la virgule qui suit le numéro ne coupe pas la voie.
-				Match mSeulNumero = _regNumero.Match(lstLignes.Count > 1 ? lstLignes[0] : string.Empty);
+				Match mSeulNumero = lstLignes.Count > 1 ? _regNumero.Match(lstLignes[0]) : Match.Empty;
 				if (mSeulNumero.Success && mSeulNumero.Groups[3].Value.Length == 0)
 				{
 					lstLignes[1] = lstLignes[0] + " " + lstLignes[1];
