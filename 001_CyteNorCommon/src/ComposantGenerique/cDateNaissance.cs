@@ -229,7 +229,7 @@ namespace CyteNor.Common.ComposantGenerique
                     bolResult = false;
                 }
             }
-            else
+            else if (_bolDataRequired)
             {
                 objChildException.strDescription = string.Format("{0} : la date n'est pas renseignée.", pStrLabel);
                 bolResult = false;

@@ -130,7 +130,7 @@ namespace CyteNor.Tests.Common
             Assert.Equal("Vous n'avez pas spécifié la date de l'acte.", errors.LstChildrenException[0].strDescription);
             Assert.StartsWith("La date de l'acte doit être comprise entre le 01/01/1801 et le ", errors.LstChildrenException[1].strDescription);
 
-            cDateNaissance naissance = new cDateNaissance(41);
+            cDateNaissance naissance = new cDateNaissance(41, true);
             Assert.False(naissance.IsValid(ref errors, null));
             naissance.strValue = "07/05/1992";
             Assert.Equal("1992-05-07", naissance.strValueForXml);
