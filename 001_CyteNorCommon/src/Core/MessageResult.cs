@@ -223,10 +223,10 @@ namespace CyteNor.Common.Core
         /// Méthode utilisée pour la gestion des objets basés sur un hashtable
         /// La méthode doit être implémentée lorsque l'on overload Equals et les opérateurs
         /// </summary>
-        /// <returns>invoque la méthode de base</returns>
+        /// <returns>le hash de la valeur interne (_result)</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _result.GetHashCode();
         }
     }
 }
