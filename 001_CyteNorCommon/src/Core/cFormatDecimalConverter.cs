@@ -41,8 +41,8 @@ namespace CyteNor.Common.Core
                 strNewDecimal = pStrDecimal.Replace(strCurrentCultureDecimalSeparator, _strSystemDecimalSeparator);
 
             decimal resultDecimal = new Decimal(0);
-            // Unreadable input leaves the result at 0.
-            decimal.TryParse(strNewDecimal, out resultDecimal);
+            // Unreadable input throws a FormatException.
+            resultDecimal = decimal.Parse(strNewDecimal);
 
             return resultDecimal;
         }
