@@ -20,7 +20,7 @@ namespace CyteNor.Common.Data
         /// <summary>
         /// Base de données parametre.
         /// </summary>
-        PARAMS = 0
+        PARAMS = 3
     }
 
     /// <summary>
