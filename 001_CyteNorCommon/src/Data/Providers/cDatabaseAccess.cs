@@ -1,6 +1,8 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OracleClient;
+using System.Data.Odbc;
+using System.Data.OleDb;
 
 namespace CyteNor.Common.Data.Providers
 {
@@ -19,7 +21,7 @@ namespace CyteNor.Common.Data.Providers
 		//[--- Methods
 		public virtual IDbConnection Clone()
 		{
-			// Stays null when the connection is neither SQL Server nor Oracle.
+			// Stays null when the connection is neither SQL Server, Oracle, ODBC nor OleDb.
 			IDbConnection objNewConnection = null;
 
             if (_DbConnection is SqlConnection)
@@ -29,6 +31,14 @@ namespace CyteNor.Common.Data.Providers
             else if (_DbConnection is OracleConnection)
             {
 				objNewConnection = new OracleConnection(_strConnectionString);
+            }
+            else if (_DbConnection is OdbcConnection)
+            {
+                objNewConnection = new OdbcConnection(_strConnectionString);
+            }
+            else if (_DbConnection is OleDbConnection)
+            {
+                objNewConnection = new OleDbConnection(_strConnectionString);
             }
             
             // Puts the stored string back on the existing connection as well.
