@@ -280,8 +280,7 @@ namespace CyteNor.Common.Drawing
         #region GetColorFormat
         private static eIconColorFormat GetColorFormat(byte bColorCount, Int16 i16Planes, Int16 i16BitCount)
         {
-            // Only these five combinations are recognised. Any other, such as a 16-color entry
-            // declaring 1 plane and 4 bits, throws.
+            // Only these combinations are recognised. Any other throws.
             if (bColorCount == 0 && i16Planes == 1 && i16BitCount == 32)
                 return eIconColorFormat.XP;
 
@@ -291,10 +290,10 @@ namespace CyteNor.Common.Drawing
             if (bColorCount == 0 && i16Planes == 1 && i16BitCount == 8)
                 return eIconColorFormat.Paletted_256_Colors;
 
-            if (bColorCount == 16 && i16Planes == 0 && i16BitCount == 0)
+            if (bColorCount == 16 && ((i16Planes == 0 && i16BitCount == 0) || (i16Planes == 1 && i16BitCount == 4)))
                 return eIconColorFormat.Paletted_16_Colors;
 
-            if (bColorCount == 2 && i16Planes == 0 && i16BitCount == 0)
+            if (bColorCount == 2 && ((i16Planes == 0 && i16BitCount == 0) || (i16Planes == 1 && i16BitCount == 1)))
                 return eIconColorFormat.Monochrome;
 
             throw new Exception("Format d'icône inconnu !");
