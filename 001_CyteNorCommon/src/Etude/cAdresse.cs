@@ -270,7 +270,7 @@ namespace CyteNor.Common.Etude
 
             // Contrôle des chaînes au format spécifié par la norme CyteNor et notamment pour 
             // les caractères acceptés
-            regExp = new Regex(@" ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µéèçàùâêîôûäëïöü]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µéèçàùâêîôûäëïöü]*");
+            regExp = new Regex(@"^ ?[A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µéèçàùâêîôûäëïöü]+[ A-Za-z0-9'@&\.!""#$\(\)\*,-/:;><=\?\[\\\]^_\{\}\|£§¨°²µéèçàùâêîôûäëïöü]*$");
 			// Contrôle du Lieu-dit:
 			if (!string.IsNullOrEmpty(this._strLieuDit))
 			{

@@ -35,6 +35,14 @@ namespace CyteNor.Tests.Common
             parametres.Adresse = new cAdresse { strCodePostal = "7500A", strNumLib = "1 rue Haute", strCommune = "PARIS", strEmail = "pas-un-email" };
             parametres.IsValid(ref lstErrors);
             Assert.Equal(new uint[] { 2, 18, 13 }, lstErrors.Select(e => e.ErrorCode));
+
+            // A CRPCEN left at 0 and a commune holding a character outside the norm are refused.
+            lstErrors.Clear();
+            parametres.Demandeur.ui32Crpcen = 0;
+            parametres.Adresse.strCodePostal = "75001";
+            parametres.Adresse.strCommune = "PARIS%";
+            parametres.IsValid(ref lstErrors);
+            Assert.Equal(new uint[] { 2, 3, 14, 18 }, lstErrors.Select(e => e.ErrorCode));
         }
 
         [Fact]
