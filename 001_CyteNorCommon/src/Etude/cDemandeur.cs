@@ -84,8 +84,8 @@ namespace CyteNor.Common.Etude
             if (String.IsNullOrEmpty(_strCommune))
                 pListErrors.Add(new cTeleacteException(2, "Commune étude requis : longueur maximum 26 caractères. "));
 
-            // A uint is never null, so this check never adds an error.
-            if (_ui32Crpcen.Equals(null))
+            // A uint is never null; zero means the CRPCEN was not set.
+            if (_ui32Crpcen == 0)
                 pListErrors.Add(new cTeleacteException(3, "Numéro de CRPCEN requis."));
             // Tests only the first character; any uint formats as digits, so this always succeeds.
             Regex regex = new Regex(@"^[0-9]");
