@@ -21,8 +21,9 @@ namespace CyteNor.Common.Forms
             InitializeComponent();
             _strFilePath = pStrFilePath;
             // NotifyIcon rejects tooltip text longer than 63 characters, so a longer file name
-            // makes this line throw.
-            notifyIcon1.Text = Path.GetFileName(pStrFilePath);
+            // is cut to that length.
+            string strFileName = Path.GetFileName(pStrFilePath);
+            notifyIcon1.Text = (strFileName != null && strFileName.Length > 63) ? strFileName.Substring(0, 63) : strFileName;
             notifyIcon1.BalloonTipTitle = notifyIcon1.Text;
             notifyIcon1.BalloonTipText = pStrFilePath;
             notifyIcon1.ShowBalloonTip(5000);
