@@ -409,9 +409,12 @@ namespace CyteNor.Common.Data
         {
             // parse param connexion sting
             string[] tSplittedBlock = pStrConnectionString.Split(ParamConnectionSeparators.Bloc);
+            bool bolSpecificRead = false;
 
             foreach (string strblock in tSplittedBlock)
             {
+                if (bolSpecificRead)
+                    break;
                 string[] tstrFieldValue = strblock.Split(ParamConnectionSeparators.Define);
                 switch (tstrFieldValue[(int)ParamBlocIndex.ID])
                 {
@@ -425,7 +428,10 @@ namespace CyteNor.Common.Data
                         break;
 
                     case ParamConnectionNames.SPECIFIC_CONNEXION:
-                        strSpecificConnectionString = tstrFieldValue[(int)ParamBlocIndex.Value];
+                        // Specific takes the rest of the string, separators included.
+                        int intSpecificIndex = Array.IndexOf(tSplittedBlock, strblock);
+                        strSpecificConnectionString = string.Join(ParamConnectionSeparators.Bloc.ToString(), tSplittedBlock, intSpecificIndex, tSplittedBlock.Length - intSpecificIndex).Substring(ParamConnectionNames.SPECIFIC_CONNEXION.Length + 1);
+                        bolSpecificRead = true;
                         break;
                     default:
                         cLogFile.Current.Trace("Bad parameter in Connection string : " + strblock);
