@@ -162,6 +162,14 @@ namespace CyteNor.Common.IO
                                     "\n\n " + e.Message);
                     return false;
                 }
+                catch (System.UnauthorizedAccessException e)
+                {
+                    cLogFile.Current.Trace("Cannot copy file " +
+                                    pStrSourceFilePath + " to " +
+                                    pStrDestinationFilePath +
+                                    "\n\n " + e.Message);
+                    return false;
+                }
                 // Success is confirmed by checking that the destination exists after the copy.
                 bolCopySucceed = File.Exists(pStrDestinationFilePath);
             }
@@ -192,6 +200,12 @@ namespace CyteNor.Common.IO
 
 					cLogFile.Current.Trace("Erreur de suppression du fichier " + pStrFilePath+ " \n\n  " + e.Message);
 
+				}
+				catch (System.UnauthorizedAccessException e)
+				{
+					bolResult = false;
+
+					cLogFile.Current.Trace("Erreur de suppression du fichier " + pStrFilePath+ " \n\n  " + e.Message);
 				}
 			}
 
