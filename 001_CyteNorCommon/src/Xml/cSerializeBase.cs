@@ -620,6 +620,7 @@ namespace CyteNor.Common.Xml
             if (String.IsNullOrEmpty(strVal))
             {
                 ThrowException(new ArithmeticException("Bad decimal format : " + strVal));
+                return decRes;
             }
 
             // Both "." and "," become the current separator before parsing. This lets "1.5" and
