@@ -333,21 +333,25 @@ namespace CyteNor.Common.Xml
             else
             {
                 int nNbChildEqual = 0;
+                bool[] bolMatched = new bool[other._lstItems.Count];
 
                 foreach (T thisChild in _lstItems)
                 {
                     int nNbBiggerChild = 0;
+                    int nOtherIndex = -1;
 
                     foreach (T otherChild in other._lstItems)
                     {
+                        nOtherIndex += 1;
                         int nIsChildEqual = thisChild.CompareTo(otherChild);
 
                         if (nIsChildEqual < 0)
                         {
                             nNbBiggerChild += 1;
                         }
-                        else if (nIsChildEqual == 0)
+                        else if (nIsChildEqual == 0 && !bolMatched[nOtherIndex])
                         {
+                            bolMatched[nOtherIndex] = true;
                             nNbChildEqual += 1;
                             break;
                         }
