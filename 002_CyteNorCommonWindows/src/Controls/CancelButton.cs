@@ -57,7 +57,8 @@ namespace CyteNor.Common.Windows.Controls
             base.BackColor              = _DEFAULT_VALUES.BACKCOLOR;
             base.Cursor                 = _DEFAULT_VALUES.CURSOR;
             base.FlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
-            _defaultFlatAppearance      = base.FlatAppearance;
+            _defaultFlatAppearance      = new Button().FlatAppearance;
+            _defaultFlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
             base.FlatStyle              = _DEFAULT_VALUES.FLAT_STYLE;
             base.Font                   = _DEFAULT_VALUES.FONT;
             base.ForeColor              = _DEFAULT_VALUES.FORECOLOR;
@@ -154,7 +155,12 @@ namespace CyteNor.Common.Windows.Controls
 
         private bool ShouldSerializeFlatAppearance()
         {
-            return !_defaultFlatAppearance.Equals(this.FlatAppearance);
+            FlatButtonAppearance current = base.FlatAppearance;
+            return current.BorderColor          != _defaultFlatAppearance.BorderColor
+                || current.BorderSize           != _defaultFlatAppearance.BorderSize
+                || current.CheckedBackColor     != _defaultFlatAppearance.CheckedBackColor
+                || current.MouseDownBackColor   != _defaultFlatAppearance.MouseDownBackColor
+                || current.MouseOverBackColor   != _defaultFlatAppearance.MouseOverBackColor;
         }
 
         /// <summary>
