@@ -24,7 +24,8 @@ namespace CyteNor.Common.Windows.Controls
             base.BackColor = _DEFAULT_VALUES.BACKCOLOR;
             base.Cursor = _DEFAULT_VALUES.CURSOR;
             base.FlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
-            _defaultFlatAppearance = base.FlatAppearance;
+            _defaultFlatAppearance = new Button().FlatAppearance;
+            _defaultFlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
             base.FlatStyle = FlatStyle.Flat;
             base.Font = _DEFAULT_VALUES.FONT;
             base.ForeColor = _DEFAULT_VALUES.FORECOLOR;
@@ -103,12 +104,15 @@ namespace CyteNor.Common.Windows.Controls
         }
 
         /// <summary>
-        /// Compares against the field captured in the constructor, which holds the same instance as
-        /// the base property.
+        /// Compares the editable sub-properties against the defaults captured in the constructor.
         /// </summary>
         private bool ShouldSerializeFlatAppearance()
         {
-            return !(_defaultFlatAppearance.Equals(FlatAppearance));
+            return (_defaultFlatAppearance.BorderColor != base.FlatAppearance.BorderColor
+                || _defaultFlatAppearance.BorderSize != base.FlatAppearance.BorderSize
+                || _defaultFlatAppearance.CheckedBackColor != base.FlatAppearance.CheckedBackColor
+                || _defaultFlatAppearance.MouseDownBackColor != base.FlatAppearance.MouseDownBackColor
+                || _defaultFlatAppearance.MouseOverBackColor != base.FlatAppearance.MouseOverBackColor);
         }
 
         /// <summary>
