@@ -303,6 +303,8 @@ namespace CyteNor.Common.Windows.Controls
 
 		protected override void OnTextBoxKeyDown(object source, KeyEventArgs e)
 		{
+			base.OnTextBoxKeyDown(source, e);
+
 			char cChar = cWin32Api.GetAsciiCharacter((int)e.KeyCode, e.KeyValue);
 
 			if (('0' <= cChar) && (cChar <= '9'))
