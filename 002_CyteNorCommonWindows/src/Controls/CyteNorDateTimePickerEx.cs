@@ -411,10 +411,11 @@ namespace CyteNor.Common.Windows.Controls
                                 catch
                                 {
                                     value = null;
-                                    // Clears the box and the date directly, so ValueChanged is not
-                                    // raised and the value type and year are left unchanged.
+                                    // Clears the box, the date and the year directly, so no stale
+                                    // year remains and ValueChanged is not raised.
                                     this.txtDate.Text = "";
                                     this._dtDateValue = NullDateValue;
+                                    this._dtYearValue = NullYearValue;
                                 }
                             }
                         }
