@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -511,9 +512,9 @@ namespace CyteNor.Common.Windows.Controls
         [Category(DatePicker._CATEGORY_DATA), DefaultValue(_DEFAULT_VALUES.TEXT_VALUE), Description("String content of the inner text box. Always refers to a valid date.")]
         public string TextValue
         {
-            // Empty when there is no date. Otherwise the date in the current culture's short date
-            // format.
-            get { return (_dtValue == _dtNullValue ? string.Empty : _dtValue.ToShortDateString()); }
+            // Empty when there is no date. Otherwise the date as day/month/year with slashes, the
+            // form the parser reads back.
+            get { return (_dtValue == _dtNullValue ? string.Empty : _dtValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)); }
             // Text is parsed with the same rules as typed input, so an unparsable or out-of-range
             // string makes Value equal NullValue.
             set { Value = _CheckDate(value); }
@@ -767,10 +768,13 @@ namespace CyteNor.Common.Windows.Controls
 
             if (_bolButtonVisible)
             {
-                // The button size comes from the image. ButtonImage is dereferenced here whenever
-                // the button is visible.
-                btnCalendar.Width = btnCalendar.Image.Width + _iButtonImagePadding;
-                btnCalendar.Height = btnCalendar.Image.Height + _iButtonImagePadding;
+                // The button size comes from the image when there is one; otherwise the current
+                // button size is kept.
+                if (btnCalendar.Image != null)
+                {
+                    btnCalendar.Width = btnCalendar.Image.Width + _iButtonImagePadding;
+                    btnCalendar.Height = btnCalendar.Image.Height + _iButtonImagePadding;
+                }
 
                 if (Height < btnCalendar.Height)
                 {
@@ -925,7 +929,7 @@ namespace CyteNor.Common.Windows.Controls
 
 			// The chosen date goes through the text, so TextChanged re-parses it. A date outside
 			// [MinValue, MaxValue] ends up as NullValue even when picked.
-			if (DateTimePickerForm.SelectDateTime(this, ref dtValue)) { txtDate.Text = dtValue.ToShortDateString(); }
+			if (DateTimePickerForm.SelectDateTime(this, ref dtValue)) { txtDate.Text = dtValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); }
         }
         /// <summary>
         /// Called when the calendar button is resized
@@ -1088,14 +1092,14 @@ namespace CyteNor.Common.Windows.Controls
         /// <param name="e"></param>
         private void txtDate_Leave(object sender, EventArgs e)
         {
-            // On leaving, a parsable date is rewritten in short date form, so "1203" with
+            // On leaving, a parsable date is rewritten in day/month/year form, so "1203" with
             // AutoComplete becomes a full date. Empty or invalid text is left as typed, and
             // NonValidDate is raised; empty text also raises it.
             DateTime dtValue = _CheckDate(txtDate.Text);
 
             if (dtValue != NullValue)
             {
-                txtDate.Text = dtValue.ToShortDateString();
+                txtDate.Text = dtValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             }
             else if (_eNonValidDate != null)
             {
