@@ -1337,6 +1337,7 @@ namespace CyteNor.Common.Windows.Controls
                     {
                         ControlPaint.DrawImageDisabled(g, currentImage, Padding.Left + _CaptionImagePadding.Left, Padding.Top + _CaptionImagePadding.Top, Color.Transparent);
                     }
+                    currentImage.Dispose();
                 }
 
                 Font textFont = null;
@@ -1438,6 +1439,7 @@ namespace CyteNor.Common.Windows.Controls
                             {
                                 ControlPaint.DrawImageDisabled(g, renderedImage, itemContentX + _ItemsImagePadding.Left, itemContentY + _ItemsImagePadding.Top, Color.Transparent);
                             }
+                            renderedImage.Dispose();
                             Rectangle imageRect = new Rectangle(new Point(itemContentX + _ItemsImagePadding.Left, itemContentY + _ItemsImagePadding.Top), _ItemsImageSize);
                             _menuItemImagesRect.Add(imageRect);
                             if (imageRect.Contains(_MousePos) && Enabled && item.Enabled)
