@@ -50,7 +50,8 @@ namespace CyteNor.Common.Windows.Controls
         {
             // The colour depends only on the row's index at the time it is added, so rows keep
             // their colour if later rows are inserted above them.
-            Rows[e.RowIndex].DefaultCellStyle.BackColor = cControlsManager.getRowColor(e.RowIndex);            // row background color
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
+                Rows[i].DefaultCellStyle.BackColor = cControlsManager.getRowColor(i);            // row background color
         }
     }
 }
