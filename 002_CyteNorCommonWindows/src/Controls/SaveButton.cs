@@ -55,7 +55,8 @@ namespace CyteNor.Common.Windows.Controls
             base.BackColor = _DEFAULT_VALUES.BACKCOLOR;
             base.Cursor = _DEFAULT_VALUES.CURSOR;
             FlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
-            _defaultFlatAppearance = FlatAppearance;
+            _defaultFlatAppearance = new Button().FlatAppearance;
+            _defaultFlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
             base.FlatStyle = _DEFAULT_VALUES.FLAT_STYLE;
             base.Font = _DEFAULT_VALUES.FONT;
             base.ForeColor = _DEFAULT_VALUES.FORECOLOR;
@@ -111,7 +112,11 @@ namespace CyteNor.Common.Windows.Controls
         }
         private bool ShouldSerializeFlatAppearance()
         {
-            return (!_defaultFlatAppearance.Equals(base.FlatAppearance));
+            return (_defaultFlatAppearance.BorderColor != base.FlatAppearance.BorderColor
+                || _defaultFlatAppearance.BorderSize != base.FlatAppearance.BorderSize
+                || _defaultFlatAppearance.CheckedBackColor != base.FlatAppearance.CheckedBackColor
+                || _defaultFlatAppearance.MouseDownBackColor != base.FlatAppearance.MouseDownBackColor
+                || _defaultFlatAppearance.MouseOverBackColor != base.FlatAppearance.MouseOverBackColor);
         }
 
         [DefaultValue(typeof(FlatStyle), "Flat")]
