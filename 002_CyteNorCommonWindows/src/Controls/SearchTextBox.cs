@@ -544,6 +544,8 @@ namespace CyteNor.Common.Windows.Controls
 				this._LayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 70));
 				this._LayoutPanel.Controls.Add(this._ValueComboBox, 1, 0);
 			}
+			this._ValueTextBox.Visible = false;
+			this._ValueComboBox.Visible = true;
 			// 4 columns gives 3 and 2 columns gives 1.
 			this._i32ValueId = this._LayoutPanel.ColumnCount - 1;
 			this._LayoutPanel.ResumeLayout();
@@ -571,6 +573,7 @@ namespace CyteNor.Common.Windows.Controls
 						// DataTable filter syntax. Typing O'B on column Code gives "Code LIKE
 						// 'O''B%'".
 						string strCode = strCodeText.Replace("%", "");
+						strCode = strCode.Replace("[", "[[]").Replace("*", "[*]");
 						strCode = strCode.Replace("'", "''");
 						StringBuilder strSelect = new StringBuilder(string.Empty);
 						strSelect.Append(this._strCodeDatasourceMember);
@@ -684,6 +687,7 @@ namespace CyteNor.Common.Windows.Controls
 						if(!string.IsNullOrEmpty(strValue))
 						{
 							string strVal = strValue.Replace("%", "");
+							strVal = strVal.Replace("[", "[[]").Replace("*", "[*]");
 							strVal = strVal.Replace("'", "''");
 							StringBuilder strSelect = new StringBuilder(string.Empty);
 							strSelect.Append(this._strValueDatasourceMember);

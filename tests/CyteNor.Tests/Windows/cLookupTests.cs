@@ -103,8 +103,10 @@ namespace CyteNor.Tests.Windows
             Assert.Equal("B1", box.Code_Text);
             Assert.Equal("Beta", box.Value_Text);
 
-            // A quote is escaped in the filter.
+            // A quote, a bracket and a star are escaped in the filter.
             box.Code_Text = "O'B";
+            Assert.Equal(0, cmb.Items.Count);
+            box.Code_Text = "A[*";
             Assert.Equal(0, cmb.Items.Count);
         }
 
