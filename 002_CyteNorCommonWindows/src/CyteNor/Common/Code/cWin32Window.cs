@@ -93,6 +93,9 @@ namespace CyteNor.Common.Code
 		[DllImport("user32.dll", CharSet=CharSet.Auto, ExactSpelling=true)]
 		private static extern IntPtr GetWindow(IntPtr hWnd, int wCmd);
 
+		[DllImport("user32.dll")]
+		private static extern int GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
 		private static IntPtr GetWindow(IntPtr hWnd, GetWindowFlags pGWCmd)
 		{
 			return GetWindow(hWnd, (int) pGWCmd);
@@ -155,10 +158,14 @@ namespace CyteNor.Common.Code
 			if (IntPtr.Zero != pPtrHwndMain)
 			{
 				IntPtr currHwnd = pPtrHwndMain;
+				int intMainPid;
+				GetWindowThreadProcessId(pPtrHwndMain, out intMainPid);
 
 				do
 				{
-					if (bolWindowNameContain(currHwnd, pStrNamePrefix))
+					int intPid;
+					GetWindowThreadProcessId(currHwnd, out intPid);
+					if (intPid == intMainPid && bolWindowNameContain(currHwnd, pStrNamePrefix))
 					{
 						hThisWindow = currHwnd;
 						break;
