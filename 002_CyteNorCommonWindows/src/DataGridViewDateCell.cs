@@ -346,7 +346,10 @@ namespace CyteNor.Common.Windows
             set
             {
                 // notify of the value change
-                _NotifyDataGridViewOfValueChange();
+                if (value)
+                {
+                    _NotifyDataGridViewOfValueChange();
+                }
                 // store the value
                 _bValueChanged = value;
             }
