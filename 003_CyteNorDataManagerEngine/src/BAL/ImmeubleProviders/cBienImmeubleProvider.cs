@@ -159,14 +159,14 @@ namespace CyteNor.DataManager.Engine.BAL.ImmeubleProviders
                     {
                         foreach (cLot lot in ((cImmeubleComplexe)((IBien)objImmeubleParent).Immeuble).Lots)
                         {
-                            // Each lot is reloaded by its fiche number and the result replaces the
-                            // lot's building or complex, null included.
+                            // Each lot is reloaded by its fiche number and a non-null result replaces
+                            // the lot's building or complex.
                             cImmeuble lotImmeuble = cBienImmeubleProvider.Load(lot.strNumFiche, pLotParent, pBien, false);
                             if (lotImmeuble is cImmeubleComplexe)
                             {
                                 lot.ImmeubleComplexe = lotImmeuble as cImmeubleComplexe;
                             }
-                            else
+                            else if (lotImmeuble != null)
                             {
                                 lot.Immeuble = lotImmeuble;
                             }
