@@ -1514,7 +1514,7 @@ namespace CyteNor.DataManager.Engine.BAL
 					//Pour le format en monnaie on ajoute et <chiffre> (cents, centimes ...)
 					if (_sbPartieDecimale.Length > 0)
 					{
-                        if (pMoneyToUse.BolHasDecimal)
+                        if (pMoneyToUse == null || pMoneyToUse.BolHasDecimal)
                         {
                             _sbReturn.Append(" et ");
                             _sbReturn.Append(Convert.ToString(_sbAfterFloatValue));
@@ -1610,7 +1610,7 @@ namespace CyteNor.DataManager.Engine.BAL
 				}
 				else
 				{
-                    _strReturn = string.Format("{0} {1}", _decValeurConvertie.ToString("0.00"), pMoney.StrShortName);
+                    _strReturn = (pMoney == null) ? _decValeurConvertie.ToString("0.00") : string.Format("{0} {1}", _decValeurConvertie.ToString("0.00"), pMoney.StrShortName);
 				}
 			}
 			
@@ -1741,7 +1741,7 @@ namespace CyteNor.DataManager.Engine.BAL
                 }
 
                 // M8 ends with the currency sigle rather than its name.
-                return string.Format("{0} {1}", Convert.ToString(_sbReturn), pMoney.StrSigle );
+                return (pMoney == null) ? Convert.ToString(_sbReturn) : string.Format("{0} {1}", Convert.ToString(_sbReturn), pMoney.StrSigle );
             }
             else
                 return string.Empty;
@@ -2521,6 +2521,15 @@ namespace CyteNor.DataManager.Engine.BAL
 						_sbMillier.Append(strCHIFFRE[_i32UnitésSecondes - 60]);
 						_sbMillier.Append(" ");
 					}
+				}
+				else if (_i32UnitésSecondes > 80 && _i32UnitésSecondes != 90)
+				{
+					_sbMillier.Append(strCHIFFRE[4]);
+					_sbMillier.Append("-");
+					_sbMillier.Append(strDIZAINE[2]);
+					_sbMillier.Append(" ");
+					_sbMillier.Append(strCHIFFRE[_i32UnitésSecondes > 90 ? _i32UnitésSecondes - 80 : _i32UnitésPremières]);
+					_sbMillier.Append(" ");
 				}
 				else
 				{

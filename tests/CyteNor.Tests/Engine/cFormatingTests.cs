@@ -69,6 +69,8 @@ namespace CyteNor.Tests.Engine
             Assert.Equal("DIX SEPT DÉCEMBRE", _Format("20051217", "D5"));
             Assert.Equal("L'AN DEUX MILLE CINQ ", _Format("20051217", "D6"));
             Assert.Equal("L'AN DEUX MIL CINQ ", _Format("20051217", "D7"));
+            Assert.Equal("L'AN MIL NEUF CENT QUATRE-VINGT UN ", _Format("19810615", "D7"));
+            Assert.Equal("L'AN MIL NEUF CENT QUATRE-VINGT ONZE ", _Format("19910615", "D7"));
         }
 
         [Fact]
