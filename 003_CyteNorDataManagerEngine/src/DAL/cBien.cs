@@ -309,7 +309,7 @@ namespace CyteNor.DataManager.Engine.DAL
                                         if (listLotsFromComplexe.Count > 0)
                                         {
                                             listLotsFromComplexe[0].Immeuble = CyteNor.Immeuble.BAL.Providers.cImmeubleProvider.Create
-                                                (strImmeubleId, listLots[0], CyteNor.Immeuble.BAL.cNatureImmeuble.FromXmlValue(strImmeubleNature));
+                                                (strImmeubleId, listLotsFromComplexe[0], CyteNor.Immeuble.BAL.cNatureImmeuble.FromXmlValue(strImmeubleNature));
                                             listLotsFromComplexe[0].Immeuble.Deserialize(immeubleNodes[j]);
                                         }
                                     }
