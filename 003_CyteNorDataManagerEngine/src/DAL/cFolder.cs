@@ -631,8 +631,8 @@ namespace CyteNor.DataManager.Engine.DAL
         }
 
         /// <summary>
-        /// Loads the folder from its XML node. Common, Documents and the person list are created
-        /// anew each time, while Bien and AddInData nodes are added to the lists already held.
+        /// Loads the folder from its XML node. Common, Documents and the person, Bien and
+        /// AddInData lists are created anew each time.
         /// </summary>
         protected override void OnDeserializing(XmlNode pDeserialisedNode)
         {
@@ -663,12 +663,14 @@ namespace CyteNor.DataManager.Engine.DAL
             {
                 p.LoadTwins(this);
             }
+            _biens = new List<IBien>();
             foreach (XmlNode xnBien in pDeserialisedNode.SelectNodes("Bien"))
             {
                 cBien b = new cBien();
                 b.Deserialize(xnBien);
                 _biens.Add(b);
             }
+            _addInsData = new List<IAddInData>();
             foreach (XmlNode xnAddInData in pDeserialisedNode.SelectNodes("AddInData"))
             {
                 cAddInData a = new cAddInData();
