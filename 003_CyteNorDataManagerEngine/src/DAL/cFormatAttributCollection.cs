@@ -235,8 +235,8 @@ namespace CyteNor.DataManager.Engine.DAL
         private List<string> _GetAllExcludeFileNameOnly()
         {
             List<string> lstResult = new List<string>(0);
-            // Both loops run only when ExcludeOffice exists, and ExcludeFileSystem is then read
-            // without its own null check. Only direct children are read, not deeper levels.
+            // Both loops run only when ExcludeOffice exists, and the second loop also needs
+            // ExcludeFileSystem to exist. Only direct children are read, not deeper levels.
             if (ExcludeFileOffice != null)
             {
                 foreach (cFormatAttribut itemAttribut in ExcludeFileOffice.LstItem)
@@ -246,11 +246,14 @@ namespace CyteNor.DataManager.Engine.DAL
                         lstResult.Add(itemAttribut.Name.ToUpper());
                     }
                 }
-                foreach (cFormatAttribut itemAttribut in ExcludeFileSystem.LstItem)
+                if (ExcludeFileSystem != null)
                 {
-                    if (itemAttribut.Check)
+                    foreach (cFormatAttribut itemAttribut in ExcludeFileSystem.LstItem)
                     {
-                        lstResult.Add(itemAttribut.Name.ToUpper());
+                        if (itemAttribut.Check)
+                        {
+                            lstResult.Add(itemAttribut.Name.ToUpper());
+                        }
                     }
                 }
             }
