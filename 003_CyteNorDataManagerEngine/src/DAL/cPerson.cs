@@ -312,9 +312,10 @@ namespace CyteNor.DataManager.Engine.DAL
             string strContent = string.Empty;
             string strTitre = string.Empty;
 
-            // TYPE is required. For "PP ", CODETITRE, PRENOM and NOM are also required, or this
-            // throws a NullReferenceException.
-            switch (Vars.GetVarByKey("TYPE").strValue)
+            // A missing TYPE falls back to the default denomination. For "PP ", CODETITRE, PRENOM
+            // and NOM are required, or this throws a NullReferenceException.
+            IVar varType = Vars.GetVarByKey("TYPE");
+            switch (varType != null ? varType.strValue : string.Empty)
             {
                 case "PP ":
                     switch (Vars.GetVarByKey("CODETITRE").strValue)
