@@ -256,7 +256,7 @@ namespace CyteNor.DataManager.Engine.DAL
             {
                 bolReturn = true;
             }
-            else if (String.IsNullOrEmpty(pStrValueOccurence) || string.Compare(pStrValueOccurence, strOccurence, true) == 0 || (strOccurence.IndexOf('[') > -1 && string.Compare(pStrValueOccurence, strOccurence.Substring(strOccurence.IndexOf('[') + 1, 1)) == 0))
+            else if (String.IsNullOrEmpty(pStrValueOccurence) || string.Compare(pStrValueOccurence, strOccurence, true) == 0 || (strOccurence != null && strOccurence.IndexOf('[') > -1 && string.Compare(pStrValueOccurence, strOccurence.Substring(strOccurence.IndexOf('[') + 1, 1)) == 0))
             {
                 bolReturn = true;
             }
