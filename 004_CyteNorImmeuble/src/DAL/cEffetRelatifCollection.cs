@@ -170,9 +170,9 @@ namespace CyteNor.Immeuble.DAL
                     lstEffetRelatifToDisplayOld = pEffetsRelatifs.Items;
 
                 List<cEffetRelatif> lstEffetRelatifToDisplayNew;
-                // The lot test reads pEffetsRelatifs.Parent while the branches read this Parent,
-                // so both sides take the same branch, chosen by the earlier state's building.
-                if (pEffetsRelatifs.Parent.Lot == null)
+                // The lot test and the branches both read this Parent, so the branch is
+                // chosen by the current building.
+                if (Parent.Lot == null)
                     lCurImmeubleComplexePArent = Parent as cImmeubleComplexe;
                 else
                     lCurImmeubleComplexePArent = Parent.Lot.ImmeubleComplexeParent;
