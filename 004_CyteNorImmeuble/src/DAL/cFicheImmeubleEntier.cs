@@ -638,11 +638,11 @@ namespace CyteNor.Immeuble.DAL
 				oSB.Append( " en élévation" );
 			}
 
-			// " et " is added only when an elevation figure was printed just before. A null
-			// elevation count prints the text "des niveaux" without triggering the join.
+			// " et " is added only when elevation text was printed just before. A null
+			// elevation count prints the text "des niveaux", which also triggers the join.
 			if ( ni32NbNiveauxSousSolPrincipal == null )
 			{
-				if ( ni32NbNiveauxElevationPrincipal > 0 )
+				if ( ( ni32NbNiveauxElevationPrincipal == null ) || ( ni32NbNiveauxElevationPrincipal > 0 ) )
 				{
 					oSB.Append( " et " );
 				}
@@ -651,7 +651,7 @@ namespace CyteNor.Immeuble.DAL
 			}
 			else if ( ni32NbNiveauxSousSolPrincipal > 0 )
 			{
-				if ( ni32NbNiveauxElevationPrincipal > 0 )
+				if ( ( ni32NbNiveauxElevationPrincipal == null ) || ( ni32NbNiveauxElevationPrincipal > 0 ) )
 				{
 					oSB.Append( " et " );
 				}
@@ -691,7 +691,7 @@ namespace CyteNor.Immeuble.DAL
 
 			if ( ni32NbNiveauxSousSolSecondaire == null )
 			{
-				if ( ni32NbNiveauxElevationSecondaire > 0 )
+				if ( ( ni32NbNiveauxElevationSecondaire == null ) || ( ni32NbNiveauxElevationSecondaire > 0 ) )
 				{
 					oSB.Append( " et " );
 				}
@@ -700,7 +700,7 @@ namespace CyteNor.Immeuble.DAL
 			}
 			else if ( ni32NbNiveauxSousSolSecondaire > 0 )
 			{
-				if ( ni32NbNiveauxElevationSecondaire > 0 )
+				if ( ( ni32NbNiveauxElevationSecondaire == null ) || ( ni32NbNiveauxElevationSecondaire > 0 ) )
 				{
 					oSB.Append( " et " );
 				}
