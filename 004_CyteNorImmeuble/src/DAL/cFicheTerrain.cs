@@ -134,11 +134,16 @@ namespace CyteNor.Immeuble.DAL
 				// division by zero happens.
 				if (this._decSurfaceTerrain != 0m)
 				{
-					// The COS is worked out again from the stored SHON, and the SHON is then
-					// recomputed from that COS, so the SHON always equals the surface times the
-					// COS. If the SHON is still 0, the COS becomes 0 as well.
-					this._COS = new cTaux(this._decSHON / this._decSurfaceTerrain);
-					this._decSHON = Math.Round(this._decSurfaceTerrain * this._COS, 2);
+					// The COS is worked out again from the stored SHON, which is kept as it is. If
+					// the SHON is still 0, the SHON is computed from the stored COS instead.
+					if (this._decSHON != 0m)
+					{
+						this._COS = new cTaux(this._decSHON / this._decSurfaceTerrain);
+					}
+					else
+					{
+						this._decSHON = Math.Round(this._decSurfaceTerrain * this._COS, 2);
+					}
 				}
 			}
 		}
