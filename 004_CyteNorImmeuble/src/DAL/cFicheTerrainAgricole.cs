@@ -875,9 +875,9 @@ namespace CyteNor.Immeuble.DAL
 				}
 			}
 
-			// Always false, because IsDataModifiable returns false for
-			// TERRAIN_AGRICOLE_TERRES_AGRICOLES, so this check never runs.
-			if ( IsDataModifiable( eValidatedDataName.TERRAIN_AGRICOLE_TERRES_AGRICOLES ) )
+			// Runs when farmland types can be entered, that is when the kind carries
+			// farmland.
+			if ( IsDataModifiable( eValidatedDataName.TERRAIN_AGRICOLE_TYPE_TERRES_AGRICOLES ) )
 			{
 				if ( TerresAgricoles == eOuiNonInconnu.OUI )
 				{
