@@ -109,7 +109,10 @@ namespace CyteNor.Immeuble.DAL
                     }
                 }
                 else
+                {
                     this._Bitmap = new Bitmap(pStrPath);
+                    this._strPath = pStrPath;
+                }
                 
             }
         }
