@@ -195,9 +195,10 @@ namespace CyteNor.Immeuble.DAL
 			if (strText.Contains("ha") || strText.Contains("a") || strText.Contains("ca"))
 			{
 				pBolMCarre = false;
-				// "ha" and "ca" must be replaced before "a". Otherwise their "a" would become a
-				// separator too. Example: "1 ha 2 a 3 ca" becomes "1/2/3" once spaces are removed.
-				strText = strText.Replace("ha", "/").Replace("ca", "").Replace("a", "/");
+				// "ha" and "ca" must be replaced before "a". Otherwise their "a" would be read as
+				// ares too. Each number keeps its unit's letter: "1 ha 2 a 3 ca" becomes
+				// "1h/2a/3c/" once spaces are removed.
+				strText = strText.Replace("ha", "h/").Replace("ca", "c/").Replace("a", "a/");
 			}
 			else
 			{
@@ -231,12 +232,14 @@ namespace CyteNor.Immeuble.DAL
 			foreach (String strToken in strTableauTokens)
 			{
 				Int32 i32Result = 0;
-				if (Int32.TryParse(strToken, out i32Result))
+				// A number followed by its unit's letter adds that many hectares, ares or
+				// centiares, so "1h" gives 10000 and "2a" gives 200. A bare number shifts the
+				// previous total by 100, and a single "450" gives 450. Tokens that do not parse
+				// are skipped.
+				Int32 i32Unite = strToken.EndsWith("h") ? 10000 : strToken.EndsWith("a") ? 100 : strToken.EndsWith("c") ? 1 : 0;
+				if (Int32.TryParse(i32Unite > 0 ? strToken.Remove(strToken.Length - 1) : strToken, out i32Result))
 				{
-					// Each token shifts the previous total by 100. "1/2/3" gives 10203, and a
-					// single "450" gives 450. Tokens that do not parse are skipped. A token of 100
-					// or more overlaps the next unit.
-					i32Value = i32Value * 100 + i32Result;
+					i32Value = (i32Unite > 0) ? i32Value + i32Result * i32Unite : i32Value * 100 + i32Result;
 				}
 			}
 			return new cSurface(i32Value);

@@ -22,6 +22,8 @@ namespace CyteNor.Tests.Immeuble
 
             Assert.False(bolMCarre);
             Assert.Equal(10203, surface.I32MCarre);
+            Assert.Equal(10000, cSurface.Parse("1 ha", out bolMCarre).I32MCarre);
+            Assert.Equal(10003, cSurface.Parse("1 ha 3 ca", out bolMCarre).I32MCarre);
             Assert.Equal("01 ha 02 a 03 ca", surface.ToStringHaAresCa());
             Assert.Equal(10203, new cSurface(1, 2, 3).I32MCarre);
             Assert.Equal(3, (surface + new cSurface(97)).i32A);
