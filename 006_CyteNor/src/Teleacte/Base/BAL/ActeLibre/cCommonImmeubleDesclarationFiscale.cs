@@ -36,28 +36,28 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
 
 		#region CONSTRUCTOR
 		/// <summary>
-		/// The control is built with _bolIsReadonly still false, so even the read-only constructor
-		/// creates an editable control and wires every handler; only setting BolIsReadonly to true
-		/// detaches them afterwards.
+		/// An editable declaration with no provider.
 		/// </summary>
-		public cCommonImmeubleDesclarationFiscale()
+		public cCommonImmeubleDesclarationFiscale() : this(null, false)
 		{
-			_control = new CyteNor.Teleacte.Base.Controls.ActeLibre.ucImmeubleDeclarationFiscale(_bolIsReadonly);
-			_control.OnImmeubleDeclarationFiscaleEnter += new ucImmeubleDeclarationFiscale.TextEnterHandler(control_TextEnter);
-			_control.OnImmeubleDeclarationFiscaleLabelClick += new ucImmeubleDeclarationFiscale.ClickLabelHandler(_control_OnLabelClick);
-			_control.OnImmeubleDeclarationFiscaleArrowClick += new ucImmeubleDeclarationFiscale.ClickArrowHandler(_control_OnArrowClick);
-			_control.OnDeleteValueLine += new ucImmeubleDeclarationFiscale.DeleteValueHandler(_control_OnDeleteValueLine);
 		}
 
 		/// <summary>
-		/// Chains to the parameterless constructor first, so the control already exists and the
-		/// handlers are attached before the provider and read-only flag are stored.
+		/// The control is built with the read-only flag, and the handlers are wired only for an
+		/// editable declaration.
 		/// </summary>
-		public cCommonImmeubleDesclarationFiscale(IDataProvider pManager, bool pBolIsReadonly) : this()
+		public cCommonImmeubleDesclarationFiscale(IDataProvider pManager, bool pBolIsReadonly)
 		{
 			_dataProvider = pManager;
 			_bolIsReadonly = pBolIsReadonly;
-
+			_control = new CyteNor.Teleacte.Base.Controls.ActeLibre.ucImmeubleDeclarationFiscale(_bolIsReadonly);
+			if (!_bolIsReadonly)
+			{
+				_control.OnImmeubleDeclarationFiscaleEnter += new ucImmeubleDeclarationFiscale.TextEnterHandler(control_TextEnter);
+				_control.OnImmeubleDeclarationFiscaleLabelClick += new ucImmeubleDeclarationFiscale.ClickLabelHandler(_control_OnLabelClick);
+				_control.OnImmeubleDeclarationFiscaleArrowClick += new ucImmeubleDeclarationFiscale.ClickArrowHandler(_control_OnArrowClick);
+				_control.OnDeleteValueLine += new ucImmeubleDeclarationFiscale.DeleteValueHandler(_control_OnDeleteValueLine);
+			}
         }
         #endregion
 
@@ -341,12 +341,12 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
             {
                 _bolIsReadonly = value;
                 // Only detaches handlers; setting back to false does not reattach them.
-                // OnDeleteValueLine stays wired either way.
                 if (_bolIsReadonly)
                 {
                     _control.OnImmeubleDeclarationFiscaleEnter -= new ucImmeubleDeclarationFiscale.TextEnterHandler(control_TextEnter);
                     _control.OnImmeubleDeclarationFiscaleLabelClick -= new ucImmeubleDeclarationFiscale.ClickLabelHandler(_control_OnLabelClick);
                     _control.OnImmeubleDeclarationFiscaleArrowClick -= new ucImmeubleDeclarationFiscale.ClickArrowHandler(_control_OnArrowClick);
+                    _control.OnDeleteValueLine -= new ucImmeubleDeclarationFiscale.DeleteValueHandler(_control_OnDeleteValueLine);
                 }
             }
         }
