@@ -46,6 +46,8 @@ namespace CyteNor.Tests.Teleacte
             Assert.Equal("La chaine de caractère sélectionnée n'est pas au bon format.", erreurs.LstChildrenException[0].strDescription);
             Assert.True(new cDateSection("12 Juin 2010", "StringDate").IsValid(ref erreurs, "Date"));
             Assert.Single(erreurs.LstChildrenException);
+            Assert.False(new cDateSection("12 trucs 2012", "StringDate").IsValid(ref erreurs, "Date"));
+            Assert.False(new cDateSection("trucs 2012", "StringDate").IsValid(ref erreurs, "Date"));
         }
 
         [Fact]

@@ -324,12 +324,12 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
                     _iAnnee.strValue = _mots[2];
 
                     cExceptionBase _exception = null;
-                    bool _bolValueOK = _iJour.IsValid(ref _exception, "") && _strMois.IsValid(ref _exception, "") && _iAnnee.IsValid(ref _exception, "");
+                    bool _bolValueOK = _iJour.IsValid(ref _exception, "") && _strMois.IsValid(ref _exception, "") && _iAnnee.IsValid(ref _exception, "")
+                        && GetIntMonth(_strMois.strValue.Substring(0, 1).ToUpper() + _strMois.strValue.Remove(0, 1).ToLower()) != "00";
                     if (_bolValueOK)
                     {
                         // Month casing is normalised to capital-then-lowercase before the lookup,
-                        // because GetIntMonth compares exact names. An unknown name maps to "00",
-                        // which GetStrMonth returns unchanged.
+                        // because GetIntMonth compares exact names.
                         _FormatedDate = _iJour.strValue + " "
                         + GetStrMonth(GetIntMonth(_strMois.strValue.Substring(0, 1).ToUpper() + _strMois.strValue.Remove(0, 1).ToLower())) + " "
                         + _iAnnee.strValue;
@@ -352,7 +352,8 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
                     _iAnnee.strValue = _mots[1];
 
                     cExceptionBase _exception = null;
-                    bool _bolValueOK = _strMois.IsValid(ref _exception, "") && _iAnnee.IsValid(ref _exception, "");
+                    bool _bolValueOK = _strMois.IsValid(ref _exception, "") && _iAnnee.IsValid(ref _exception, "")
+                        && GetIntMonth(_strMois.strValue.Substring(0, 1).ToUpper() + _strMois.strValue.Remove(0, 1).ToLower()) != "00";
                     if (_bolValueOK)
                     {
                         _FormatedDate = GetStrMonth(GetIntMonth(_strMois.strValue.Substring(0, 1).ToUpper() + _strMois.strValue.Remove(0, 1).ToLower())) + " "
