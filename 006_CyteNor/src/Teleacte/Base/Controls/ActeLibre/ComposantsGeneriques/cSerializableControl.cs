@@ -160,7 +160,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques
             {
                 _bolReadOnly = value;
 
-                if (!_bolReadOnly)
+                if (_bolReadOnly)
                 {
                     this.DragEnter -= new System.Windows.Forms.DragEventHandler(this.OnDragEnter);
                     this.DragDrop -= new System.Windows.Forms.DragEventHandler(this.OnDragDrop);
