@@ -194,6 +194,18 @@ namespace CyteNor.Tests.Screens
         }
 
         [Fact]
+        public void AutreFormalitePubliee_WritesItsFieldsWhileOffScreen()
+        {
+            using (Form frm = new Form())
+            {
+                ucAutreFormalitePubliee control = new ucAutreFormalitePubliee(TypeRef.REF1, true);
+                control.StrDonnee1 = "1990"; control.StrDonnee2 = "P"; control.StrDonnee3 = "1234";
+                frm.Controls.Add(control);
+                Assert.Equal(3, Serialize(control).SelectNodes("item").Count);
+            }
+        }
+
+        [Fact]
         public void DeedPreview_ShowsSectionsTakesADroppedValueAndPrintsIt()
         {
             cProvider provider = new cProvider();

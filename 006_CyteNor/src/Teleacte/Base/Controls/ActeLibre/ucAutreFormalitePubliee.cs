@@ -54,6 +54,9 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
         string _strDonnee1;
         string _strDonnee2;
         string _strDonnee3;
+        bool _bolDonnee1Shown = true;
+        bool _bolDonnee2Shown = true;
+        bool _bolDonnee3Shown = true;
 
         private System.ComponentModel.IContainer components = null;        
         private ucPrintableSubRepeater ucPrintableRepeater1;
@@ -104,6 +107,8 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
                 lblDonnee1.LabelTitre.Text = FIELDTITLES.STRING;
                 lblDonnee2.Visible = false;
                 lblDonnee3.Visible = false;
+                _bolDonnee2Shown = false;
+                _bolDonnee3Shown = false;
                 lblDonnee1.BolIsReadOnly = true;
             }
             // In read-only mode no child events are wired and all three fields are locked,
@@ -245,13 +250,13 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
         /// </summary>
         protected override void OnSerializing(XmlNode pSerialisedNode)
         {
-            if (lblDonnee1.Visible)
+            if (_bolDonnee1Shown)
                 lblDonnee1.Serialize(pSerialisedNode);
 
-            if (lblDonnee2.Visible)
+            if (_bolDonnee2Shown)
                 lblDonnee2.Serialize(pSerialisedNode);
 
-            if (lblDonnee3.Visible)
+            if (_bolDonnee3Shown)
                 lblDonnee3.Serialize(pSerialisedNode);
         }
         #endregion 
