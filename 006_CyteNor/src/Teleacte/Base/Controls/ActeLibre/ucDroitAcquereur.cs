@@ -70,8 +70,8 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
         }
 
         /// <summary>
-        /// Both combos end up read-only whichever flag is passed; the flag only decides whether
-        /// OnDroitAcquereurEnter is cleared and what GetControl copies.
+        /// The buyer combo is always read-only and the right-type combo takes the flag passed; the
+        /// flag also decides whether OnDroitAcquereurEnter is cleared and what GetControl copies.
         /// </summary>
         public ucDroitAcquereur(bool pBolIsReadonly) : this()
         {
@@ -93,7 +93,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
             else
             {
                 this.cbxAcquereurs.BolIsReadOnly = true;
-                this.cbxTypesDroits.BolIsReadOnly = true;
+                this.cbxTypesDroits.BolIsReadOnly = false;
             }
         }
 
