@@ -245,7 +245,7 @@ namespace CyteNor.Teleacte.Base.Forms
         {
             if (_lstSectionData != null)
             {
-                for (var index = 0; index < _lstSectionData.Count - 1; index++)
+                for (var index = 0; index < _lstSectionData.Count; index++)
                 {
 
                     if (_lstSectionData[index].TypePartie == TypePartie.PremierePartie)
