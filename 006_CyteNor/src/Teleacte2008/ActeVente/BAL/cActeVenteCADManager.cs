@@ -1460,15 +1460,15 @@ namespace CyteNor.Teleacte2008.ActeVente.BAL
                     _dataToAnalyze.NumToAnalyze.strValue = pStrValueToAnalyze;
                     break;
                 default:
-                    // An unlisted field type only triggers a message box. Validation then
-                    // continues with whatever rule the previous call left behind.
+                    // An unlisted field type triggers a message box and clears the rule, so no
+                    // validation is applied to it.
                     System.Windows.Forms.MessageBox.Show("Type non géré: " + pCommonComplexData.ComplexDataType.ToString());
+                    _dataToAnalyze = null;
                     break;
             }
 
-            // _dataToAnalyze is a field that is not reset between calls. When the switch falls to
-            // default, the rule built by the previous call stays in place and is applied again
-            // here. Only before the first successful match is it still null.
+            // _dataToAnalyze is a field. When the switch falls to default, it is set to null, so
+            // no rule from a previous call is applied here.
             if (_dataToAnalyze != null)
             {
                 // The result of Analyze is not passed back. This overload returns true whenever a
