@@ -91,7 +91,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("2700")]
-        Item2700 = 2386,
+        Item2700 = 2700,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("2900")]
@@ -359,7 +359,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("5560")]
-        Item5560 = 5590,
+        Item5560 = 5560,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("5585")]
