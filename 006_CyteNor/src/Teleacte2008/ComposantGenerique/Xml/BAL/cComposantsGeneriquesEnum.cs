@@ -282,7 +282,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL
         new TraduceEnum("Institution de retraite complémentaire",8130),
         new TraduceEnum("Mutualité sociale agricol",8140),
         new TraduceEnum("Régime maladie des non-salariés non agricoles",8150),
-        new TraduceEnum("Régime vieillesse ne dépendant pas du régime général de la sécurité sociale",8460),
+        new TraduceEnum("Régime vieillesse ne dépendant pas du régime général de la sécurité sociale",8160),
         new TraduceEnum("Régime d'assurance chômage",8170),
         new TraduceEnum("Autre régime de prévoyance sociale",8190),
         new TraduceEnum("Mutuelle",8210),
