@@ -115,7 +115,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 		{
 			bool bIdem = true;
 			cExceptionBase xDroitsEx = new cDroits_TypeException(i32Exception);
-			bIdem &= _ArticleCgi.IsValid(ref xDroitsEx);
+			bIdem &= (_ArticleCgi ?? new cArticle_CGI_Type()).IsValid(ref xDroitsEx);
 
 			// The department errors are collected in a temporary node, then merged into one
 			// message with one line per error, so the user sees a single entry.
