@@ -342,7 +342,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 
                 if (!string.IsNullOrEmpty(_CodeCommuneNaissanceTopad.strXmlValue) && 
                     !string.IsNullOrEmpty(_DepartementNaissance.strXmlValue))
-                    return IsDANS_TOPAD;
+                    return true;
 
             }
 
