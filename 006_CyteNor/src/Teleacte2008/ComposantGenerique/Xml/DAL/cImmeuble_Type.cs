@@ -462,14 +462,14 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public void CleanBeforeSign()
         {
-            // The address is used without a null check, so this requires an address to have been
-            // set.
+            // The address is cleaned only when one has been set.
             foreach (cVolume_Teleactes_Type lVolume in _LstVolumes)
                 lVolume.CleanBeforeSign();
 
             // Dropping the flag removes "nature-immeuble-teleacte" from the signed XML.
             this._NatureImmeubleTeleacteSpecified = false;
-            this._Adresse.CleanBeforeSign();
+            if (this._Adresse != null)
+                this._Adresse.CleanBeforeSign();
         }
 
         #endregion
@@ -585,10 +585,11 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         private cVolume_Teleactes_Type _volume;
         
         /// <summary>
-        /// Both texts are built on first read and cached. Later changes to the reference or the
+        /// These texts are built on first read and cached. Later changes to the reference or the
         /// volume are not reflected.
         /// </summary>
         private string _strID=null;
+        private string _strIDNoPrefixe=null;
         private string _strLibelle=null;
 
         public cVolumeReferenceCadastrale(  cVolume_Teleactes_Type pVolume, 
@@ -624,19 +625,18 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public string strIDNoPrefixe
         {
-            // Shares the _strID cache with strID, so whichever of the two is read first sets the
-            // value both return.
+            // Cached separately from strID, so each of the two returns its own value.
             get
             {
-                if (string.IsNullOrEmpty(_strID))
+                if (string.IsNullOrEmpty(_strIDNoPrefixe))
                 {
                     StringBuilder lSbID = new StringBuilder();
                     lSbID.Append(_referenceCadastrale.GetIDNoPrefixe(_SEPARATEUR_ID));
                     lSbID.Append(_SEPARATEUR_ID);
                     lSbID.Append((_volume.strNumero ?? string.Empty).Trim().ToUpper());
-                    _strID = lSbID.ToString();
+                    _strIDNoPrefixe = lSbID.ToString();
                 }
-                return _strID;
+                return _strIDNoPrefixe;
             }
         }
 
