@@ -665,9 +665,8 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public override int GetHashCode()
         {
-            // Inherits reference-based hashing while Equals compares values, so equal references
-            // can fall into different buckets in hash collections.
-            return base.GetHashCode();
+            // Built from fields that Equals compares, so equal references share the same hash.
+            return GetID("|").GetHashCode();
         }
     }
 
