@@ -199,5 +199,15 @@ namespace CyteNor.Tests.Teleacte
             Assert.Equal(Enum_Regime_Matrimonial.Pactecivildesolidarite, relue.RegimeMatrimonial);
             Assert.True(relue.RegimeMatrimonialSpecified);
         }
+
+        [Fact]
+        public void UnregisteredCompany_GoesToThePreviewAndBackStillUnregistered()
+        {
+            cPersonne_Morale_Type sci = new cPersonne_Morale_Type("3") { strRaisonSociale = "SCI DES TILLEULS", strVilleSiegeSociale = "NANTES", CategorieJuridique = Enum_Categorie_Juridique.Item6540, SituationRCS = Enum_Situation_RCS.N, Adresse = new cAdresse_Type() };
+            cCommonPersonneMorale apercu = new cCommonPersonneMorale();
+            cPersonne_Morale_Type_Manager.BuildPersonForGeneric(sci, "3", Enum_QualiteIntervention.B, ref apercu);
+
+            Assert.Equal(Enum_Situation_RCS.N, cPersonne_Morale_Type_Manager.BuildPartieFromGeneric(apercu).SituationRCS);
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace CyteNor.Teleacte2008.Managers
             pm.strVilleSiegeSociale = pPerson.complexData_VilleSiegeSocial.Tag != null ? pPerson.complexData_VilleSiegeSocial.Tag.ToString() : string.Empty;
 
             string strSituationRCS = (pPerson.complexData_SituationRCS.Tag != null) ? pPerson.complexData_SituationRCS.Tag.ToString() : string.Empty;
-            if (!string.IsNullOrEmpty(pm.strImmatriculation) || !string.IsNullOrEmpty(strSituationRCS))
+            if (!string.IsNullOrEmpty(pm.strImmatriculation) || (!string.IsNullOrEmpty(strSituationRCS) && strSituationRCS != CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Enum_Situation_RCS.N.ToString()))
             {
                 pm.SituationRCS = CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Enum_Situation_RCS.I;
             }
