@@ -84,15 +84,14 @@ namespace CyteNor.Teleacte2008.Managers
 
 
             // The birth department is trimmed to its code part: longer values keep two characters,
-            // or three when they start with "97" and have more than three characters. For example
-            // "75 Paris" gives "75", "971 Guadeloupe" gives "971", and "974" stays "974" because
-            // the "97" branch needs more than three characters.
+            // or three when they start with "97". For example
+            // "75 Paris" gives "75", "971 Guadeloupe" gives "971", and "974" stays "974".
             string strDeptNaissance = pPerson.complexData_DepartementNaissance.Tag != null ? pPerson.complexData_DepartementNaissance.Tag.ToString() : string.Empty;
             if (!string.IsNullOrEmpty(strDeptNaissance))
             {
                 if (strDeptNaissance.Length > 2)
                 {
-                    if (strDeptNaissance.Substring(0, 2) == "97" && strDeptNaissance.Length > 3)
+                    if (strDeptNaissance.Substring(0, 2) == "97" && strDeptNaissance.Length > 2)
                     {
                         oPersonnePhysiqueType.EtatCivil.strDepartementNaissance = strDeptNaissance.Substring(0, 3);
                     }
