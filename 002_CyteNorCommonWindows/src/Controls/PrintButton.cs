@@ -30,9 +30,10 @@ namespace CyteNor.Common.Windows.Controls
             base.BackColor = _DEFAULT_VALUES.BACKCOLOR;
             base.Cursor = _DEFAULT_VALUES.CURSOR;
             base.FlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
-            // Captured after BorderColor is set, so a later comparison against this refers to the
-            // button's own appearance object.
-            this._defaultFlatAppearance = base.FlatAppearance;
+            // A separate appearance holding the defaults, border colour included, for reset and
+            // comparison.
+            this._defaultFlatAppearance = new Button().FlatAppearance;
+            this._defaultFlatAppearance.BorderColor = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
             base.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             base.Font = _DEFAULT_VALUES.FONT;
             base.ForeColor = _DEFAULT_VALUES.FORECOLOR;
@@ -132,9 +133,11 @@ namespace CyteNor.Common.Windows.Controls
 
         private new bool ShouldSerializeFlatAppearance()
         {
-            // Compares the object with itself, so this returns false and the appearance is never
-            // serialized.
-            return ! _defaultFlatAppearance.Equals(this.FlatAppearance);
+            return (_defaultFlatAppearance.BorderColor != base.FlatAppearance.BorderColor
+                || _defaultFlatAppearance.BorderSize != base.FlatAppearance.BorderSize
+                || _defaultFlatAppearance.CheckedBackColor != base.FlatAppearance.CheckedBackColor
+                || _defaultFlatAppearance.MouseDownBackColor != base.FlatAppearance.MouseDownBackColor
+                || _defaultFlatAppearance.MouseOverBackColor != base.FlatAppearance.MouseOverBackColor);
         }
 
         /// <summary>

@@ -52,9 +52,10 @@ namespace CyteNor.Common.Windows.Controls
             base.BackColor                      = _DEFAULT_VALUES.BACKCOLOR;
             base.Cursor                         = _DEFAULT_VALUES.CURSOR;
             base.FlatAppearance.BorderColor     = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
-            // Taken right after the border colour is applied and before any other change.
-            // ResetFlatAppearance restores from this reference.
-            _defaultFlatAppearance              = base.FlatAppearance;
+            // A separate appearance holding the defaults, border colour included.
+            // ResetFlatAppearance restores from it.
+            _defaultFlatAppearance              = new Button().FlatAppearance;
+            _defaultFlatAppearance.BorderColor  = _DEFAULT_VALUES.FLAT_APPEARANCE_BORDERCOLOR;
             base.FlatStyle                      = _DEFAULT_VALUES.FLAT_STYLE;
             base.Font                           = _DEFAULT_VALUES.FONT;
             base.ForeColor                      = _DEFAULT_VALUES.FORECOLOR;
@@ -142,7 +143,11 @@ namespace CyteNor.Common.Windows.Controls
         }
         private bool ShouldSerializeFlatAppearance()
         {
-            return !(_defaultFlatAppearance.Equals(FlatAppearance) );
+            return (_defaultFlatAppearance.BorderColor != base.FlatAppearance.BorderColor
+                || _defaultFlatAppearance.BorderSize != base.FlatAppearance.BorderSize
+                || _defaultFlatAppearance.CheckedBackColor != base.FlatAppearance.CheckedBackColor
+                || _defaultFlatAppearance.MouseDownBackColor != base.FlatAppearance.MouseDownBackColor
+                || _defaultFlatAppearance.MouseOverBackColor != base.FlatAppearance.MouseOverBackColor);
         }
         /// <summary>
         /// Matches the constructor value, so the designer treats the property as unchanged and
