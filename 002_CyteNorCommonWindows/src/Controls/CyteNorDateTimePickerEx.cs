@@ -489,9 +489,13 @@ namespace CyteNor.Common.Windows.Controls
                 _booSizing = true;
                 this.Height = this.txtDate.Height;
                 // The button is its image plus 8 px, capped at the control height, e.g. a 16x16
-                // image gives 24, cut to 20 by a 20 px textbox. A null ButtonImage throws here.
-                btnCalendar.Width = this.btnCalendar.Image.Width + 8;
-                btnCalendar.Height = this.btnCalendar.Image.Height + 8;
+                // image gives 24, cut to 20 by a 20 px textbox. Without an image the button keeps
+                // its size.
+                if (this.btnCalendar.Image != null)
+                {
+                    btnCalendar.Width = this.btnCalendar.Image.Width + 8;
+                    btnCalendar.Height = this.btnCalendar.Image.Height + 8;
+                }
                 if (btnCalendar.Height > this.Height)
                 {
                     btnCalendar.Height = this.Height;

@@ -336,10 +336,13 @@ namespace CyteNor.Common.Windows.Controls
                 this.Height = txtDate.Height;
                 if (_bolButtonVisible)
                 {
-                    // The button size is its image plus the padding, so a button image must be set
-                    // while the button is visible.
-                    btnCalendar.Width = btnCalendar.Image.Width + _iButtonImagePadding;
-                    btnCalendar.Height = btnCalendar.Image.Height + _iButtonImagePadding;
+                    // The button size is its image plus the padding when there is an image;
+                    // otherwise the current button size is kept.
+                    if (btnCalendar.Image != null)
+                    {
+                        btnCalendar.Width = btnCalendar.Image.Width + _iButtonImagePadding;
+                        btnCalendar.Height = btnCalendar.Image.Height + _iButtonImagePadding;
+                    }
                     if (this.Height < btnCalendar.Height)
                     {
                         this.Height = btnCalendar.Height;
@@ -392,9 +395,9 @@ namespace CyteNor.Common.Windows.Controls
             DateTime dtSelected = _dtValue.GetDateValid();
             if (CyteNor.Common.Windows.Forms.DateTimePickerForm.SelectDateTime(this, ref dtSelected))
             {
-                // The chosen date is stored as a short date string in the current culture's format
-                // and goes through the date object's parser.
-                strValue = dtSelected.ToShortDateString();
+                // The chosen date is stored as day/month/year with slashes, the form the date
+                // object's parser reads.
+                strValue = dtSelected.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
