@@ -224,14 +224,13 @@ namespace CyteNor.DataManager.Engine.BAL.ImmeubleProviders
                             // load its own lots' buildings, which bounds the depth to one level.
                             cImmeuble immInterne = Load(lot.strNumFiche, lot, pBOFolder, false);
 
-                            // A complex inner building goes into ImmeubleComplexe, anything else,
-                            // including null, into Immeuble, so a lot with nothing found gets its
-                            // simple slot cleared.
+                            // A complex inner building goes into ImmeubleComplexe, any other
+                            // building found into Immeuble; a lot with nothing found keeps its own.
                             if (immInterne is cImmeubleComplexe)
                             {
                                 lot.ImmeubleComplexe = immInterne as cImmeubleComplexe;
                             }
-                            else
+                            else if (immInterne != null)
                             {
                                 lot.Immeuble = immInterne;
                             }
