@@ -998,8 +998,7 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
         /// </summary>
         public cCommonPersonnePhysique()
         {
-            // The control is built with the field's initial value, before the parameterised
-            // constructor assigns _bolIsReadonly.
+            // The control is built with the field's initial value, so it is editable.
             _control = new ucPersonnePhysique(_bolIsReadonly);
         }
 
@@ -1008,10 +1007,10 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
         /// </summary>
         /// <param name="pManager">Contrôleur associé à la classe</param>
         public cCommonPersonnePhysique(IDataProvider pManager, bool pBolIsReadonly)
-            : this()
         {
             _dataProvider = pManager;
             _bolIsReadonly = pBolIsReadonly;
+            _control = new ucPersonnePhysique(_bolIsReadonly);
 
             // In read-only mode no input, click or delete events are wired. The control then
             // cannot change the data or the deed's modified flag through this object.
