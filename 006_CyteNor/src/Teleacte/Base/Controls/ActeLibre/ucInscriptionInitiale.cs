@@ -44,6 +44,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
 		#region Variables
 
 		private Boolean _bolIsReadonly = false;
+		private Boolean _bolDonnee2Et3Shown = true;
 
 
 		#endregion
@@ -91,11 +92,12 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
 			}
 			else if(pType == TypeRef.REF3)
 			{
-				// REF3 hides values 2 and 3, and OnSerializing skips hidden labels, so only CH and
-				// value 1 are written.
+				// REF3 hides values 2 and 3, and OnSerializing skips them, so only CH and value 1
+				// are written.
 				lblDonnee1.LabelTitre.Text = FIELDTITLES.STRING;
 				lblDonnee2.Visible = false;
 				lblDonnee3.Visible = false;
+				_bolDonnee2Et3Shown = false;
 			}
 			
             if (_bolIsReadonly)
@@ -258,15 +260,15 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
 		} 
  
 		/// <summary>
-		/// Only visible value labels are written. CH is always written. The order is CH, then
-		/// values 1 to 3.
+		/// Only the value labels that the type shows are written, whether or not the block is on
+		/// screen. CH is always written. The order is CH, then values 1 to 3.
 		/// </summary>
 		protected override void OnSerializing(XmlNode pSerialisedNode)
 		{
             lblCH.Serialize(pSerialisedNode);
-            if (lblDonnee1.Visible) lblDonnee1.Serialize(pSerialisedNode);
-            if (lblDonnee2.Visible) lblDonnee2.Serialize(pSerialisedNode);
-            if (lblDonnee3.Visible) lblDonnee3.Serialize(pSerialisedNode);
+            lblDonnee1.Serialize(pSerialisedNode);
+            if (_bolDonnee2Et3Shown) lblDonnee2.Serialize(pSerialisedNode);
+            if (_bolDonnee2Et3Shown) lblDonnee3.Serialize(pSerialisedNode);
         }
 
 		#endregion
