@@ -12,7 +12,7 @@ namespace CyteNor.Knowledge
     public interface IActeApplicationBoFolder : IApplicationBoFolder,IBibleApplication
     {
 
-        /// EVOL ACT : BUGZILLA 2669 - Définir le style des documents composés annexes et le style du modèle d'acte
+        /// Définir le style des documents composés annexes et le style du modèle d'acte
         /// Style utilisé pour la génération des documents composés annexes
         Dictionary<string, string[]> DicByProductStyles { get; set; }
 

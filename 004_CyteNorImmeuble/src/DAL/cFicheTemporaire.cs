@@ -36,7 +36,7 @@ namespace CyteNor.Immeuble.DAL
 		#region cImmeubleDescription virtual functions
 
 		/// <summary>
-		/// Conversion en String : Non implemente Cf.P55CC
+		/// Conversion en String : Non implemente
 		/// </summary>
 		public override string strNature
 		{

@@ -124,7 +124,7 @@ namespace CyteNor.Knowledge.DataManager
 		#endregion
 
 		#region Set Value Observer
-        //EVOL ACTE 93 Nouvelle contenance et Texte/Condition
+        // Nouvelle contenance et Texte/Condition
         /// <summary>
         /// Get all values of a frame var
         /// </summary>
@@ -139,7 +139,6 @@ namespace CyteNor.Knowledge.DataManager
         /// <returns></returns>
         List<string> strGetValues(string pStrVarName, string pStrValueOccurence);
 
-        //EVOL ACTE - 69 - INI_2.1_EVOLUTION_GENERIQUE_VAR_CALC_MONTANT
         cMoney GetDefaultBoFolderMoney();
 
         /// <summary>
@@ -164,7 +163,7 @@ namespace CyteNor.Knowledge.DataManager
         /// </summary>
         ERROR_CODE SetValue(string pStrValueName, string pStrValueOccurence, string pStrContext, string pStrOcurrence, string pStrNewValue, string pStrFormat, string pStrVisibility, int pI32NumOrder, string pStrFormatSuite, ref bool pBolUpdateDocumentFields, bool pPromptForUpdate);
 
-        //EVOL ACTE 112 Le bouton actualiser doit mettre à jour les variables dérivées
+        // Le bouton actualiser doit mettre à jour les variables dérivées
         void UpdateCommonVar(string pstrVar, string pStrValue);
 		#endregion
 	
@@ -256,7 +255,7 @@ namespace CyteNor.Knowledge.DataManager
         bool bolIsDevolutionBookmark(string pStrBookmarkName);
 
         bool bolIsDevolution { get; }
-        //EVOL ACTE 101 Mise à jour des actes de devolution
+        // Mise à jour des actes de devolution
         IDoc GetDevolution();
         List<IDoc> GetDeedsNeedingDevolutionUpdate();
         
@@ -302,7 +301,7 @@ namespace CyteNor.Knowledge.DataManager
         /// </summary>
         bool bolCjExists(string pStrContext, string pStrOccurence, ref string pStrCjOccurence);
 
-        //EVOL ACTE - Mode serveur
+        // Mode serveur
         IBoFolderInova getBoFolder();
         //En provenance de la macro Driver des droits
         void DeleteCommonVars(string pstrVar);
@@ -346,14 +345,14 @@ namespace CyteNor.Knowledge.DataManager
         /// </summary>
         bool BolCheckinCommentActivated { get; }
 
-        //EVOL ACTE - Invalidation cache : en provenantce de la macro DriverDesRegles
+        // Invalidation cache : en provenantce de la macro DriverDesRegles
         /// <summary>
         /// Mise en cache des données de l'acte
         /// </summary>
         void StoreCurrentDataInCache();
 
-        //EVOL ACTE - 69 - Cohérence entre les immeubles de la table Cadastre et les immeubles de la base des données de l'acte
-        //EVOL ACTE - 249 - Récupération des noms/prénoms des personnes de la base des données de l'acte sur la table BIBLE\STDPERSO\cadastre\dendat.inf
+        // Cohérence entre les immeubles de la table Cadastre et les immeubles de la base des données de l'acte
+        // Récupération des noms/prénoms des personnes de la base des données de l'acte sur la table BIBLE\STDPERSO\cadastre\dendat.inf
         bool bolGetDataMergeInformation(ref List<object> pLstElementsToUpdate, ref bool pBolHasPersonsUpdates, ref bool pBolHasBuildingsUpdates, ref bool pBolFrameNeedToBeUpdated);
         /// <summary>
         /// Mettre à jour les immeubles uniquement
@@ -361,7 +360,6 @@ namespace CyteNor.Knowledge.DataManager
         /// <returns>True si l'opération a correctement fonctionnée False sinon</returns>
         bool bolUpdateBuildings();
 
-        /// EVOL ACTE BUGZILLA 1900
         /// <summary>
         /// Suppression de toutes les variables droits dans la base des doonées de l'acte
         /// </summary>
@@ -427,7 +425,7 @@ namespace CyteNor.Knowledge.DataManager
         void TableauDroits_Refresh();
         #endregion
 
-        //EVOL ACTE Ajout d'un champ add-in
+        // Ajout d'un champ add-in
         string GetAddInData(string addInId);
         /// <summary>
         /// Stores one string per addInId, the same shape IAddInData holds.

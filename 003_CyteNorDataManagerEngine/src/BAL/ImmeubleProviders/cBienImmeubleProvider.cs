@@ -173,7 +173,7 @@ namespace CyteNor.DataManager.Engine.BAL.ImmeubleProviders
                         }
                     }
 
-                    // dans le cas d'un ememble volumétrique, il faut utiliser EnsembleVolumetriqueVersCopropriete (cf KC4_106486 et autre)
+                    // dans le cas d'un ememble volumétrique, il faut utiliser EnsembleVolumetriqueVersCopropriete
                     if (((IBien)objImmeubleParent).Immeuble != null && ((IBien)objImmeubleParent).Immeuble.Nature == Immeuble.BAL.eNatureImmeuble.EnsembleVolumetrique)
                     {
                         // Returns a converted copy; the bien keeps its volumetric building.

@@ -222,7 +222,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         private bool ValidateLieuDit(ref cExceptionBase AdresseUsEx)
 		{
-			//Bug #21620 Lieudit impossible à saisir pour un usager.
+			// Le lieu-dit d'un usager reste saisissable : il est seulement nettoyé de ses espaces.
 			((cStringBase)_Lieudit).strValue = !string.IsNullOrEmpty(((cStringBase)_Lieudit).strValue) ? ((cStringBase)_Lieudit).strValue.Trim() : string.Empty;
             bool b = ((cStringBase)_Lieudit).IsValid(ref AdresseUsEx, AdresseUsagerLabel.LIEUDIT);
             if (!b) ((cStringBase)_Lieudit).strXmlValue = string.Empty;
