@@ -1262,14 +1262,14 @@ namespace CyteNor.DataManager.Engine.BAL
             {
                 return false;
             }
-            cMoneyList _lf = cApplicationBoFolderBase.Current.GetMoneys();
-            if (_lf == null)
+            cMoneyList _objLstMoney = cApplicationBoFolderBase.Current.GetMoneys();
+            if (_objLstMoney == null)
             {
                 return false;
             }
             // The default currency is set before the empty check, so pMoney is not null even when
             // false is returned for empty input.
-            pMoney = _lf.GetDefaultMoney();
+            pMoney = _objLstMoney.GetDefaultMoney();
             if (string.IsNullOrEmpty(pStrMoneyAmount))
             {
                 return false;
@@ -1281,7 +1281,7 @@ namespace CyteNor.DataManager.Engine.BAL
             {
                 return decimal.TryParse(pStrMoneyAmount, out pDecAmount);
             }
-            pMoney = _lf.GetMoney(pStrMoneyAmount.Substring(_k + 1));
+            pMoney = _objLstMoney.GetMoney(pStrMoneyAmount.Substring(_k + 1));
             return decimal.TryParse(pStrMoneyAmount.Substring(0, _k), out pDecAmount);
         }
         /// <summary>
@@ -2718,7 +2718,7 @@ namespace CyteNor.DataManager.Engine.BAL
 			//x1000000000 MILLIARD
 			if (_i32PartieEntiere >= 1000000000)
 			{
-				_i32Milliard = Convert.ToInt64(_i32PartieEntiere) / 1000000000;
+				_i32Milliard = _i32PartieEntiere / 1000000000;
 				_i32PartieEntiere -= _i32Milliard * 1000000000;
 
 				//Si la conversion est une conversion de pourcentage on doit mettre la ligne de texte avant la transformation

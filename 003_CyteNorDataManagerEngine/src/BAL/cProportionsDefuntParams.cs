@@ -17,10 +17,10 @@ namespace CyteNor.DataManager.Engine.BAL
         /// Plain storage for the four quality values; the M / F / M+F codes named in the property
         /// comments are not checked here, so any string is kept.
         /// </summary>
-        private string cn;
-        private string co;
-        private string cp;
-        private string cq;
+        private string _strQualite;
+        private string _strQualiteConjoint;
+        private string _strQualiteHeritiers;
+        private string _strQualiteLegataires;
 
         #endregion
 
@@ -31,8 +31,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string Qualite
         {
-            get { return cn; }
-            set { cn = value; }
+            get { return _strQualite; }
+            set { _strQualite = value; }
         }
 
         /// <summary>
@@ -40,8 +40,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string QualiteConjoint
         {
-            get { return co; }
-            set { co = value; }
+            get { return _strQualiteConjoint; }
+            set { _strQualiteConjoint = value; }
         }
 
 
@@ -50,8 +50,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string QualiteHeritiers
         {
-            get { return cp; }
-            set { cp = value; }
+            get { return _strQualiteHeritiers; }
+            set { _strQualiteHeritiers = value; }
         }
 
         /// <summary>
@@ -61,8 +61,8 @@ namespace CyteNor.DataManager.Engine.BAL
         {
             // Legataires is the only quality whose documented set also allows C; callers producing
             // this value should keep that wider range.
-            get { return cq; }
-            set { cq = value; }
+            get { return _strQualiteLegataires; }
+            set { _strQualiteLegataires = value; }
         }
 
         #endregion

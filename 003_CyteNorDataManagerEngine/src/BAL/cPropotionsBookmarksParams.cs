@@ -15,16 +15,16 @@ namespace CyteNor.DataManager.Engine.BAL
         #region Fileds
 
         /// <summary>
-        /// The letter-named fields are plain storage for the bookmark values below; no property
+        /// The fields are plain storage for the bookmark values below; no property
         /// validates or trims, so null and empty pass through unchanged.
         /// </summary>
-        private string cg;
-        private string ch;
-        private string ci;
-        private string cj;
-        private string ck;
-        private string cl;
-        private string cm;
+        private string _strComparution;
+        private string _strQuotite;
+        private string _strTitreArticle;
+        private string _strTitreConjoint;
+        private string _strTitreDeces;
+        private string _strTitreHeritiers;
+        private string _strTitreLegataire;
 
         #endregion
 
@@ -37,8 +37,8 @@ namespace CyteNor.DataManager.Engine.BAL
         {
             // Each property maps one-to-one onto one field; keep that pairing when adding a
             // bookmark, because nothing else ties a name to its field.
-            get { return cg; }
-            set { cg = value; }
+            get { return _strComparution; }
+            set { _strComparution = value; }
         }
 
         /// <summary>
@@ -46,8 +46,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string Quotite
         {
-            get { return ch; }
-            set { ch = value; }
+            get { return _strQuotite; }
+            set { _strQuotite = value; }
         }
 
         /// <summary>
@@ -55,8 +55,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string TitreArticle
         {
-            get { return ci; }
-            set { ci = value; }
+            get { return _strTitreArticle; }
+            set { _strTitreArticle = value; }
         }
 
         /// <summary>
@@ -64,8 +64,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string TitreConjoint
         {
-            get { return cj; }
-            set { cj = value; }
+            get { return _strTitreConjoint; }
+            set { _strTitreConjoint = value; }
         }
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string TitreDeces
         {
-            get { return ck; }
-            set { ck = value; }
+            get { return _strTitreDeces; }
+            set { _strTitreDeces = value; }
         }
 
         /// <summary>
@@ -82,8 +82,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string TitreHeritiers
         {
-            get { return cl; }
-            set { cl = value; }
+            get { return _strTitreHeritiers; }
+            set { _strTitreHeritiers = value; }
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace CyteNor.DataManager.Engine.BAL
         /// </summary>
         public string TitreLegataire
         {
-            get { return cm; }
-            set { cm = value; }
+            get { return _strTitreLegataire; }
+            set { _strTitreLegataire = value; }
         }
 
         #endregion

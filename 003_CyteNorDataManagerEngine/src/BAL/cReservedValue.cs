@@ -257,14 +257,14 @@ namespace CyteNor.DataManager.Engine.BAL
                 case "VRPRCCT":
                 case "VRPRCEG":
                     if (Type == "PP ")
-                        bolTestResult = strGetPresenceConjoint(pVars);
+                        bolTestResult = bolGetPresenceConjoint(pVars);
                     bolIsTreated = true;
                     break;
                 case "VRPRCT":
                 case "VRPREG":
                     // Presence is evaluated whatever the party type, unlike spouse presence, which
                     // is checked only for "PP ".
-                    bolTestResult = strGetPartiePresente(pVars);
+                    bolTestResult = bolGetPartiePresente(pVars);
                     bolIsTreated = true;
                     break;
                 case "VRSTEG":
@@ -545,7 +545,7 @@ namespace CyteNor.DataManager.Engine.BAL
             return bolChecked;
         }
 
-        private static bool strGetPresenceConjoint(IVarCollection pPersonVars)
+        private static bool bolGetPresenceConjoint(IVarCollection pPersonVars)
         {
             bool bolChecked = false;
             IVar varPreConj = pPersonVars.GetVarByKey("PRECONJ");
@@ -562,7 +562,7 @@ namespace CyteNor.DataManager.Engine.BAL
             return bolChecked;
         }
 
-        private static bool strGetPartiePresente(IVarCollection pPersonVars)
+        private static bool bolGetPartiePresente(IVarCollection pPersonVars)
         {
             bool bolChecked = false;
             IVar varPresence = pPersonVars.GetVarByKey("PRESENCE");

@@ -237,8 +237,8 @@ namespace CyteNor.DataManager.Engine.DAL
                 IVar v = bien.Vars.GetVarByKey("OCCURENCE");
                 if (v != null && v.strValue.Equals(pStrOcurrence))
                 {
-                    IVar veCotnext = bien.Vars.GetVarByKey("CONTEXT");
-                    if(veCotnext != null && veCotnext.strValue.Equals(pStrContext))
+                    IVar veContext = bien.Vars.GetVarByKey("CONTEXT");
+                    if(veContext != null && veContext.strValue.Equals(pStrContext))
                     {
                        bienFound=bien;
                        break;

@@ -139,9 +139,9 @@ namespace CyteNor.DataManager.Engine.DAL
             {
                 if (_LstItem.Count > 0)
                 {
-                    foreach (cFormatAttribut pza in _LstItem)
+                    foreach (cFormatAttribut formatAttribut in _LstItem)
                     {
-                        pza.Serialize(pSerialisedNode);
+                        formatAttribut.Serialize(pSerialisedNode);
                     }
                 }
             }

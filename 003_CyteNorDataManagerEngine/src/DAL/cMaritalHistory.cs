@@ -27,9 +27,9 @@ namespace CyteNor.DataManager.Engine.DAL
         {
             // The cast in the foreach throws an InvalidCastException if the list holds any other
             // IMaritalHistoryEvent implementation.
-            foreach (cMaritalHistoryEvent maripost in _colMaritalHistoryEvent)
+            foreach (cMaritalHistoryEvent evt in _colMaritalHistoryEvent)
             {
-                maripost.Serialize(pSerialisedNode);
+                evt.Serialize(pSerialisedNode);
             }
         }
 
@@ -40,9 +40,9 @@ namespace CyteNor.DataManager.Engine.DAL
             XmlNodeList nodes = pDeserialisedNode.SelectNodes("Evenement");
             foreach (XmlNode node in nodes)
             {
-                cMaritalHistoryEvent maripost = new cMaritalHistoryEvent();
-                maripost.Deserialize(node);
-                _colMaritalHistoryEvent.Add(maripost);
+                cMaritalHistoryEvent evt = new cMaritalHistoryEvent();
+                evt.Deserialize(node);
+                _colMaritalHistoryEvent.Add(evt);
             }
         }
         #endregion

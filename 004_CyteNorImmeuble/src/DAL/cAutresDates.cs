@@ -291,42 +291,42 @@ namespace CyteNor.Immeuble.DAL {
 			}
 			// Anything past 10 characters, the length of dd/mm/yyyy, is cut off.
 			if(pStrValue.Length > 10) { pStrValue = pStrValue.Substring(0, 10); }
-			string[] haldouilles = pStrValue.Split('/');
-			switch(haldouilles.Length) {
+			string[] strParties = pStrValue.Split('/');
+			switch(strParties.Length) {
 				case 1:
 					switch(pStrValue.Length) {
 						case 1:
 						case 2:
-							if(!int.TryParse(haldouilles[0], out day)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[0], out day)) return DateTime.MinValue;
 							break;
 						case 3:
 						case 4:
-							if(!int.TryParse(haldouilles[0].Substring(0, 2), out day)) return DateTime.MinValue;
-							if(!int.TryParse(haldouilles[0].Substring(2), out mth)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[0].Substring(0, 2), out day)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[0].Substring(2), out mth)) return DateTime.MinValue;
 							break;
 						default:
-							if(!int.TryParse(haldouilles[0].Substring(0, 2), out day)) return DateTime.MinValue;
-							if(!int.TryParse(haldouilles[0].Substring(2, 2), out mth)) return DateTime.MinValue;
-							if(!int.TryParse(haldouilles[0].Substring(4), out year)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[0].Substring(0, 2), out day)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[0].Substring(2, 2), out mth)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[0].Substring(4), out year)) return DateTime.MinValue;
 							break;
 					}
 					break;
 				case 2:
-					if(!int.TryParse(haldouilles[0], out day)) return DateTime.MinValue;
-					if(haldouilles[1].Length > 0) {
-						if(haldouilles[1].Length > 2) {
-							if(!int.TryParse(haldouilles[1].Substring(0, 2), out mth)) return DateTime.MinValue;
-							if(!int.TryParse(haldouilles[1].Substring(2), out year)) return DateTime.MinValue;
+					if(!int.TryParse(strParties[0], out day)) return DateTime.MinValue;
+					if(strParties[1].Length > 0) {
+						if(strParties[1].Length > 2) {
+							if(!int.TryParse(strParties[1].Substring(0, 2), out mth)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[1].Substring(2), out year)) return DateTime.MinValue;
 						} else {
-							if(!int.TryParse(haldouilles[1], out mth)) return DateTime.MinValue;
+							if(!int.TryParse(strParties[1], out mth)) return DateTime.MinValue;
 						}
 					}
 					break;
 				default:
-					if(!int.TryParse(haldouilles[0], out day)) return DateTime.MinValue;
-					if(!int.TryParse(haldouilles[1], out mth)) return DateTime.MinValue;
-					if(haldouilles[2].Length > 0) {
-						if(!int.TryParse(haldouilles[2], out year)) return DateTime.MinValue;
+					if(!int.TryParse(strParties[0], out day)) return DateTime.MinValue;
+					if(!int.TryParse(strParties[1], out mth)) return DateTime.MinValue;
+					if(strParties[2].Length > 0) {
+						if(!int.TryParse(strParties[2], out year)) return DateTime.MinValue;
 					}
 					break;
 			}

@@ -313,9 +313,9 @@ namespace CyteNor.Immeuble.DAL
                 // partageant le même code SAGES que le 1er
                 foreach (cLot lot in lstLotsConcernes)
                 {
-                    foreach (cAdresse stuff in lot.Immeuble.Adresses.Items)
+                    foreach (cAdresse curAdresse in lot.Immeuble.Adresses.Items)
                     {
-                        adresse = stuff;
+                        adresse = curAdresse;
                         // The first address fixes the reference mortgage-office code. Later
                         // addresses are kept only if their code is an exact ordinal match. If the
                         // first code is empty, the next address sets the reference again.
@@ -336,9 +336,9 @@ namespace CyteNor.Immeuble.DAL
                 // Outside subdivisions every address is kept whatever its code. The reference is
                 // worked out here but not used afterward.
                 string strSagesReference = null;
-                foreach (cAdresse stuff in Adresses.Items)
+                foreach (cAdresse curAdresse in Adresses.Items)
                 {
-                    adresse = stuff;
+                    adresse = curAdresse;
                     if (string.IsNullOrEmpty(strSagesReference))
                     {
                         strSagesReference = adresse.strCodeBureauHypotheque;
@@ -347,9 +347,9 @@ namespace CyteNor.Immeuble.DAL
                 }
             }
             List<string> lstTracked = new List<string>();
-            foreach (cAdresse stuff in lstAdresses)
+            foreach (cAdresse curAdresse in lstAdresses)
             {
-                adresse = stuff;
+                adresse = curAdresse;
                 foreach (cCadastre cadastre in adresse.Cadastres.Items)
                 {
                     List<string> lstVolumes = new List<string>();

@@ -140,7 +140,7 @@ namespace CyteNor.Immeuble.DAL
       {
         // A detailed building takes precedence over a complex one; with neither, the icon comes
         // from the lot's own card type.
-        cImmeuble lImmeuble = ((cImmeuble)_Immeuble != null) ? _Immeuble : _ImmeubleComplexe;
+        cImmeuble lImmeuble = (_Immeuble != null) ? _Immeuble : _ImmeubleComplexe;
         return lImmeuble == null ? cTypeFiche.GetLogo16x16(_typeFiche) : lImmeuble.imgLogo16x16;
       }
     }
@@ -185,7 +185,7 @@ namespace CyteNor.Immeuble.DAL
     {
       get
       {
-        cImmeuble lImmeuble = ((cImmeuble)_Immeuble != null) ? _Immeuble : _ImmeubleComplexe;
+        cImmeuble lImmeuble = (_Immeuble != null) ? _Immeuble : _ImmeubleComplexe;
         if (lImmeuble == null)
         {
           return _strDesignationCourte;

@@ -75,14 +75,14 @@ namespace CyteNor.Immeuble.BAL.Providers
                 else
                 {
                     string[] versions = version.Split('.');
-                    double dErsMDAC;
+                    double dblVersionMDAC;
                     if (versions.Length < 2)
-                        dErsMDAC = double.Parse(versions[0]);
+                        dblVersionMDAC = double.Parse(versions[0]);
                     else
-                        dErsMDAC = double.Parse(string.Format("{0}.{1}", versions[0], versions[1]), new CultureInfo("en-US"));
+                        dblVersionMDAC = double.Parse(string.Format("{0}.{1}", versions[0], versions[1]), new CultureInfo("en-US"));
 
-                    if (dErsMDAC < 2.71)
-                        Problemes.Add(string.Format("Le MDAC v{0} installé sur cette machine est incorrect.", dErsMDAC.ToString("0.00", new CultureInfo("en-US"))));
+                    if (dblVersionMDAC < 2.71)
+                        Problemes.Add(string.Format("Le MDAC v{0} installé sur cette machine est incorrect.", dblVersionMDAC.ToString("0.00", new CultureInfo("en-US"))));
                 }
             }
             catch
