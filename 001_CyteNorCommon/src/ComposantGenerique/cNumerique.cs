@@ -120,7 +120,7 @@ namespace CyteNor.Common.ComposantGenerique
         /// </summary>
         public bool IsValid(ref cExceptionBase pException, string pStrLabel)
         {
-            bool intIsValid = true;
+            bool bolIsValid = true;
             string strRegex = string.Empty;
 
             cExceptionBase pcnumericException = new cNumeriqueException(this._I32Type);
@@ -138,7 +138,7 @@ namespace CyteNor.Common.ComposantGenerique
 
             if (!String.IsNullOrEmpty(strValueForXml))
             {
-                intIsValid = pRegex.IsMatch(this.strValueForXml);
+                bolIsValid = pRegex.IsMatch(this.strValueForXml);
 
                 // Without negative values the text must also parse as UInt32, so a sign, a decimal
                 // point or a value above 4294967295 fails.
@@ -148,9 +148,9 @@ namespace CyteNor.Common.ComposantGenerique
                     if (_bolIsPositiveInteger)
                     {
                         // Positive-integer mode also rejects zero, including a padded "000".
-                        intIsValid &= UInt32.TryParse(strValueForXml, out pTempInt) && pTempInt != 0;
+                        bolIsValid &= UInt32.TryParse(strValueForXml, out pTempInt) && pTempInt != 0;
 
-                        if (!intIsValid)
+                        if (!bolIsValid)
                         {
                             pcnumericException.strDescription = string.Format(
                                         "{0}: La valeur doit être supérieur à 0.", pStrLabel);
@@ -158,9 +158,9 @@ namespace CyteNor.Common.ComposantGenerique
                     }
                     else
                     {
-                        intIsValid &= UInt32.TryParse(strValueForXml, out pTempInt);
+                        bolIsValid &= UInt32.TryParse(strValueForXml, out pTempInt);
 
-                        if (!intIsValid)
+                        if (!bolIsValid)
                         {
                             pcnumericException.strDescription = string.Format(
                                         "{0}: La valeur doit être spécifiée avec au plus {1} chiffre(s), et doit être un entier positif.", pStrLabel, this._maxLength.ToString());
@@ -172,7 +172,7 @@ namespace CyteNor.Common.ComposantGenerique
                 {
                     // With negatives allowed only the length check applies, so non-numeric text of
                     // the right length passes.
-                    if (!intIsValid)
+                    if (!bolIsValid)
                     {
                         pcnumericException.strDescription = string.Format(
                                     "{0}: Vous devez saisir une valeur numérique.", pStrLabel);
@@ -184,13 +184,13 @@ namespace CyteNor.Common.ComposantGenerique
             {
                 pcnumericException.strDescription = string.Format(
                                     "{0}: La valeur doit obligatoirement être spécifiée.", pStrLabel);    
-                intIsValid = false;
+                bolIsValid = false;
             }
 
             // pException must be non-null with its child list created whenever validation fails.
-            if (!intIsValid) pException.LstChildrenException.Add(pcnumericException);
+            if (!bolIsValid) pException.LstChildrenException.Add(pcnumericException);
 
-            return intIsValid;
+            return bolIsValid;
         }
         #endregion methods
     }

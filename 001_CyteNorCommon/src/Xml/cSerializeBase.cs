@@ -340,14 +340,14 @@ namespace CyteNor.Common.Xml
 
         protected XmlAttribute AddAttributeToNode(XmlNode pParent, String strName, Boolean bolValue, Boolean bolRequired, Boolean bolDefaultValue)
         {
-            String V1 = String.Empty;
+            String strValue = String.Empty;
             // When not required and equal to the default, the text stays empty. Passing
             // bolRequired false then makes the string writer add nothing.
             if (bolRequired || !bolValue.Equals(bolDefaultValue))
             {
-                V1 = XmlConvert.ToString(bolValue);
+                strValue = XmlConvert.ToString(bolValue);
             }
-            return this.AddAttributeToNode(pParent, strName, V1, bolRequired);
+            return this.AddAttributeToNode(pParent, strName, strValue, bolRequired);
         }
 
         protected XmlAttribute AddAttributeToNode(XmlNode pParent, String pStrName, Nullable<Boolean> pNBolValue, Boolean pBolRequired)
@@ -376,7 +376,7 @@ namespace CyteNor.Common.Xml
 
         protected XmlAttribute AddAttributeToNode(XmlNode pParent, String strName, String strValue, Boolean bolRequired)
         {
-            XmlAttribute V2 = null;
+            XmlAttribute objAttribute = null;
             // Without a throw, execution continues to dereference the node.
             if (pParent == null)
             {
@@ -391,14 +391,14 @@ namespace CyteNor.Common.Xml
             // non-empty text.
             if (bolRequired || !String.IsNullOrEmpty(strValue))
             {
-                V2 = pParent.OwnerDocument.CreateAttribute(strName);
+                objAttribute = pParent.OwnerDocument.CreateAttribute(strName);
                 // Values are stored through XmlConvert.EncodeName, so a space becomes "_x0020_".
                 // Every reader decodes with XmlConvert.DecodeName, and the two must stay paired or
                 // stored text will not round-trip.
-                V2.Value = XmlConvert.EncodeName(strValue);
-                pParent.Attributes.Append(V2);
+                objAttribute.Value = XmlConvert.EncodeName(strValue);
+                pParent.Attributes.Append(objAttribute);
             }
-            return V2;
+            return objAttribute;
         }
 
         #endregion
@@ -458,12 +458,12 @@ namespace CyteNor.Common.Xml
             }
             // The name is appended to the prefix to form an XPath, "@" for attributes or nothing
             // for child elements. So the name must be valid in an XPath expression.
-            XmlNode V1 = pReaderNode.SelectSingleNode(string.Format("{0}{1}", pStrPrefix, pStrName));
-            if (V1 == null && pBolRequired)
+            XmlNode objNode = pReaderNode.SelectSingleNode(string.Format("{0}{1}", pStrPrefix, pStrName));
+            if (objNode == null && pBolRequired)
             {
                 this.ThrowException(new System.Xml.Schema.XmlSchemaException("Node Element or Attribute not found : " + pStrName));
             }
-            return V1;
+            return objNode;
         }
 
         /// <summary>
@@ -496,44 +496,44 @@ namespace CyteNor.Common.Xml
         /// <returns>La valeur de l'attribut ou bien une exception.</returns>
         protected virtual Int32 i32GetAttributeValue(XmlNode pReaderNode, String strAttributeName)
         {
-            Int32 V2 = Int32.MinValue;
-            String V3 = this.strGetAttributeValue(pReaderNode, strAttributeName);
+            Int32 i32Res = Int32.MinValue;
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName);
             // An empty or missing value short-circuits before TryParse, so without throwing the
             // result stays Int32.MinValue. A failed TryParse sets the result to 0.
-            if (String.IsNullOrEmpty(V3) || !Int32.TryParse(V3, out V2))
+            if (String.IsNullOrEmpty(strVal) || !Int32.TryParse(strVal, out i32Res))
             {
-                this.ThrowException(new ArithmeticException("Bad number format : " + V3));
+                this.ThrowException(new ArithmeticException("Bad number format : " + strVal));
             }
-            return V2;
+            return i32Res;
         }
         protected virtual Int32 i32GetAttributeValue(XmlNode pReaderNode, String strAttributeName
                          , Int32 i32DefaultValue)
         {
-            Int32 V2 = i32DefaultValue;
+            Int32 i32Res = i32DefaultValue;
             // A missing or empty attribute returns the default unchanged. Only a present,
             // non-numeric value is reported.
-            String V3 = this.strGetAttributeValue(pReaderNode, strAttributeName, string.Empty);
-            if (!String.IsNullOrEmpty(V3))
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName, string.Empty);
+            if (!String.IsNullOrEmpty(strVal))
             {
-                if (!Int32.TryParse(V3, out V2))
+                if (!Int32.TryParse(strVal, out i32Res))
                 {
-                    this.ThrowException(new ArithmeticException("Bad number format : " + V3));
+                    this.ThrowException(new ArithmeticException("Bad number format : " + strVal));
                 }
             }
-            return V2;
+            return i32Res;
         }
 
         protected virtual Nullable<Int32> ni32GetAttributeValue(XmlNode pReaderNode, String strAttributeName)
         {
             // Missing and empty are told apart here. Missing is an error, while an empty
             // attribute, as written for a null value, reads back as null.
-            String V2 = this.strGetAttributeValue(pReaderNode, strAttributeName, true);
-            if (V2 == null)
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName, true);
+            if (strVal == null)
             {
                 this.ThrowException(new Exception("Missing required XML attribute : " + strAttributeName));
             }
 
-            if (String.IsNullOrEmpty(V2))
+            if (String.IsNullOrEmpty(strVal))
             {
                 return null;
             }
@@ -544,13 +544,13 @@ namespace CyteNor.Common.Xml
         {
             // A missing attribute gives the caller's default, an empty one gives null, and
             // anything else must parse.
-            String V2 = this.strGetAttributeValue(pReaderNode, strAttributeName, false);
-            if (V2 == null)
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName, false);
+            if (strVal == null)
             {
                 return ni32DefaultValue;
             }
 
-            if (String.IsNullOrEmpty(V2))
+            if (String.IsNullOrEmpty(strVal))
             {
                 return null;
             }
@@ -570,15 +570,15 @@ namespace CyteNor.Common.Xml
         /// <returns>La valeur de l'attribut ou bien une exception.</returns>
         protected virtual DateTime dteGetAttributeValue(XmlNode pReaderNode, String strAttributeName)
         {
-            DateTime V2 = DateTime.MinValue;
-            String V3 = this.strGetAttributeValue(pReaderNode, strAttributeName);
+            DateTime dteRes = DateTime.MinValue;
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName);
             // DateTime.TryParse uses the current culture. The "yyyy-MM-dd" and "yyyy-MM-dd
             // HH:mm:ss" forms written by this class parse under it.
-            if (String.IsNullOrEmpty(V3) || !DateTime.TryParse(V3, out V2))
+            if (String.IsNullOrEmpty(strVal) || !DateTime.TryParse(strVal, out dteRes))
             {
-                this.ThrowException(new ArithmeticException("Bad date format : " + V3));
+                this.ThrowException(new ArithmeticException("Bad date format : " + strVal));
             }
-            return V2;
+            return dteRes;
         }
 
         protected virtual DateTime dteGetAttributeValue(XmlNode pReaderNode, String strAttributeName, Boolean bolRequired)
@@ -595,17 +595,17 @@ namespace CyteNor.Common.Xml
         protected virtual DateTime dteGetAttributeValue(XmlNode pReaderNode, String strAttributeName
                          , DateTime dteDefaultValue)
         {
-            DateTime V2 = dteDefaultValue;
+            DateTime dteRes = dteDefaultValue;
             // Missing or empty returns dteDefaultValue, and a present value must parse.
-            String V3 = this.strGetAttributeValue(pReaderNode, strAttributeName, string.Empty);
-            if (!String.IsNullOrEmpty(V3))
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName, string.Empty);
+            if (!String.IsNullOrEmpty(strVal))
             {
-                if (!DateTime.TryParse(V3, out V2))
+                if (!DateTime.TryParse(strVal, out dteRes))
                 {
-                    this.ThrowException(new ArithmeticException("Bad date format : " + V3));
+                    this.ThrowException(new ArithmeticException("Bad date format : " + strVal));
                 }
             }
-            return V2;
+            return dteRes;
         }
 
         #endregion
@@ -749,15 +749,15 @@ namespace CyteNor.Common.Xml
         /// <returns>La valeur de l'attribut ou bien une exception.</returns>
         protected virtual Boolean bolGetAttributeValue(XmlNode pReaderNode, String strAttributeName)
         {
-            Boolean V2 = false;
-            String V3 = this.strGetAttributeValue(pReaderNode, strAttributeName);
+            Boolean bolRes = false;
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName);
             // Boolean.TryParse accepts "true" and "false" in any case, which covers what
             // XmlConvert.ToString writes.
-            if (String.IsNullOrEmpty(V3) || !Boolean.TryParse(V3, out V2))
+            if (String.IsNullOrEmpty(strVal) || !Boolean.TryParse(strVal, out bolRes))
             {
-                this.ThrowException(new ArithmeticException("Bad boolean format : " + V3));
+                this.ThrowException(new ArithmeticException("Bad boolean format : " + strVal));
             }
-            return V2;
+            return bolRes;
         }
 
         /// <summary>
@@ -771,41 +771,41 @@ namespace CyteNor.Common.Xml
         protected virtual Boolean bolGetAttributeValue(XmlNode pReaderNode, String strAttributeName
                          , Boolean bolDefaultValue)
         {
-            Boolean V2 = bolDefaultValue;
+            Boolean bolRes = bolDefaultValue;
             // Missing or empty returns the default.
-            String V3 = this.strGetAttributeValue(pReaderNode, strAttributeName, string.Empty);
-            if (!String.IsNullOrEmpty(V3))
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName, string.Empty);
+            if (!String.IsNullOrEmpty(strVal))
             {
-                if (!Boolean.TryParse(V3, out V2))
+                if (!Boolean.TryParse(strVal, out bolRes))
                 {
-                    this.ThrowException(new ArithmeticException("Bad boolean format : " + V3));
+                    this.ThrowException(new ArithmeticException("Bad boolean format : " + strVal));
                 }
             }
-            return V2;
+            return bolRes;
         }
 
         protected virtual Nullable<Boolean> nbolGetAttributeValue(XmlNode pReaderNode, String pStrAttributeName
                          , Nullable<Boolean> pNBolDefaultValue)
         {
-            Boolean V2 = false;
+            Boolean bolRes = false;
             // Missing returns the default and empty returns null. A bad value is reported, and
             // without a throw the default is returned.
-            String V3 = strGetAttributeValue(pReaderNode, pStrAttributeName, false);
-            if (V3 == null)
+            String strVal = strGetAttributeValue(pReaderNode, pStrAttributeName, false);
+            if (strVal == null)
             {
                 return pNBolDefaultValue;
             }
-            if (string.IsNullOrEmpty(V3))
+            if (string.IsNullOrEmpty(strVal))
             {
                 return null;
             }
-            if (Boolean.TryParse(V3, out V2))
+            if (Boolean.TryParse(strVal, out bolRes))
             {
-                return V2;
+                return bolRes;
             }
             else
             {
-                this.ThrowException(new FormatException(String.Format("Bad boolean format : {0}", V3)));
+                this.ThrowException(new FormatException(String.Format("Bad boolean format : {0}", strVal)));
                 return pNBolDefaultValue;
             }
         }
@@ -824,9 +824,9 @@ namespace CyteNor.Common.Xml
         protected virtual String strGetAttributeValue(XmlNode pReaderNode, String strAttributeName
                          , String strDefaultValue)
         {
-            String V2 = this.strGetAttributeValue(pReaderNode, strAttributeName, false);
+            String strVal = this.strGetAttributeValue(pReaderNode, strAttributeName, false);
             // An empty attribute is treated the same as a missing one and yields strDefaultValue.
-            return String.IsNullOrEmpty(V2) ? strDefaultValue : V2;
+            return String.IsNullOrEmpty(strVal) ? strDefaultValue : strVal;
         }
 
         /// <summary>
@@ -839,10 +839,10 @@ namespace CyteNor.Common.Xml
         /// <returns>La valeur de l'attribut, null ou bien une exception.</returns>
         protected virtual String strGetAttributeValue(XmlNode pReaderNode, String strAttributeName, Boolean bolRequired)
         {
-            XmlNode V2 = this.GetAttributeNode(pReaderNode, strAttributeName, bolRequired);
+            XmlNode objNode = this.GetAttributeNode(pReaderNode, strAttributeName, bolRequired);
             // Decoding mirrors the EncodeName done when writing. A missing attribute yields null,
             // which callers treat differently from an empty value.
-            return V2 != null ? XmlConvert.DecodeName(V2.Value) : null;
+            return objNode != null ? XmlConvert.DecodeName(objNode.Value) : null;
         }
 
         /// <summary>
@@ -884,14 +884,14 @@ namespace CyteNor.Common.Xml
         {
             // The node is processed only if present and named exactly TagName. Otherwise the
             // result is false, and it is also reported when required.
-            Boolean V1 = true;
+            Boolean bolResult = true;
             if (pReaderNode == null)
             {
                 if (bolRequired)
                 {
                     this.ThrowException(new System.Xml.Schema.XmlSchemaException("Node is null for tag <" + this.TagName + ">"));
                 }
-                V1 = false;
+                bolResult = false;
             }
             else if (pReaderNode.Name.CompareTo(this.TagName) != 0)
             {
@@ -899,10 +899,10 @@ namespace CyteNor.Common.Xml
                 {
                     this.ThrowException(new System.Xml.Schema.XmlSchemaException("Node <" + pReaderNode.Name + "> is not a <" + this.TagName + ">"));
                 }
-                V1 = false;
+                bolResult = false;
             }
 
-            if (V1)
+            if (bolResult)
             {
                 // The state is reset first, so a node without dataState does not keep the state
                 // from an earlier read.
@@ -922,7 +922,7 @@ namespace CyteNor.Common.Xml
                 this.OnDeserializing(pReaderNode);
             }
 
-            return V1;
+            return bolResult;
         }
 
         /// <summary>
@@ -975,17 +975,17 @@ namespace CyteNor.Common.Xml
             // override bolSerialize to skip optional objects.
             if (bolIsRequired || bolSerialize)
             {
-                XmlNode V1 = pXmlDocumentParent.CreateElement(this.TagName);
+                XmlNode objNode = pXmlDocumentParent.CreateElement(this.TagName);
                 // The element is attached before subclass writing, so OnSerializing works on a
                 // node already in the tree.
-                pXmlNodeParent.AppendChild(V1);
+                pXmlNodeParent.AppendChild(objNode);
                 // Undefine is never written. This matches the reader, which treats a missing
                 // dataState as Undefine.
                 if (_DataState!=cDataState.Undefine)
                 {
-                    this.AddAttributeToNode(V1, BASE_ATTRIBUTES.DATA_STATE, this._DataState.ToString(),false);
+                    this.AddAttributeToNode(objNode, BASE_ATTRIBUTES.DATA_STATE, this._DataState.ToString(),false);
                 }
-                this.OnSerializing(V1);
+                this.OnSerializing(objNode);
             }
         }
 

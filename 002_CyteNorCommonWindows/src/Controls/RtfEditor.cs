@@ -405,15 +405,15 @@ namespace CyteNor.Common.Windows.Controls
          /// <summary>
          /// Mutates and returns the same instance, so callers of the field see the change.
          /// </summary>
-         public static _cZoomFactorManager operator --(_cZoomFactorManager pFontSizeManager)
+         public static _cZoomFactorManager operator --(_cZoomFactorManager pZoomFactorManager)
          {
-            if (pFontSizeManager.CanDecrease) { pFontSizeManager._iIndex--; }
-            return pFontSizeManager;
+            if (pZoomFactorManager.CanDecrease) { pZoomFactorManager._iIndex--; }
+            return pZoomFactorManager;
          }
-         public static _cZoomFactorManager operator ++(_cZoomFactorManager pFontSizeManager)
+         public static _cZoomFactorManager operator ++(_cZoomFactorManager pZoomFactorManager)
          {
-            if (pFontSizeManager.CanIncrease) { pFontSizeManager._iIndex++; }
-            return pFontSizeManager;
+            if (pZoomFactorManager.CanIncrease) { pZoomFactorManager._iIndex++; }
+            return pZoomFactorManager;
          }
 
          public bool CanDecrease { get { return (_iIndex > 0); } }
