@@ -20,9 +20,9 @@ namespace CyteNor.Common.Calculation
 
         public static void ExtractFractionParts(string pStrText, out double? oDblNumerator, out string oStrNumeratorDecimalDigitsFormat, out double? oDblDenominator, out string oStrDenominatorDecimalDigitsFormat)
         {
-            oDblNumerator = (double?)null;
+            oDblNumerator = null;
             oStrNumeratorDecimalDigitsFormat = null;
-            oDblDenominator = (double?)null;
+            oDblDenominator = null;
             oStrDenominatorDecimalDigitsFormat = null;
 
             if (null != pStrText && reFRACTION.IsMatch(pStrText))

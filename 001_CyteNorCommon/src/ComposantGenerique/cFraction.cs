@@ -283,7 +283,7 @@ namespace CyteNor.Common.ComposantGenerique
         /// Gets actual value of the fraction.
         /// </summary>
         /// <value>Double corresponding the value.</value>
-        public double dValue { get { return (double)dNumerator / (double)dDenominator; } }
+        public double dValue { get { return dNumerator / dDenominator; } }
         #endregion
     }
     #endregion

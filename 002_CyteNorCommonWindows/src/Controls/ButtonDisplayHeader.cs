@@ -123,8 +123,7 @@ namespace CyteNor.Common.Windows.Controls
             }
             set
             {
-                bool bolValue = value;
-                if (bolValue)
+                if (value)
                 {
                     panelLine.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 }

@@ -238,7 +238,7 @@ namespace CyteNor.Common.Windows.Controls
         private int _i32CodeLabelMinimumWidth = _DEFAULT_VALUES.CODE_LABEL_MINIMUM_WIDTH;
 
         [Category(_CATEGORY), Description("Width of the code label (0 = fit to caption)"),
-         DefaultValue(0)]
+         DefaultValue(_DEFAULT_VALUES.CODE_LABEL_MINIMUM_WIDTH)]
         public int CodeLabelWidth
         {
             get { return _i32CodeLabelMinimumWidth; }
@@ -247,13 +247,13 @@ namespace CyteNor.Common.Windows.Controls
             set { if (value > 0) { if (value > lblCode.Width) _i32CodeLabelMinimumWidth = value; else _i32CodeLabelMinimumWidth = lblCode.Width; } else _i32CodeLabelMinimumWidth = 0; _ResizeControls(); }
         }
         [Category(_CATEGORY), Description("Width of the code TextBox"),
-         DefaultValue(52)]
+         DefaultValue(_DEFAULT_VALUES.CODE_TEXT_WIDTH)]
         public int CodeTextWidth { get { return txtCode.Width; } set { if (value > 0) txtCode.Width = value; else txtCode.Width = 0; _ResizeControls(); } }
 
         private int _i32NameLabelMinimumWidth = _DEFAULT_VALUES.NAME_LABEL_MINIMUM_WIDTH;
 
         [Category(_CATEGORY), Description("Minimal width of the name label"),
-         DefaultValue(0)]
+         DefaultValue(_DEFAULT_VALUES.NAME_LABEL_MINIMUM_WIDTH)]
         public int NameLabelMinimumWidth { get { return _i32NameLabelMinimumWidth; } set { if (value > 0) _i32NameLabelMinimumWidth = value; else _i32NameLabelMinimumWidth = 0; _ResizeControls(); } }
 
         #endregion

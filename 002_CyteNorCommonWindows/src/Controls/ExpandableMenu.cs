@@ -160,10 +160,10 @@ namespace CyteNor.Common.Windows.Controls
         private Color _CaptionBorderColor = _DEFAULT_VALUES.CAPTION_BORDER_COLOR;
         private Color _CaptionButtonForeColor = _DEFAULT_VALUES.CAPTION_BUTTON_FORECOLOR;
         private Color _CaptionButtonHighlightForeColor = _DEFAULT_VALUES.CAPTION_BUTTON_HIGHLIGHT_FORECOLOR;
-        private int _i32CaptionCurveRadius = 7;
+        private int _i32CaptionCurveRadius = _DEFAULT_VALUES.CAPTION_CURVE_RADIUS;
         private Font _CaptionFont = _DEFAULT_VALUES.CAPTION_FONT;
         private Color _CaptionForeColor = _DEFAULT_VALUES.CAPTION_FORECOLOR;
-        private int _i32CaptionHeight = 24;
+        private int _i32CaptionHeight = _DEFAULT_VALUES.CAPTION_HEIGHT;
         private Font _CaptionHighlightFont = _DEFAULT_VALUES.CAPTION_HIGHLIGHT_FONT;
         private Color _CaptionHighlightForeColor = _DEFAULT_VALUES.CAPTION_HIGHLIGHT_FORECOLOR;
         private Image _CaptionImage = null;

@@ -44,8 +44,8 @@ namespace CyteNor.Common.Windows.Forms
                 // calendar's own default range.
                 if (ctrlParent.GetType().FullName.Equals("CyteNor.Common.Windows.Controls.DatePicker"))
                 {
-                    frmPicker.MonthCalendar.MinDate     = ((CyteNor.Common.Windows.Controls.DatePicker)((object)ctrlParent)).MinValue;
-                    frmPicker.MonthCalendar.MaxDate     = ((CyteNor.Common.Windows.Controls.DatePicker)((object)ctrlParent)).MaxValue;
+                    frmPicker.MonthCalendar.MinDate     = ((CyteNor.Common.Windows.Controls.DatePicker)ctrlParent).MinValue;
+                    frmPicker.MonthCalendar.MaxDate     = ((CyteNor.Common.Windows.Controls.DatePicker)ctrlParent).MaxValue;
                 }
                 // Must come after the range is set, so the check in SelectedDate uses the parent's
                 // limits.

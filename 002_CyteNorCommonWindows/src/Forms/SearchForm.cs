@@ -350,9 +350,8 @@ namespace CyteNor.Common.Windows.Forms
 
         protected virtual void _dataGrid_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // KeyValue 13 is Enter and 10 is line feed. Handled stops the grid from also acting on
-            // the key.
-            if (e.KeyValue == 10 || e.KeyValue == 13)
+            // Handled stops the grid from also acting on the key.
+            if (e.KeyCode == Keys.LineFeed || e.KeyCode == Keys.Enter)
             {
                 e.Handled = true;
                 selectRow();
