@@ -82,9 +82,9 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
         /// </summary>
         private void _control_OnDeleteValueLine(ucPrintableLabel sender, ComplexDataTypeID pTypeField)
         {
-            IComplexData control = GetComplexDataConcerned(pTypeField);
+            IComplexData complexData = GetComplexDataConcerned(pTypeField);
 
-            if (control != null)
+            if (complexData != null)
             {
                 if (sender.IsActivated)
                 {
@@ -95,9 +95,9 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
 
                 // The display text and the modified flag change only when ResetData reports
                 // success.
-                if (_dataProvider.ResetData(ref control))
+                if (_dataProvider.ResetData(ref complexData))
                 {
-                    sender.LabelValueText = control.StrValueToDisplay;
+                    sender.LabelValueText = complexData.StrValueToDisplay;
                     // Any change made through the panel marks the owning form as modified, when a
                     // section is attached.
                     if (SectionParent != null) _sectionParent.FormFrom.IsModified = true;
@@ -118,25 +118,25 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
             // Control Concerned is find with the ComplexDataTypeID
             if (_sectionParent == SectionParent.FormFrom.CurrentSection)
             {
-                IComplexData controlConcerned = GetComplexDataConcerned(pTypeField);
+                IComplexData complexDataConcerned = GetComplexDataConcerned(pTypeField);
 
 
-                if (controlConcerned != null)
+                if (complexDataConcerned != null)
                 {
                     // AnalyzeData is given the field by ref, so it can update or replace it. A
                     // false result leaves the UI untouched and shows no message.
-                    if (_dataProvider.AnalyzeData(text,ref controlConcerned))
+                    if (_dataProvider.AnalyzeData(text,ref complexDataConcerned))
                     {
                         // A null Exception means the value was accepted. Any other result lists
                         // each child error's description on its own line in a message box.
-                        if (controlConcerned.Exception == null)
+                        if (complexDataConcerned.Exception == null)
                         {
                             // we can refresh the UI
                             if (sender is ucPrintableLabel)
                             {
                                 ucPrintableLabel line = sender as ucPrintableLabel;
 
-                                line.LabelValueText = controlConcerned.StrValueToDisplay;
+                                line.LabelValueText = complexDataConcerned.StrValueToDisplay;
                                 // The value is drawn in bold once it has been entered and
                                 // accepted.
                                 line.LabelValue.Font = new System.Drawing.Font(line.LabelValue.Font.FontFamily, line.LabelValue.Font.Size, System.Drawing.FontStyle.Bold);
@@ -151,15 +151,15 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                         else
                         {
                             // Error Management
-                            if (controlConcerned.Exception != null)
+                            if (complexDataConcerned.Exception != null)
                             {
                                 //Show Message box with Validation Error
                                 StringBuilder strErrors = new StringBuilder();
                                 // Only the children's descriptions are shown; the message of the
                                 // parent exception itself is not added.
-                                foreach (cExceptionBase cot in controlConcerned.Exception.LstChildrenException)
+                                foreach (cExceptionBase ex in complexDataConcerned.Exception.LstChildrenException)
                                 {
-                                    strErrors.AppendFormat("{0}{1}", cot.strDescription, Environment.NewLine); 
+                                    strErrors.AppendFormat("{0}{1}", ex.strDescription, Environment.NewLine); 
                                 }
 
                                 System.Windows.Forms.MessageBox.Show(strErrors.ToString());
@@ -394,7 +394,7 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                             // contents depend on which setter runs first.
                             if (((CyteNor.Immeuble.BAL.eTypeVoie)param.Key) != CyteNor.Immeuble.BAL.eTypeVoie.NON_DEFINI && (int)((CyteNor.Immeuble.BAL.eTypeVoie)param.Key) != -1)
                             {
-                                item = new RadListDataItem((string)((CadComboItem)param).Value);
+                                item = new RadListDataItem(param.Value);
                                 item.Value = param.Key;
                                 _control.ComboTypeVoie.AddComboValue(item);
                             }
@@ -457,7 +457,7 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                         RadListDataItem item;
                         foreach (CadComboItem param in _situationRCS.ListAvailableItems)
                         {
-                            item = new RadListDataItem((string)((CadComboItem)param).Value);
+                            item = new RadListDataItem(param.Value);
                             item.Value = param.Key;
                             _control.ComboSituationRCS.AddComboValue(item);
                         }
@@ -488,7 +488,7 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                         RadListDataItem item;
                         foreach (CadComboItem param in _categorieJuridique.ListAvailableItems)
                         {
-                            item = new RadListDataItem((string)((CadComboItem)param).Value);
+                            item = new RadListDataItem(param.Value);
                             // Category entries are drawn in bold blue so that they read as group
                             // headings and not as choices.
                             if ((TypeGroupComboEnum)param.Key == TypeGroupComboEnum.CATEGORY)
@@ -585,7 +585,7 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                         RadListDataItem item;
                         foreach (CadComboItem param in _adresse.complexData_TypeVoie.ListAvailableItems)
                         {
-                            item = new RadListDataItem((string)((CadComboItem)param).Value);
+                            item = new RadListDataItem(param.Value);
                             item.Value = param.Key;
                             _control.ComboTypeVoie.AddComboValue(item);
                         }
@@ -660,63 +660,63 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
         /// </summary>
         private IComplexData GetComplexDataConcerned(ComplexDataTypeID pTypeField)
         {
-            IComplexData control = null;
+            IComplexData complexData = null;
             // On identifie le controle concerné à l'aide du type d'enregistrement passé en paramêtre
             switch (pTypeField)
             {
                 case ComplexDataTypeID.PARTIE_RAISONSOCIALE:
-                    control = _raisonSociale;
+                    complexData = _raisonSociale;
                     break;
                 case ComplexDataTypeID.PARTIE_NUMCLIENT:
-                    control = _numClient;
+                    complexData = _numClient;
                     break;
                 case ComplexDataTypeID.NUMVOIE:
-                    control = _adresse.complexData_NumVoie;
+                    complexData = _adresse.complexData_NumVoie;
                     break;
                 case ComplexDataTypeID.EXTVOIE:
-                    control = _adresse.complexData_ExtVoie;
+                    complexData = _adresse.complexData_ExtVoie;
                     break;
                 case ComplexDataTypeID.TYPEVOIE:
-                    control = _adresse.complexData_TypeVoie;
+                    complexData = _adresse.complexData_TypeVoie;
                     break;
                 case ComplexDataTypeID.VOIE:
-                    control = _adresse.complexData_Voie;
+                    complexData = _adresse.complexData_Voie;
                     break;
                 case ComplexDataTypeID.LIGNE2:
-                    control = _adresse.complexData_Ligne2;
+                    complexData = _adresse.complexData_Ligne2;
                     break;
                 case ComplexDataTypeID.LIGNE3:
-                    control = _adresse.complexData_Ligne3;
+                    complexData = _adresse.complexData_Ligne3;
                     break;
                 case ComplexDataTypeID.LIEUDIT:
-                    control = _adresse.complexData_LieuDit;
+                    complexData = _adresse.complexData_LieuDit;
                     break;
                 case ComplexDataTypeID.CODEPOSTAL:
-                    control = _adresse.complexData_CodePostal;
+                    complexData = _adresse.complexData_CodePostal;
                     break;
                 case ComplexDataTypeID.LOCALITE:
-                    control = _adresse.complexData_Localite;
+                    complexData = _adresse.complexData_Localite;
                     break;
                 case ComplexDataTypeID.PAYS:
-                    control = _adresse.complexData_Pays;
+                    complexData = _adresse.complexData_Pays;
                     break;
                 case ComplexDataTypeID.PARTIE_SITUATIONRCS:
-                    control = _situationRCS;
+                    complexData = _situationRCS;
                     break;
                 case ComplexDataTypeID.PARTIE_IMMATRICULATION:
-                    control = _immatriculation;
+                    complexData = _immatriculation;
                     break;
                 case ComplexDataTypeID.PARTIE_CATEGORYJURIDIQUE:
-                    control = _categorieJuridique;
+                    complexData = _categorieJuridique;
                     break;
                 case ComplexDataTypeID.PARTIE_DATEDEPOTSTATUS:
-                    control = _dateDepotStatus;
+                    complexData = _dateDepotStatus;
                     break;
                 case ComplexDataTypeID.PARTIE_LIEUDEPOTSTATUS:
-                    control = _lieuDepotStatus;
+                    complexData = _lieuDepotStatus;
                     break;
                 case ComplexDataTypeID.PARTIE_DATEDISSOLUTION:
-                    control = _dateDissolution;
+                    complexData = _dateDissolution;
                     break;
                 case ComplexDataTypeID.PARTIE_DATENAISSANCE:
                     break;
@@ -734,7 +734,7 @@ namespace CyteNor.Teleacte.Base.BAL.ActeLibre
                     break;
             }
 
-            return control;
+            return complexData;
         }
         #endregion
         #region IDisposable Membres

@@ -203,14 +203,14 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
         public string GetStringDate()
         {
             string _strJour, _strMois, _strAnnee, _strAffiche = null;
-            bool _appliance;
+            bool _bolMatch;
 
             /// Expression régulière (^(\d{1,2})((/)|(-)|(\.))(\d{1,2})((/)|(-)|(\.))(\d{4}|\d{2})$) analysant une date conforme avec le format "dd sp(-|.|/) mm sp(-|.|/)(aa|aaaa)".
             string _strPatterns = DatePatterns.INT_FR_DAY_MONTH_YEAR;
             Regex _regEx = new Regex(_strPatterns);
 
-            _appliance = _regEx.IsMatch(_Date);
-            if (_appliance)
+            _bolMatch = _regEx.IsMatch(_Date);
+            if (_bolMatch)
             {
                 // The patterns accept '/', '-' or '.', but the split uses only _Separateur. A date
                 // matching with another separator splits into one word and yields nothing here.
@@ -232,8 +232,8 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
             _strPatterns = DatePatterns.INT_FR_MONTH_YEAR;
             _regEx = new Regex(_strPatterns);
 
-            _appliance = _regEx.IsMatch(_Date);
-            if (String.IsNullOrEmpty(_strAffiche) && _appliance)
+            _bolMatch = _regEx.IsMatch(_Date);
+            if (String.IsNullOrEmpty(_strAffiche) && _bolMatch)
             {
                 string[] _mots = _Date.Split(_Separateur);
 
@@ -249,8 +249,8 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
             _strPatterns = DatePatterns.INT_EN_DAY_MONTH_YEAR;
             _regEx = new Regex(_strPatterns);
 
-            _appliance = _regEx.IsMatch(_Date);
-            if (String.IsNullOrEmpty(_strAffiche) && _appliance)
+            _bolMatch = _regEx.IsMatch(_Date);
+            if (String.IsNullOrEmpty(_strAffiche) && _bolMatch)
             {
                 string[] _mots = _Date.Split(_Separateur);
 
@@ -270,8 +270,8 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
             _strPatterns = DatePatterns.INT_EN_MONTH_YEAR;
             _regEx = new Regex(_strPatterns);
 
-            _appliance = _regEx.IsMatch(_Date);
-            if (String.IsNullOrEmpty(_strAffiche) && _appliance)
+            _bolMatch = _regEx.IsMatch(_Date);
+            if (String.IsNullOrEmpty(_strAffiche) && _bolMatch)
             {
                 string[] _mots = _Date.Split(_Separateur);
 
@@ -287,8 +287,8 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
             _strPatterns = DatePatterns.INT_YEAR_ONLY;
             _regEx = new Regex(_strPatterns);
 
-            _appliance = _regEx.IsMatch(_Date);
-            if (String.IsNullOrEmpty(_strAffiche) && _appliance)
+            _bolMatch = _regEx.IsMatch(_Date);
+            if (String.IsNullOrEmpty(_strAffiche) && _bolMatch)
             {
                 _strAffiche = _Date;
             }

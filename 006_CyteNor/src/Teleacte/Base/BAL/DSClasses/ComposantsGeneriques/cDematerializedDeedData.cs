@@ -69,14 +69,14 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
                     pXsltStream.Seek(0, SeekOrigin.Begin);
                     
 
-                    Stream _isCommonNameSpace = XSLManager.GetXslStream(XslFile.COMMON_RemoveNameSpace);
+                    Stream _xsltCommonNamespaceStream = XSLManager.GetXslStream(XslFile.COMMON_RemoveNameSpace);
 
-                    XmlReader _xmlXsltCommonNamespaceReader = XmlReader.Create(_isCommonNameSpace);
+                    XmlReader _xmlXsltCommonNamespaceReader = XmlReader.Create(_xsltCommonNamespaceStream);
                     XslCompiledTransform _xsltCommonNamespaceTransform = new XslCompiledTransform();
                     _xsltCommonNamespaceTransform.Load(_xmlXsltCommonNamespaceReader);
 
                     _xmlXsltCommonNamespaceReader.Close();
-                    _isCommonNameSpace.Seek(0, SeekOrigin.Begin);
+                    _xsltCommonNamespaceStream.Seek(0, SeekOrigin.Begin);
 
                     _sbCodeXML = new StringBuilder(pXmlSelectedNode.InnerXml);
 

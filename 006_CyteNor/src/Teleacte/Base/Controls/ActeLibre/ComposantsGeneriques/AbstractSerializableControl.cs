@@ -1234,12 +1234,12 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre.ComposantsGeneriques
                 // on charge le noeud DataState                
                 this._DataState = cDataState.Undefine;
 
-                string strTest = this.strGetAttributeValue(pReaderNode, BASE_ATTRIBUTES.DATA_STATE, false);
-                if (!string.IsNullOrEmpty(strTest))
+                string strDataState = this.strGetAttributeValue(pReaderNode, BASE_ATTRIBUTES.DATA_STATE, false);
+                if (!string.IsNullOrEmpty(strDataState))
                 {
                     try
                     {
-                        this._DataState = (cDataState)Enum.Parse(typeof(cDataState), strTest);
+                        this._DataState = (cDataState)Enum.Parse(typeof(cDataState), strDataState);
                     }
                     catch { }
                 }
