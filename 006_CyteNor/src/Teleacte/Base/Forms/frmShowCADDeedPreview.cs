@@ -280,7 +280,7 @@ namespace CyteNor.Teleacte.Base.Forms
         {
             Application.DoEvents();
 
-            this.Opacity = (double)1;
+            this.Opacity = 1;
         }
 
         private void TheFadeOutEffect()
@@ -386,7 +386,7 @@ namespace CyteNor.Teleacte.Base.Forms
             // The namespace-stripping stylesheet is applied before the document stylesheet, both
             // through the browser's properties.
             _xsltStreamRemoveNS = XSLManager.GetXslStream(XslFile.COMMON_RemoveNameSpace);
-            _xsltStream         = XSLManager.GetXslStream((XslFile)XslFileCAD.CADData);
+            _xsltStream         = XSLManager.GetXslStream(XslFileCAD.CADData);
             
             _webBrowserPartieDeveloppee.XsltStreamRemoveNameSpace = _xsltStreamRemoveNS;
             _webBrowserPartieDeveloppee.XsltStreamDocument = _xsltStream;
@@ -651,7 +651,7 @@ namespace CyteNor.Teleacte.Base.Forms
                 
                 _webBrowserPrint = new cGenericWebBrowser();
 
-                _xsltStreamPrint = XSLManager.GetXslStream((XslFile)XslFileCAD.CADData);
+                _xsltStreamPrint = XSLManager.GetXslStream(XslFileCAD.CADData);
 
                 _webBrowserPrint.XsltStreamDocument = _xsltStreamPrint;
                 _webBrowserPrint.Arguments = argsPrint1;
@@ -822,9 +822,7 @@ namespace CyteNor.Teleacte.Base.Forms
         /// </summary>
         public int GetFormHeight()
         {
-            int iFormHeight = _tabPremierePartie.DisplayRectangle.Height;
-
-            return iFormHeight;
+            return _tabPremierePartie.DisplayRectangle.Height;
         }
 
         /// <summary>

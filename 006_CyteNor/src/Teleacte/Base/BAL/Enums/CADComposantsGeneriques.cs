@@ -62,7 +62,7 @@ namespace CyteNor.Teleacte.Base.BAL.Enums
                     return ColorTranslator.FromHtml("#BDB76B"); //Kaki
                     //================================
                 else if (pTypeSection == TypeSectionEnum.DECLARATION_FISCALE)
-                    return ColorTranslator.FromHtml("#6495ED"); //Key clair
+                    return ColorTranslator.FromHtml("#6495ED"); //Bleu clair
                     //================================
                 else if (pTypeSection == TypeSectionEnum.PROJET_LIQ_DROITS)
                     return ColorTranslator.FromHtml("#808080"); //Gray
@@ -98,7 +98,7 @@ namespace CyteNor.Teleacte.Base.BAL.Enums
                     return ColorTranslator.FromHtml("#696969"); //Gris
                     //================================
                 else if (pTypeSection == TypeSectionEnum.PUBLICATION)
-                    return ColorTranslator.FromHtml("#6495ED"); //Key clair
+                    return ColorTranslator.FromHtml("#6495ED"); //Bleu clair
                     //================================
                 else if (pTypeSection == TypeSectionEnum.DOMICILE_ELU)
                     return ColorTranslator.FromHtml("#FF8C00"); //Dark Orange
@@ -116,7 +116,7 @@ namespace CyteNor.Teleacte.Base.BAL.Enums
                     return ColorTranslator.FromHtml("#DAA520"); //Orange
                     //================================
                 else if (pTypeSection == TypeSectionEnum.CREANCE_GARANTIE)
-                    return ColorTranslator.FromHtml("#6495ED"); //Key clair
+                    return ColorTranslator.FromHtml("#6495ED"); //Bleu clair
                     //================================
                 else if (pTypeSection == TypeSectionEnum.DISPOSITIONS_PARTICULIERES)
                     return ColorTranslator.FromHtml("#A0522D"); //Sienna

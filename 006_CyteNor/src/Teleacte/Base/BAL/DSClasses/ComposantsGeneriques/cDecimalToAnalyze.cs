@@ -54,7 +54,7 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
             decimal voResultat;
             if (decimal.TryParse(_Somme, out voResultat))
             {
-                return Convert.ToDecimal(voResultat).ToString("N");
+                return voResultat.ToString("N");
             }
             return null;
         }

@@ -95,7 +95,7 @@ namespace CyteNor.Teleacte.Base.BAL.DSClasses.ComposantsGeneriques
 
             if (decimal.TryParse(this._Somme, out dSomme))
             {
-                return Convert.ToDecimal(dSomme).ToString("N");
+                return dSomme.ToString("N");
             }
             else return null;
         }
