@@ -42,18 +42,18 @@ namespace CyteNor.Teleacte2008.Managers
         /// </summary>
         public static cAutre_Formalite_Publiee_Type[] BuildListAutresFormlitesFromGeneric(List<CyteNor.Teleacte.Base.BAL.ActeLibre.cCommonAutreFormalitePubliee> pLstCommonReferences) {
             if (pLstCommonReferences != null) {
-                List<cAutre_Formalite_Publiee_Type> lstDeclaringException = new List<cAutre_Formalite_Publiee_Type>();
-                cAutre_Formalite_Publiee_Type pDeclaringException;
+                List<cAutre_Formalite_Publiee_Type> lstAutresFormalites = new List<cAutre_Formalite_Publiee_Type>();
+                cAutre_Formalite_Publiee_Type autreFormalite;
                 cReference_Formalite_Type pReferenceFormalite;
                 foreach (CyteNor.Teleacte.Base.BAL.ActeLibre.cCommonAutreFormalitePubliee p_CommonRef in pLstCommonReferences) {
-                    pDeclaringException = new cAutre_Formalite_Publiee_Type();
+                    autreFormalite = new cAutre_Formalite_Publiee_Type();
                     pReferenceFormalite = new cReference_Formalite_Type();
-                    pDeclaringException.strCodechdepot = p_CommonRef.StrCodeCH;
+                    autreFormalite.strCodechdepot = p_CommonRef.StrCodeCH;
                     pReferenceFormalite.ReferenceFormaliteTypeBase = cReference_Formalite_Type_Manager.BuildReferenceFromGeneric(p_CommonRef);
-                    pDeclaringException.Reference = pReferenceFormalite;
-                    lstDeclaringException.Add(pDeclaringException);
+                    autreFormalite.Reference = pReferenceFormalite;
+                    lstAutresFormalites.Add(autreFormalite);
                 }
-                return lstDeclaringException.ToArray();
+                return lstAutresFormalites.ToArray();
             }
             else {
                 return null;

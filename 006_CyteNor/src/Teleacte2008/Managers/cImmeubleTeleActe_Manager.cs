@@ -19,7 +19,7 @@ namespace CyteNor.Teleacte2008.Managers
         {
             // The street-type list is handed to the address builder below; the nature list feeds
             // the combo for the building's nature.
-            List<Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques.CadComboItem> CivaliteItems = cCADGenericsManager.BuildListTypeVoie();
+            List<Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques.CadComboItem> TypeVoieItems = cCADGenericsManager.BuildListTypeVoie();
             List<Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques.CadComboItem> NatureImmeubleItems = cCADGenericsManager.BuildListNatureImmeuble();
 
             try
@@ -41,7 +41,7 @@ namespace CyteNor.Teleacte2008.Managers
                 Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques.cCommonAddress Adresse = new Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques.cCommonAddress();
                 // The address is built into a local and assigned afterwards because a property
                 // cannot be passed by ref.
-                cAdresse_Type_Manager.BuildAddressForGeneric(pImmeuble.Adresse, ref Adresse, CivaliteItems);
+                cAdresse_Type_Manager.BuildAddressForGeneric(pImmeuble.Adresse, ref Adresse, TypeVoieItems);
                 pCommonImmeuble.Adresse = Adresse;
 
                 pCommonImmeuble.complexData_Description = new Teleacte.Base.BAL.ActeLibre.ComposantsGeneriques.cCommonComplexData(Teleacte.Base.BAL.Enums.ComplexDataTypeID.IMMEUBLE_DESCRIPTION
@@ -196,7 +196,7 @@ namespace CyteNor.Teleacte2008.Managers
         /// </summary>
         public static Xml.Flux.ActeVente.DAL.cImmeubleActe BuildImmeubleActeFromGeneric(Teleacte.Base.BAL.ActeLibre.cCommonImmeubleActe pCommonImmeuble,Teleacte.Base.BAL.ActeLibre.cCommonDesclarationFiscale pDeclaration, List<Teleacte.Base.BAL.ActeLibre.cCommonAutreFormalitePubliee> pLstEffetsRelatifs)
         {
-            Xml.Flux.ActeVente.DAL.cImmeubleActe xArgs = new Xml.Flux.ActeVente.DAL.cImmeubleActe();
+            Xml.Flux.ActeVente.DAL.cImmeubleActe immeubleActe = new Xml.Flux.ActeVente.DAL.cImmeubleActe();
             ComposantGenerique.Xml.DAL.cImmeuble_Type immeuble = new ComposantGenerique.Xml.DAL.cImmeuble_Type()
             {
                 strIdentifiant = pCommonImmeuble.complexData_Numero.Tag != null ? pCommonImmeuble.complexData_Numero.Tag.ToString() : null
@@ -209,15 +209,15 @@ namespace CyteNor.Teleacte2008.Managers
                 , LotsForXML = cLot_Copropriete_Type_Manager.BuildLotFromGeneric(pCommonImmeuble.LstLots)
                 , VolumesForXML = cVolume_Teleactes_Manager.BuildListVolumeFromGeneric(pCommonImmeuble.LstCadastres)
             };
-            xArgs.Immeuble = immeuble;
+            immeubleActe.Immeuble = immeuble;
             // Sellers are written only when the list exists. A null list leaves VendeurForXML
             // unset instead of throwing.
             if (pCommonImmeuble.LstVendeurs != null) {
-                xArgs.VendeurForXML = pCommonImmeuble.LstVendeurs.ToArray ();
+                immeubleActe.VendeurForXML = pCommonImmeuble.LstVendeurs.ToArray ();
             }
-            xArgs.DeclarationFiscaleForXML = cDeclaration_Fiscale_Type_Manager.BuildDeclarationsFiscalesFromGeneric (pDeclaration);
-            xArgs.DroitAcquereurForXML = cDroits_Acquereur_Type_Manager.BuildDroitAcquereurFromGeneric (pCommonImmeuble.LstDroitsAcquereurs);
-            return xArgs;
+            immeubleActe.DeclarationFiscaleForXML = cDeclaration_Fiscale_Type_Manager.BuildDeclarationsFiscalesFromGeneric (pDeclaration);
+            immeubleActe.DroitAcquereurForXML = cDroits_Acquereur_Type_Manager.BuildDroitAcquereurFromGeneric (pCommonImmeuble.LstDroitsAcquereurs);
+            return immeubleActe;
         }
        
        

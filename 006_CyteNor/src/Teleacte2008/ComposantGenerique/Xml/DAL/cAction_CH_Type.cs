@@ -57,10 +57,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlElement("code-sages", Order = 1, IsNullable = false)]
         public string strCodeSages
         {
-            get { return ((cStringBase)_CodeSages).strXmlValue; }
+            get { return _CodeSages.strXmlValue; }
             set 
             {
-                ((cStringBase)_CodeSages).strValue = value; 
+                _CodeSages.strValue = value; 
             }
         }
 
@@ -84,9 +84,9 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlElement(ElementName = "reference-action", Order = 4)]
         public string strReferenceAction
         {
-            get { return ((cStringBase)_ReferenceAction).strXmlValue; }
+            get { return _ReferenceAction.strXmlValue; }
             set {
-                ((cStringBase)_ReferenceAction).strValue = value; 
+                _ReferenceAction.strValue = value; 
             }
         }
 
@@ -115,18 +115,18 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public bool IsValid(ref cExceptionBase pException)
         {
-            bool i32res = true;
+            bool bolRes = true;
             cExceptionBase lEx = new cAction_CH_TypeException(_i32ExceptionType);
 
-            i32res &= _City.IsValid(ref lEx, "Ville code-sages");
-            i32res &= ((cStringBase)_CodeSages).IsValid(ref lEx, "Code-sages");
-            i32res &= _NumAction.IsValid(ref lEx, "Numéro séquentiel de l'action");
-            i32res &= ((cStringBase)_ReferenceAction).IsValid(ref lEx, "Référence usager de l'action");
+            bolRes &= _City.IsValid(ref lEx, "Ville code-sages");
+            bolRes &= _CodeSages.IsValid(ref lEx, "Code-sages");
+            bolRes &= _NumAction.IsValid(ref lEx, "Numéro séquentiel de l'action");
+            bolRes &= _ReferenceAction.IsValid(ref lEx, "Référence usager de l'action");
 
-            if (!i32res)
+            if (!bolRes)
                 pException.LstChildrenException.Add(lEx);
 
-            return i32res;
+            return bolRes;
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public void CleanBeforeSign()
         {
-            ((cStringBase)_CodeSages).strValue = null;
+            _CodeSages.strValue = null;
             _City.strValue = null;
         }
 
@@ -145,7 +145,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public void SetReferenceAction(string pStrRefAction)
         {
-            ((cStringBase)_ReferenceAction).strValue = (pStrRefAction != null && pStrRefAction.Length > 30)
+            _ReferenceAction.strValue = (pStrRefAction != null && pStrRefAction.Length > 30)
                 ? pStrRefAction.Substring(0, 30) : pStrRefAction;
         }
 

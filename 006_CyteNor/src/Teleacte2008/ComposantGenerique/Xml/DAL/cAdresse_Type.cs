@@ -184,17 +184,17 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public bool IsValid(ref cExceptionBase pAdresseEx, string pStrLabel)
         {
-            bool i32result = true;
+            bool bolResult = true;
             cExceptionBase myExceptionAdresse = new cAdresse_TypeException(_i32ExceptionType);
 
-            i32result &= _VoieNumero.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.VOIENUMERO));
-            i32result &= _VoieExtension.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.VOIEEXTENSION));     
+            bolResult &= _VoieNumero.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.VOIENUMERO));
+            bolResult &= _VoieExtension.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.VOIEEXTENSION));     
 
-            i32result &= _Voie.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.VOIE));
-            i32result &= _Ligne2.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LIGNE2));
-            i32result &= _Ligne3.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LIGNE3));
-            i32result &= _LieuDit.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LIEUDIT));
-            i32result &= _CodePostal.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.CP));
+            bolResult &= _Voie.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.VOIE));
+            bolResult &= _Ligne2.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LIGNE2));
+            bolResult &= _Ligne3.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LIGNE3));
+            bolResult &= _LieuDit.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LIEUDIT));
+            bolResult &= _CodePostal.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.CP));
             // The letter check runs only when the length check passed, so one bad locality gives a
             // single error.
             if (_Localite.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LOCALITE)))            
@@ -203,11 +203,11 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
                 if (!Regex.IsMatch(strLocalite, _COMBINAISON_CARACTERES_SPECIAUX))
                 {
                     myExceptionAdresse.LstChildrenException.Add(new cStringBaseException(9,string.Format("{0} : La localité doit contenir au moins un caractère alphabétique", pStrLabel)));
-                    i32result = false;
+                    bolResult = false;
                 }
             }
             else
-                i32result = false;
+                bolResult = false;
 
 			if (_LibellePays.IsValid(ref myExceptionAdresse, string.Format("{0} : {1}", pStrLabel, AdresseLabel.LIBPAYS)))
 			{
@@ -220,20 +220,20 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 				if (DR.Length < 1)
 				{
 					myExceptionAdresse.LstChildrenException.Add(new cStringBaseException(10, string.Format("{0} : Le pays de l'adresse ({1}) est incorrect", pStrLabel, _LibellePays.OriginalValue.ToUpper())));
-					i32result = false;
+					bolResult = false;
 				}
 				else if (!Regex.IsMatch(strLibellePays, _COMBINAISON_CARACTERES_SPECIAUX))
 				{
 					myExceptionAdresse.LstChildrenException.Add(new cStringBaseException(10, string.Format("{0} : Le nom du pays doit contenir au moins un caractère alphabétique", pStrLabel)));
-					i32result = false;
+					bolResult = false;
 				}
 			}
 			else
-				i32result = false;
+				bolResult = false;
 
-            if (!i32result) pAdresseEx.LstChildrenException.Add(myExceptionAdresse);
+            if (!bolResult) pAdresseEx.LstChildrenException.Add(myExceptionAdresse);
 
-            return i32result;
+            return bolResult;
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 				{
 					strVoieNumero = string.Empty,
 					strVoieExtension = string.Empty,
-					VoieType = (eTypeVoie)(-1),
+					VoieType = eTypeVoie.NON_DEFINI,
 					VoieTypeSpecified = false,
 					strVoie = string.Empty,
 					strLigne2 = strAdr1,
@@ -338,7 +338,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 			else if (string.Compare(result.strExtentionVoie, "T", true) == 0)
 				result.strExtentionVoie = "Ter";
 
-			result.TypeVoie = pAdresseType.VoieTypeSpecified ? pAdresseType.VoieType : (eTypeVoie)(-1);
+			result.TypeVoie = pAdresseType.VoieTypeSpecified ? pAdresseType.VoieType : eTypeVoie.NON_DEFINI;
 			result.strVoie = pAdresseType.strVoie;
 			result.strLigne2 = pAdresseType.strLigne2;
 			result.strLigne3 = pAdresseType.strLigne3;

@@ -53,10 +53,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlAttribute(AttributeName="residence-batiment")]
 		public string strResidencebatiment
 		{
-			get { return ((cStringBase)_Residencebatiment).strXmlValue; }
+			get { return _Residencebatiment.strXmlValue; }
 			set 
 			{
-				((cStringBase)_Residencebatiment).strValue = value; 
+				_Residencebatiment.strValue = value; 
 			}
 		}
 
@@ -66,10 +66,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlAttribute(AttributeName = "numero-libelle")]
         public string strNumerolibelle
         {
-            get { return ((cStringBase)_Numerolibelle).strXmlValue; }
+            get { return _Numerolibelle.strXmlValue; }
             set 
             {
-                ((cStringBase)_Numerolibelle).strValue = value;
+                _Numerolibelle.strValue = value;
             }
         }
 
@@ -85,11 +85,11 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
             {
                 cExceptionBase pOutException= new cAdresse_Usager_TypeException(i32ExceptionType);
                 ValidateLieuDit(ref pOutException);
-                return ((cStringBase)_Lieudit).strXmlValue;
+                return _Lieudit.strXmlValue;
             }
             set 
             {
-                ((cStringBase)_Lieudit).strValue = value;  
+                _Lieudit.strValue = value;  
             }
         }
 
@@ -99,10 +99,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlAttribute(AttributeName="code-postal")]
 		public string strCodepostal
 		{
-			get { return ((cStringBase)_Codepostal).strXmlValue; }
+			get { return _Codepostal.strXmlValue; }
 			set
 			{
-				((cStringBase)_Codepostal).strValue = value;
+				_Codepostal.strValue = value;
 			}
 		}
 
@@ -112,10 +112,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlAttribute(AttributeName="commune")]
 		public string strCommune
 		{
-			get { return ((cStringBase)_Commune).strXmlValue; }
+			get { return _Commune.strXmlValue; }
 			set 
 			{
-				((cStringBase)_Commune).strValue = value; 
+				_Commune.strValue = value; 
 			}
 		}
 
@@ -125,10 +125,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlAttribute(AttributeName="lieu-residence")]
 		public string strLieuResidence
 		{
-			get { return ((cStringBase)_LieuResidence).strXmlValue; }
+			get { return _LieuResidence.strXmlValue; }
 			set 
 			{
-				((cStringBase)_LieuResidence).strValue = value;				
+				_LieuResidence.strValue = value;				
 			}
 		}
 
@@ -177,10 +177,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         [XmlAttribute(AttributeName="mel")]
 		public string strMel
 		{
-			get { return ((cStringBase)_Mel).strXmlValue; }
+			get { return _Mel.strXmlValue; }
 			set 
 			{
-				((cStringBase)_Mel).strValue = value;				
+				_Mel.strValue = value;				
 			}
 		}
         
@@ -197,23 +197,23 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         /// </summary>
         public bool IsValid(ref cExceptionBase pExceptions)
         {
-            bool i32res = true;
+            bool bolRes = true;
             cExceptionBase pAdresseUsagerEx = new cAdresse_Usager_TypeException(i32ExceptionType);
 
-			i32res &= ((cStringBase)_Residencebatiment).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.RESIDENCE);
-			i32res &= ((cStringBase)_Numerolibelle).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.NUMLIBELLE);
-            i32res &= ValidateLieuDit(ref pAdresseUsagerEx);
-			i32res &= ((cStringBase)_LieuResidence).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.LIEURESIDENCE);
-            i32res &= _Telephone.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.TELEPHONE);
-            i32res &= _Fax.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.FAX);
-			i32res &= ((cStringBase)_Mel).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.MAIL);
-			i32res &= ((cStringBase)_Codepostal).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.CP);
-			i32res &= ((cStringBase)_Commune).IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.COMMUNE);
+			bolRes &= _Residencebatiment.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.RESIDENCE);
+			bolRes &= _Numerolibelle.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.NUMLIBELLE);
+            bolRes &= ValidateLieuDit(ref pAdresseUsagerEx);
+			bolRes &= _LieuResidence.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.LIEURESIDENCE);
+            bolRes &= _Telephone.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.TELEPHONE);
+            bolRes &= _Fax.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.FAX);
+			bolRes &= _Mel.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.MAIL);
+			bolRes &= _Codepostal.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.CP);
+			bolRes &= _Commune.IsValid(ref pAdresseUsagerEx, AdresseUsagerLabel.COMMUNE);
 
-            if (!i32res)
+            if (!bolRes)
                 pExceptions.LstChildrenException.Add(pAdresseUsagerEx);
 
-            return i32res;            
+            return bolRes;            
         }
 
         /// <summary>
@@ -223,9 +223,9 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
         private bool ValidateLieuDit(ref cExceptionBase AdresseUsEx)
 		{
 			// Le lieu-dit d'un usager reste saisissable : il est seulement nettoyé de ses espaces.
-			((cStringBase)_Lieudit).strValue = !string.IsNullOrEmpty(((cStringBase)_Lieudit).strValue) ? ((cStringBase)_Lieudit).strValue.Trim() : string.Empty;
-            bool b = ((cStringBase)_Lieudit).IsValid(ref AdresseUsEx, AdresseUsagerLabel.LIEUDIT);
-            if (!b) ((cStringBase)_Lieudit).strXmlValue = string.Empty;
+			_Lieudit.strValue = !string.IsNullOrEmpty(_Lieudit.strValue) ? _Lieudit.strValue.Trim() : string.Empty;
+            bool b = _Lieudit.IsValid(ref AdresseUsEx, AdresseUsagerLabel.LIEUDIT);
+            if (!b) _Lieudit.strXmlValue = string.Empty;
 			return b;
         }
     }
