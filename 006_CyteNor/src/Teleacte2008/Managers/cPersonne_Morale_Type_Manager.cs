@@ -38,7 +38,7 @@ namespace CyteNor.Teleacte2008.Managers
             }
 
             // A missing legal category falls back to 1100.
-            pm.CategorieJuridique = (CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Enum_Categorie_Juridique)(pPerson.complexData_CategorieJuridique.Tag != null ? (int)(CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Enum_Categorie_Juridique)pPerson.complexData_CategorieJuridique.Tag : 1100);
+            pm.CategorieJuridique = pPerson.complexData_CategorieJuridique.Tag != null ? (CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Enum_Categorie_Juridique)pPerson.complexData_CategorieJuridique.Tag : CyteNor.Teleacte2008.ComposantGenerique.Xml.BAL.Enum_Categorie_Juridique.Item1100;
 
             pm.strSigle = pPerson.complexData_Sigle.Tag != null ? pPerson.complexData_Sigle.Tag.ToString() : string.Empty;
 

@@ -1107,14 +1107,12 @@ namespace CyteNor.Teleacte2008.ActeVente.BAL
 
         private Enum_Civilite GetCiviliteFromString(string pStrToAnalyze, ref cCommonComplexListData pCommonComplexData)
         {
-            Enum_Civilite eCiv = Enum_Civilite.monsieur;
-            return eCiv;
+            return Enum_Civilite.monsieur;
         }
 
         private NatureImmeubleTeleacteEnum GetNatureImmeubleFromString(string pStrToAnalyze, ref cCommonComplexListData pCommonComplexData)
         {
-            NatureImmeubleTeleacteEnum eCiv = NatureImmeubleTeleacteEnum.nonbati;
-            return eCiv;
+            return NatureImmeubleTeleacteEnum.nonbati;
         }
 
         private eTypeVoie GetTypeVoieFromString(string pStrToAnalyze, ref cCommonComplexListData pCommonComplexData)

@@ -125,8 +125,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 				StringBuilder sbErrorCodDepColNotColBic = new StringBuilder();
 				foreach (cExceptionBase child in exDep.LstChildrenException)
 				{
-					cExceptionBase exDep_sous_Level = child;
-					sbErrorCodDepColNotColBic.Append(exDep_sous_Level.strDescription + "\r\n");
+					sbErrorCodDepColNotColBic.Append(child.strDescription + "\r\n");
 				}
 				xDroitsEx.LstChildrenException.Add(new cStringBaseException(2, sbErrorCodDepColNotColBic.ToString()));
 				bIdem = false;
@@ -140,8 +139,7 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
 				StringBuilder sbErrorCodDepColNotColBic = new StringBuilder();
 				foreach (cExceptionBase child in exDep.LstChildrenException)
 				{
-					cExceptionBase exDep_sous_Level = child;
-					sbErrorCodDepColNotColBic.Append(exDep_sous_Level.strDescription + "\r\n");
+					sbErrorCodDepColNotColBic.Append(child.strDescription + "\r\n");
 				}
 				xDroitsEx.LstChildrenException.Add(new cStringBaseException(1, sbErrorCodDepColNotColBic.ToString()));
 				bIdem = false;

@@ -490,10 +490,10 @@ namespace CyteNor.Teleacte2008.ComposantGenerique.Xml.DAL
                 case eNatureImmeuble.Lot:
                     // A lot takes its nature from its parent complex: a lot in a co-ownership is a
                     // co-ownership, a lot in a subdivision depends on its sheet type. Requires Lot
-                    // and its parent to be non-null and of type cImmeuble.
-                    if(((cImmeuble)pImmeuble.Lot.ImmeubleComplexeParent).Nature == eNatureImmeuble.Copropriete)
+                    // and its parent to be non-null.
+                    if(pImmeuble.Lot.ImmeubleComplexeParent.Nature == eNatureImmeuble.Copropriete)
                         NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.copropriete;
-                    else if(((cImmeuble)pImmeuble.Lot.ImmeubleComplexeParent).Nature == eNatureImmeuble.Lotissement)
+                    else if(pImmeuble.Lot.ImmeubleComplexeParent.Nature == eNatureImmeuble.Lotissement)
                     {
                         if(pImmeuble.TypeFiche == eTypeFiche.MAISON)
                             NatureImmeubleTeleacte = NatureImmeubleTeleacteEnum.bati;
