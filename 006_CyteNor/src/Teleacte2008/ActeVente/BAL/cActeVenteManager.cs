@@ -45,23 +45,23 @@ namespace CyteNor.Teleacte2008.ActeVente.BAL {
 			object[] lObjArgs = (object[])pArgs;
 			string lStrFilePath = Convert.ToString(lObjArgs[0]);
 			bool lBolReadOnly = Convert.ToBoolean(lObjArgs[1]);
-			string strUserCAD = string.Empty;
-			string strPasswordCAD = string.Empty;
+			string strTempStampPictureFilePath = string.Empty;
+			string strTempStampPictureSignatureFilePath = string.Empty;
 			// Deserialize returns null when the file cannot be read; that null is passed to the
 			// viewer unchanged.
 			cActeVenteStructuredData acteXml = ActeVenteManager.Deserialize(lStrFilePath);
-			cActeVenteCADManager lCADMgr = new cActeVenteCADManager(acteXml,lStrFilePath,lBolReadOnly, null, strUserCAD, strPasswordCAD);
+			cActeVenteCADManager lCADMgr = new cActeVenteCADManager(acteXml,lStrFilePath,lBolReadOnly, null, strTempStampPictureFilePath, strTempStampPictureSignatureFilePath);
 			lCADMgr.ShowDeedDataPreview();
 			lCADMgr = null;
-			// Reset Password CAD
+			// Removes the temporary stamp and signature pictures.
 			try{
-				// The user and password values here are only ever empty strings, so both deletions
+				// The two paths here are only ever empty strings, so both deletions
 				// are skipped; a deletion failure is reported to the user and logged, never
 				// rethrown.
-				if(!string.IsNullOrEmpty(strUserCAD) && File.Exists(strUserCAD))
-					File.Delete(strUserCAD);
-				if(!string.IsNullOrEmpty(strPasswordCAD) && File.Exists(strPasswordCAD))
-					File.Delete(strPasswordCAD);
+				if(!string.IsNullOrEmpty(strTempStampPictureFilePath) && File.Exists(strTempStampPictureFilePath))
+					File.Delete(strTempStampPictureFilePath);
+				if(!string.IsNullOrEmpty(strTempStampPictureSignatureFilePath) && File.Exists(strTempStampPictureSignatureFilePath))
+					File.Delete(strTempStampPictureSignatureFilePath);
 			}
 			catch(Exception ex) {
 				cApplicationBoFolderBase.Current.MessageManager.SendMessageToUser(string.Format("Erreur lors de la suppression de fichier temporaire: {0}",ex.Message));
