@@ -154,15 +154,7 @@ namespace CyteNor.Common.IO
                     File.Copy(pStrSourceFilePath, pStrDestinationFilePath, true);
 
                 }
-                catch (IOException e)
-                {
-                    cLogFile.Current.Trace("Cannot copy file " +
-                                    pStrSourceFilePath + " to " +
-                                    pStrDestinationFilePath +
-                                    "\n\n " + e.Message);
-                    return false;
-                }
-                catch (System.UnauthorizedAccessException e)
+                catch (System.Exception e) when (e is IOException || e is System.UnauthorizedAccessException)
                 {
                     cLogFile.Current.Trace("Cannot copy file " +
                                     pStrSourceFilePath + " to " +
@@ -194,18 +186,12 @@ namespace CyteNor.Common.IO
 				{
                     File.Delete(pStrFilePath);
 				}
-                catch (IOException e)
+                catch (System.Exception e) when (e is IOException || e is System.UnauthorizedAccessException)
 				{
 					bolResult = false;
 
 					cLogFile.Current.Trace("Erreur de suppression du fichier " + pStrFilePath+ " \n\n  " + e.Message);
 
-				}
-				catch (System.UnauthorizedAccessException e)
-				{
-					bolResult = false;
-
-					cLogFile.Current.Trace("Erreur de suppression du fichier " + pStrFilePath+ " \n\n  " + e.Message);
 				}
 			}
 
