@@ -118,6 +118,10 @@ namespace CyteNor.Common.Windows.Controls
         private const string _CATEGORY_BEHAVIOR = "CyteNor";
         private const string _CATEGORY_DATA = "CyteNor";
         /// <summary>
+        /// Day/month/year with slashes, the form _CheckDate reads back, whatever the culture.
+        /// </summary>
+        private const string _TEXT_DATE_FORMAT = "dd/MM/yyyy";
+        /// <summary>
         /// Message code for a key press. _txtDate_TextChanged posts it to the inner text box to add
         /// a slash automatically.
         /// </summary>
@@ -514,7 +518,7 @@ namespace CyteNor.Common.Windows.Controls
         {
             // Empty when there is no date. Otherwise the date as day/month/year with slashes, the
             // form the parser reads back.
-            get { return (_dtValue == _dtNullValue ? string.Empty : _dtValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)); }
+            get { return (_dtValue == _dtNullValue ? string.Empty : _dtValue.ToString(_TEXT_DATE_FORMAT, CultureInfo.InvariantCulture)); }
             // Text is parsed with the same rules as typed input, so an unparsable or out-of-range
             // string makes Value equal NullValue.
             set { Value = _CheckDate(value); }
@@ -929,7 +933,7 @@ namespace CyteNor.Common.Windows.Controls
 
 			// The chosen date goes through the text, so TextChanged re-parses it. A date outside
 			// [MinValue, MaxValue] ends up as NullValue even when picked.
-			if (DateTimePickerForm.SelectDateTime(this, ref dtValue)) { txtDate.Text = dtValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); }
+			if (DateTimePickerForm.SelectDateTime(this, ref dtValue)) { txtDate.Text = dtValue.ToString(_TEXT_DATE_FORMAT, CultureInfo.InvariantCulture); }
         }
         /// <summary>
         /// Called when the calendar button is resized
@@ -1099,7 +1103,7 @@ namespace CyteNor.Common.Windows.Controls
 
             if (dtValue != NullValue)
             {
-                txtDate.Text = dtValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                txtDate.Text = dtValue.ToString(_TEXT_DATE_FORMAT, CultureInfo.InvariantCulture);
             }
             else if (_eNonValidDate != null)
             {
