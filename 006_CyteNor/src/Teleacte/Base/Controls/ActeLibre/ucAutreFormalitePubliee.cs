@@ -54,9 +54,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
         string _strDonnee1;
         string _strDonnee2;
         string _strDonnee3;
-        bool _bolDonnee1Shown = true;
-        bool _bolDonnee2Shown = true;
-        bool _bolDonnee3Shown = true;
+        bool _bolDonnee2Et3Shown = true;
 
         private System.ComponentModel.IContainer components = null;        
         private ucPrintableSubRepeater ucPrintableRepeater1;
@@ -107,8 +105,7 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
                 lblDonnee1.LabelTitre.Text = FIELDTITLES.STRING;
                 lblDonnee2.Visible = false;
                 lblDonnee3.Visible = false;
-                _bolDonnee2Shown = false;
-                _bolDonnee3Shown = false;
+                _bolDonnee2Et3Shown = false;
                 lblDonnee1.BolIsReadOnly = true;
             }
             // In read-only mode no child events are wired and all three fields are locked,
@@ -245,18 +242,17 @@ namespace CyteNor.Teleacte.Base.Controls.ActeLibre
         }
 
         /// <summary>
-        /// Only visible fields are written, in the order 1, 2, 3. REF3 therefore writes just the
-        /// first field.
+        /// Only the fields that the type shows are written, whether or not the block is on screen,
+        /// in the order 1, 2, 3. REF3 therefore writes just the first field.
         /// </summary>
         protected override void OnSerializing(XmlNode pSerialisedNode)
         {
-            if (_bolDonnee1Shown)
-                lblDonnee1.Serialize(pSerialisedNode);
+            lblDonnee1.Serialize(pSerialisedNode);
 
-            if (_bolDonnee2Shown)
+            if (_bolDonnee2Et3Shown)
                 lblDonnee2.Serialize(pSerialisedNode);
 
-            if (_bolDonnee3Shown)
+            if (_bolDonnee2Et3Shown)
                 lblDonnee3.Serialize(pSerialisedNode);
         }
         #endregion 
