@@ -874,6 +874,7 @@ namespace CyteNor.Common.Compare
 
             List<cComparedValue> _lstModifications = new List<cComparedValue>();
             uint _uiIndex = 1;
+            pDicOldValues = new Dictionary<K, string>(pDicOldValues, pDicOldValues.Comparer);
 
             // Keys are walked in the new dictionary's order. One index counts both shared keys and
             // new-only keys, so old-only keys are numbered after all of them.
@@ -886,9 +887,9 @@ namespace CyteNor.Common.Compare
                     // match.
                     GetModifications(pGetKeyLabel(_uiIndex, key),
                         pDicOldValues[key], pDicNewValues[key], ref _lstModifications);
-                    // The key is removed from the caller's old dictionary, which is how the later
-                    // loop sees only keys that were deleted. The caller's dictionary is therefore
-                    // changed by this call.
+                    // The key is removed from the copy of the old dictionary, which is how the
+                    // later loop sees only keys that were deleted. The caller's dictionary is left
+                    // as it was.
                     pDicOldValues.Remove(key);
                 }
                 else
@@ -961,6 +962,7 @@ namespace CyteNor.Common.Compare
 
             List<cComparedValue> _lstModifications = new List<cComparedValue>();
             uint _uiIndex = 1;
+            pDicOldValues = new Dictionary<K, V>(pDicOldValues, pDicOldValues.Comparer);
 
             foreach (K key in pDicNewValues.Keys)
             {
@@ -969,8 +971,8 @@ namespace CyteNor.Common.Compare
                     // A shared key's values go through the single-value comparison, which depends
                     // on the type of V and throws for unhandled types.
                     GetModifications(pGetKeyLabel(_uiIndex, key), pDicOldValues[key], pDicNewValues[key], ref _lstModifications, pStrNumActe);
-                    // The key is removed from the caller's dictionary here as well, so the
-                    // dictionary is altered by this call.
+                    // The key is removed from the copy here as well, so the caller's dictionary
+                    // is not altered by this call.
                     pDicOldValues.Remove(key);
                 }
                 else
@@ -1045,6 +1047,7 @@ namespace CyteNor.Common.Compare
 
             List<cComparedValue> _lstModifications = new List<cComparedValue>();
             uint _uiIndex = 1;
+            pDicOldValues = new Dictionary<K, List<V>>(pDicOldValues, pDicOldValues.Comparer);
 
             foreach (K key in pDicNewValues.Keys)
             {
@@ -1054,8 +1057,8 @@ namespace CyteNor.Common.Compare
                     // by the list-item labeller, not by the key label, and the key index still
                     // advances.
                     GetModifications(pGetListItemLabel, pDicOldValues[key], pDicNewValues[key], ref _lstModifications, pStrNumActe, pBolListOrderIsImportant);
-                    // Removing shared keys leaves only deleted keys in the caller's dictionary for
-                    // the loop below.
+                    // Removing shared keys leaves only deleted keys in the copy for the loop
+                    // below.
                     pDicOldValues.Remove(key);
                 }
                 else

@@ -48,6 +48,15 @@ namespace CyteNor.Tests.Common
             Dictionary<string, string> dicNew = new Dictionary<string, string> { { "k1", "v1bis" }, { "k3", "v3" } };
             Assert.True(cComparedValue.GetModifications<string>((i, k) => k, dicOld, dicNew, ref lst, true));
             Assert.Equal("Modified k1 v1>v1bis; Added k3 v3; Deleted k2 v2", Describe(lst));
+
+            // Each dictionary overload leaves the caller's old dictionary whole.
+            Assert.Equal(2, dicOld.Count);
+            Dictionary<string, int> dicOldInt = new Dictionary<string, int> { { "k1", 1 } };
+            Assert.True(cComparedValue.GetModifications<string, int>((i, k) => k, dicOldInt, new Dictionary<string, int> { { "k1", 2 } }, ref lst, "A1", true));
+            Assert.Single(dicOldInt);
+            Dictionary<string, List<string>> dicOldLst = new Dictionary<string, List<string>> { { "k1", new List<string> { "a" } } };
+            Assert.True(cComparedValue.GetModifications<string, string>((i, k) => k, label, dicOldLst, new Dictionary<string, List<string>> { { "k1", new List<string> { "b" } } }, ref lst, "A1", true, true));
+            Assert.Single(dicOldLst);
         }
     }
 }
