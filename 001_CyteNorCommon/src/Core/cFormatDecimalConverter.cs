@@ -55,8 +55,9 @@ namespace CyteNor.Common.Core
 
             try
             {
-                // The round trip through "N" rounds the value, so "1.239" gives 1.24.
-                if (decimal.TryParse(formatDecimal(pStrDecimalStrValue), out dResult))
+                // The round trip goes through the plain decimal text, so "1.239" keeps its three
+                // digits.
+                if (decimal.TryParse(getDecimal(pStrDecimalStrValue).ToString(), out dResult))
                 {
                     bolIsRes = true;
                 }

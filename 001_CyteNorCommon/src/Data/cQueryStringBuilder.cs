@@ -65,8 +65,7 @@ namespace CyteNor.Common.Data
         /// <param name="pInt"></param>
         public void Append(int pInt)
         {
-            // int.ToString and decimal.ToString use the current culture; under fr-FR 1.5m prints
-            // as "1,5", which adds a spurious comma to the list.
+            // A whole number has no decimal separator, so the current culture is safe here.
             this._strbld.Append(pInt.ToString() + ",");
         }
 
@@ -76,7 +75,8 @@ namespace CyteNor.Common.Data
         /// <param name="pDec"></param>
         public void Append(decimal pDec)
         {
-            this._strbld.Append(pDec.ToString() + ",");
+            // Under fr-FR the current culture would print 1.5m as "1,5", a spurious list comma.
+            this._strbld.Append(pDec.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",");
         }
 
         /// <summary>
