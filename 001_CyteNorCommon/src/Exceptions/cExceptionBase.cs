@@ -166,14 +166,13 @@ namespace CyteNor.Common.Exceptions
             {
                 if (!String.IsNullOrEmpty(strDescription))
                 {
-                    // The suffix is left off only for Error leaves in a filtered listing.
-                    // Unfiltered lines always carry it.
-                    string lStrWarning = pBolPrioritySelected && Priority == Exception_Priority.Error
+                    // The suffix is left off for Error leaves, in a filtered listing or not.
+                    string lStrWarning = Priority == Exception_Priority.Error
                                              ? string.Empty
                                              : " (Avertissement)";
-                    // Example: counter 0 and leaves "A" and "B" give "1°) A (Avertissement)" and
-                    // "2°) B (Avertissement)", each followed by a blank line, and leave the
-                    // counter at 2.
+                    // Example: counter 0 and Information leaves "A" and "B" give
+                    // "1°) A (Avertissement)" and "2°) B (Avertissement)", each followed by a blank
+                    // line, and leave the counter at 2.
                     lStringBuilder.AppendFormat("{0}°) {1}{2}\r\n\r\n", ++pMessageNumber, strDescription, lStrWarning);
                 }
             }

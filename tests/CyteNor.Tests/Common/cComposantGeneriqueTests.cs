@@ -40,10 +40,10 @@ namespace CyteNor.Tests.Common
             Assert.True(ville.IsValid(ref errors, "Ville"));
 
             int i32Number = 0;
-            Assert.Equal("1°) Nom : La valeur doit obligatoirement être spécifiée. (Avertissement)\r\n\r\n"
-                + "2°) Nom : La valeur doit comporter au plus 5 caractères. (Avertissement)\r\n\r\n"
-                + "3°) Code : La valeur doit obligatoirement être spécifiée sans caractères spéciaux ou accentués (Avertissement)\r\n\r\n"
-                + "4°) Référence : La valeur doit obligatoirement être spécifiée sans caractères spéciaux ou accentués (Avertissement)\r\n\r\n",
+            Assert.Equal("1°) Nom : La valeur doit obligatoirement être spécifiée.\r\n\r\n"
+                + "2°) Nom : La valeur doit comporter au plus 5 caractères.\r\n\r\n"
+                + "3°) Code : La valeur doit obligatoirement être spécifiée sans caractères spéciaux ou accentués\r\n\r\n"
+                + "4°) Référence : La valeur doit obligatoirement être spécifiée sans caractères spéciaux ou accentués\r\n\r\n",
                 errors.GetNumberedListOfExceptionDescriptions(ref i32Number));
             Assert.Equal(4, i32Number);
         }
@@ -61,6 +61,8 @@ namespace CyteNor.Tests.Common
             int i32Number = 0;
             Assert.Equal("1°) Grave\r\n\r\n", root.GetNumberedListOfExceptionDescriptions(ref i32Number, Exception_Priority.Error));
             Assert.Equal("2°) Info (Avertissement)\r\n\r\n", root.GetNumberedListOfExceptionDescriptions(ref i32Number, Exception_Priority.Information));
+            // Unfiltered, only the Information leaf is marked as a warning.
+            Assert.Equal("3°) Grave\r\n\r\n4°) Info (Avertissement)\r\n\r\n", root.GetNumberedListOfExceptionDescriptions(ref i32Number));
         }
 
         [Fact]

@@ -47,13 +47,13 @@ namespace CyteNor.Tests.Database
             cAdresse_Type adresse = new cAdresse_Type { strCodePostal = "1000", strLocalite = "BRUXELLES", strLibellePays = "Belgique" };
             Assert.Equal(string.Empty, cActeVenteTests._Erreurs(adresse.IsValid, true));
             adresse.strLibellePays = "Atlantide";
-            Assert.Equal("1°)  : Le pays de l'adresse (ATLANTIDE) est incorrect (Avertissement)\r\n\r\n", cActeVenteTests._Erreurs(adresse.IsValid, false));
+            Assert.Equal("1°)  : Le pays de l'adresse (ATLANTIDE) est incorrect\r\n\r\n", cActeVenteTests._Erreurs(adresse.IsValid, false));
 
             cEtat_Civil_Type etatCivil = new cEtat_Civil_Type { strNom = "MARTIN", DateNaissanceForXml = "1950-01-02", strCommuneNaissance = "BERLIN", strLibellePaysNaissance = "ALLEMAGNE" };
             etatCivil.LstPrenom.Add(new cPrenom_Etat_Civil_Type { strNumero = "1", strPrenom = "Jean" });
             Assert.Equal(string.Empty, cActeVenteTests._Erreurs((ref cExceptionBase e) => etatCivil.IsValid(ref e, "MARTIN Jean"), true));
             etatCivil.strLibellePaysNaissance = "Atlantide";
-            Assert.Equal("1°) MARTIN Jean : Le pays de naissance (ATLANTIDE) est incorrect (Avertissement)\r\n\r\n", cActeVenteTests._Erreurs((ref cExceptionBase e) => etatCivil.IsValid(ref e, "MARTIN Jean"), false));
+            Assert.Equal("1°) MARTIN Jean : Le pays de naissance (ATLANTIDE) est incorrect\r\n\r\n", cActeVenteTests._Erreurs((ref cExceptionBase e) => etatCivil.IsValid(ref e, "MARTIN Jean"), false));
         }
 
         [Fact]

@@ -139,7 +139,7 @@ namespace CyteNor.Tests.Teleacte
             cPartiesActe partie = new cPartiesActe { strIdentifiant = "3" };
             partie.LstPersonneTypeBase.Add(sci);
             Assert.Equal(string.Empty, _Erreurs(sci.IsValid, true));
-            Assert.Equal("1°) " + cPersonne_Morale_Type_Label.PERSONNEMORALETYPEADRESSE + " (Avertissement)\r\n\r\n", _Erreurs(partie.IsValid, false));
+            Assert.Equal("1°) " + cPersonne_Morale_Type_Label.PERSONNEMORALETYPEADRESSE + "\r\n\r\n", _Erreurs(partie.IsValid, false));
 
             sci.strRaisonSociale = "--";
             sci.CategorieJuridique = (Enum_Categorie_Juridique)1;
