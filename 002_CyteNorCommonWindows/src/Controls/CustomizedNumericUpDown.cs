@@ -66,7 +66,8 @@ namespace CyteNor.Common.Windows.Controls
 				return null;
 			}
 
-			return (int)Math.Round(pdecValue.Value, 0);
+			// A value outside the int range is clamped, as the value setter clamps to the range.
+			return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Math.Round(pdecValue.Value, 0)));
 		}
 
 		#endregion

@@ -68,6 +68,8 @@ namespace CyteNor.Tests.Windows
             CustomizedNumericUpDown nud = Host(new CustomizedNumericUpDown());
             nud.DecimalValue = 2.5m;
             Assert.Equal(2, nud.IntegerValue);
+            nud.DecimalValue = 3000000000m;
+            Assert.Equal(int.MaxValue, nud.IntegerValue);
             nud.Maximum = 10;
             nud.NullableDecimalValue = 50;
             Assert.Equal(10, nud.NullableIntegerValue);
