@@ -936,11 +936,9 @@ namespace CyteNor.Immeuble.DAL
         }
         break;
       case eValidatedDataName.APPARTEMENT_FRAIS_COPROPRIETE:
-        // This check has a side effect. Asking about the fees of a record that is not in "future
-        // completion" state erases its stored fees.
+        // The fees of a record that is not in "future completion" state are locked but kept.
         if(!bolEtatFuturAchevement)
         {
-          _fraisCopropriete = null;
           iRet = false;
         }
         break;

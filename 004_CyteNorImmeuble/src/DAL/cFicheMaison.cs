@@ -1122,11 +1122,8 @@ namespace CyteNor.Immeuble.DAL
                 case eValidatedDataName.MAISON_FRAIS_COPROPRIETE:
                     if (!bolEtatFuturAchevement)
                     {
-                        // This query has a side effect. When the property is not in the
-                        // future-completion state, asking whether the field is modifiable resets
-                        // the stored fees to 0. After that, IsValid, the XML output and
-                        // GetModifications all see 0.
-                        _fraisCopropriete = 0;
+                        // When the property is not in the future-completion state, the fees are
+                        // locked but kept.
                         bolReturn = false;
                     }
                     break;

@@ -124,6 +124,22 @@ namespace CyteNor.Tests.Immeuble
         }
 
         [Fact]
+        public void Fees_AreLockedButKeptOutsideFutureCompletion()
+        {
+            cFicheAppartement appartement = (cFicheAppartement)cImmeubleDescription.Create(new cImmeuble("7", null), eTypeFiche.APPARTEMENT);
+            appartement.ndecFraisCopropriete = 500;
+            Assert.False(appartement.IsDataModifiable(eValidatedDataName.APPARTEMENT_FRAIS_COPROPRIETE));
+            Assert.Equal(500, appartement.ndecFraisCopropriete);
+
+            cFicheMaison maison = (cFicheMaison)cImmeubleDescription.Create(new cImmeuble("8", null), eTypeFiche.MAISON);
+#pragma warning disable 618
+            maison.decFraisCopropriete = 500;
+            Assert.False(maison.IsDataModifiable(eValidatedDataName.MAISON_FRAIS_COPROPRIETE));
+            Assert.Equal(500, maison.decFraisCopropriete);
+#pragma warning restore 618
+        }
+
+        [Fact]
         public void Annex_WithoutTypeIsAnError()
         {
             cFicheAnnexe annexe = (cFicheAnnexe)cImmeubleDescription.Create(new cImmeuble("7", null), eTypeFiche.ANNEXE);
