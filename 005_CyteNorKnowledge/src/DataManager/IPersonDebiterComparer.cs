@@ -19,10 +19,10 @@ namespace CyteNor.Knowledge.DataManager
             // read from each.
             if (pDebiter1.TypeDebiter == pDebiter2.TypeDebiter)
             {
-                return 1;
+                return 0;
             }
-            //he returns a default
-            return 0;
+            // Otherwise the debiter types are ordered as their enum values.
+            return pDebiter1.TypeDebiter.CompareTo(pDebiter2.TypeDebiter);
         }
     }
 }
