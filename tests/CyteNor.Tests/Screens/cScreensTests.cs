@@ -194,6 +194,15 @@ namespace CyteNor.Tests.Screens
         }
 
         [Fact]
+        public void Section_AClickOnItsTextWithNoListenerDoesNothing()
+        {
+            using (DSSection section = new DSSection())
+            {
+                Call(section, "Body_Click", section, null);
+            }
+        }
+
+        [Fact]
         public void AutreFormalitePubliee_WritesItsFieldsWhileOffScreen()
         {
             using (Form frm = new Form())

@@ -170,7 +170,10 @@ namespace CyteNor.Teleacte.Base.Controls
 
         private void Body_Click(object sender, HtmlElementEventArgs e)
         {
-            onLineSelected(this, null);
+            if (onLineSelected != null)
+            {
+                onLineSelected(this, null);
+            }
         }
 
         private void _webBrowser_GotFocus(object sender, EventArgs e)
