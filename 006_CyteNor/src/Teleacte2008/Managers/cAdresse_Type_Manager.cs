@@ -244,8 +244,9 @@ namespace CyteNor.Teleacte2008.Managers
             }
 
             // This repeats the lieu-dit shift, so an address edited through the generic fields
-            // comes back in the same layout as FillAdressePersonne produces.
-            if (m_oAdresse.VoieType == Immeuble.BAL.eTypeVoie.NON_DEFINI)
+            // comes back in the same layout as FillAdressePersonne produces. A lieu-dit already
+            // in its own field is kept, with the lines under it.
+            if (m_oAdresse.VoieType == Immeuble.BAL.eTypeVoie.NON_DEFINI && string.IsNullOrEmpty(m_oAdresse.strLieudit))
             {
                 m_oAdresse.strLieudit = m_oAdresse.strLigne2;
                 m_oAdresse.strLigne2 = m_oAdresse.strLigne3;
