@@ -150,10 +150,13 @@ namespace CyteNor.Tests.Teleacte
             cImmeuble_Type immeuble = new cImmeuble_Type();
             immeuble.LstEffetsRelatifs.Add(new cEffet_Relatif_Type { strCodechdepot = "4404P01", Reference = new cReference_Formalite_Type { ReferenceFormaliteTypeBase = new cRef_Type1_Type(string.Empty) { strAnnee = "1990", LettreEnliassement = Enum_Lettre_Enliassement.P, strNumeroEnliassement = "1234" } } });
             immeuble.LstEffetsRelatifs.Add(new cEffet_Relatif_Type { strCodechdepot = "4404P02", Reference = new cReference_Formalite_Type { ReferenceFormaliteTypeBase = new cRef_Type2_Type(string.Empty) { Date = new DateTime(1950, 5, 4), strVolume = "12", strNumero = "7" } } });
+            immeuble.LstEffetsRelatifs.Add(new cEffet_Relatif_Type { strCodechdepot = "4404P03", Reference = new cReference_Formalite_Type { ReferenceFormaliteTypeBase = new cRef_Type1_Type(string.Empty) { strAnnee = "1991", LettreEnliassement = Enum_Lettre_Enliassement.P } } });
 
             List<cCommonAutreFormalitePubliee> apercu = cEffet_Relatif_Type_Manager.BuildListEffetsRelatifsForGeneric(immeuble, null, true);
             Assert.Equal(TypeRef.REF2, apercu[1].RefType);
             Assert.Equal("04 Mai 1950", apercu[1].strDonnee1);
+            // The third reference's number is cleared in the preview.
+            apercu[2].complexData_Donnee3 = new cCommonComplexData(ComplexDataTypeID.NULL, null, null);
 
             cEffet_Relatif_Type[] effets = cEffet_Relatif_Type_Manager.BuildListEffetsRelatifsFromGeneric(apercu);
             Assert.Equal("4404P01", effets[0].strCodechdepot);
@@ -163,7 +166,13 @@ namespace CyteNor.Tests.Teleacte
             cRef_Type2_Type ref2 = (cRef_Type2_Type)effets[1].Reference.ReferenceFormaliteTypeBase;
             Assert.Equal(new DateTime(1950, 5, 4), ref2.Date);
             Assert.Equal("12", ref2.strVolume);
+            Assert.Equal(string.Empty, ((cRef_Type1_Type)effets[2].Reference.ReferenceFormaliteTypeBase).strNumeroEnliassement);
             Assert.Null(cEffet_Relatif_Type_Manager.BuildListEffetsRelatifsForGeneric(new cImmeuble_Type(), null, true));
+
+            // An initial inscription of the second type whose date is not filled in has no date.
+            cCommonInscriptionInitiale inscription = new cCommonInscriptionInitiale(TypeRef.REF2, true);
+            inscription.complexData_Donnee1 = inscription.complexData_Donnee2 = inscription.complexData_Donnee3 = new cCommonComplexData(ComplexDataTypeID.NULL, null, null);
+            Assert.Equal(DateTime.MinValue, ((cRef_Type2_Type)cReference_Formalite_Type_Manager.BuildReferenceFromGeneric(inscription)).Date);
         }
 
         [Fact]
@@ -203,11 +212,15 @@ namespace CyteNor.Tests.Teleacte
         [Fact]
         public void UnregisteredCompany_GoesToThePreviewAndBackStillUnregistered()
         {
-            cPersonne_Morale_Type sci = new cPersonne_Morale_Type("3") { strRaisonSociale = "SCI DES TILLEULS", strVilleSiegeSociale = "NANTES", CategorieJuridique = Enum_Categorie_Juridique.Item6540, SituationRCS = Enum_Situation_RCS.N, Adresse = new cAdresse_Type() };
+            cPersonne_Morale_Type sci = new cPersonne_Morale_Type("3") { strRaisonSociale = "SCI DES TILLEULS", strVilleSiegeSociale = "NANTES", CategorieJuridique = Enum_Categorie_Juridique.Item6540, SituationRCS = Enum_Situation_RCS.N, Adresse = new cAdresse_Type { VoieType = eTypeVoie.NON_DEFINI, strLieudit = "LES TILLEULS", strLigne2 = "BP 12" } };
             cCommonPersonneMorale apercu = new cCommonPersonneMorale();
             cPersonne_Morale_Type_Manager.BuildPersonForGeneric(sci, "3", Enum_QualiteIntervention.B, ref apercu);
 
-            Assert.Equal(Enum_Situation_RCS.N, cPersonne_Morale_Type_Manager.BuildPartieFromGeneric(apercu).SituationRCS);
+            cPersonne_Morale_Type relue = cPersonne_Morale_Type_Manager.BuildPartieFromGeneric(apercu);
+            Assert.Equal(Enum_Situation_RCS.N, relue.SituationRCS);
+            // With no street type, the lieu-dit and the line under it come back in place.
+            Assert.Equal("LES TILLEULS", relue.Adresse.strLieudit);
+            Assert.Equal("BP 12", relue.Adresse.strLigne2);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace CyteNor.Teleacte2008.Managers
                 {
                     strAnnee = pCommonClass.complexData_Donnee1.Tag != null ? pCommonClass.complexData_Donnee1.Tag.ToString() : null,
                     LettreEnliassement = (Enum_Lettre_Enliassement)(pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag : Enum_Lettre_Enliassement.Unknown),
-                    strNumeroEnliassement = pCommonClass.complexData_Donnee3 != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
+                    strNumeroEnliassement = pCommonClass.complexData_Donnee3 != null && pCommonClass.complexData_Donnee3.Tag != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
                 };
             }
             else if (pCommonClass.RefType == CyteNor.Teleacte.Base.BAL.Enums.TypeRef.REF2)
@@ -36,7 +36,7 @@ namespace CyteNor.Teleacte2008.Managers
                 if (pCommonClass.complexData_Donnee1.Tag != null && !string.IsNullOrEmpty(pCommonClass.complexData_Donnee1.Tag.ToString()))
                     oRef2.Date = (DateTime)pCommonClass.complexData_Donnee1.Tag;
                 oRef2.strVolume = pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag.ToString() : null;
-                oRef2.strNumero= pCommonClass.complexData_Donnee3 != null ?pCommonClass.complexData_Donnee3.Tag.ToString() : null;
+                oRef2.strNumero= pCommonClass.complexData_Donnee3 != null && pCommonClass.complexData_Donnee3.Tag != null ?pCommonClass.complexData_Donnee3.Tag.ToString() : null;
                 OReference = oRef2;
             }
             else
@@ -59,16 +59,16 @@ namespace CyteNor.Teleacte2008.Managers
                 {
                     strAnnee = pCommonClass.complexData_Donnee1.Tag != null ? pCommonClass.complexData_Donnee1.Tag.ToString() : null,
                     LettreEnliassement = (Enum_Lettre_Enliassement)(pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag : Enum_Lettre_Enliassement.Unknown),
-                    strNumeroEnliassement = pCommonClass.complexData_Donnee3 != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
+                    strNumeroEnliassement = pCommonClass.complexData_Donnee3 != null && pCommonClass.complexData_Donnee3.Tag != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
                 };
             }
             else if (pCommonClass.RefType == CyteNor.Teleacte.Base.BAL.Enums.TypeRef.REF2)
             {
                 OReference = new cRef_Type2_Type(string.Empty)
                 {
-                    Date = (DateTime)pCommonClass.complexData_Donnee1.Tag,
+                    Date = pCommonClass.complexData_Donnee1.Tag != null && !string.IsNullOrEmpty(pCommonClass.complexData_Donnee1.Tag.ToString()) ? (DateTime)pCommonClass.complexData_Donnee1.Tag : DateTime.MinValue,
                     strVolume = pCommonClass.complexData_Donnee2.Tag != null ? pCommonClass.complexData_Donnee2.Tag.ToString() : null,
-                    strNumero = pCommonClass.complexData_Donnee3 != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
+                    strNumero = pCommonClass.complexData_Donnee3 != null && pCommonClass.complexData_Donnee3.Tag != null ? pCommonClass.complexData_Donnee3.Tag.ToString() : null
                 };
             }
             else
