@@ -41,8 +41,9 @@ namespace CyteNor.Common.Data.Providers
                 objNewConnection = new OleDbConnection(_strConnectionString);
             }
             
-            // Puts the stored string back on the existing connection as well.
-            Init(_strConnectionString, _enmDatabaseProductType);
+            // Inits again with what Init was given, which puts the stored string back on the
+            // existing connection as well.
+            Init(ConnectionString, _enmDatabaseProductType);
 
 
 			return objNewConnection;

@@ -15,8 +15,8 @@ namespace CyteNor.Common.Data.Providers
         #region Init
         /// <summary>
         /// Looks up the named entry in the application's connectionStrings section and builds a
-        /// connection of the matching provider type; the entry name, not the connection string, is
-        /// what is passed to the base class.
+        /// connection of the matching provider type; the base class gets the entry's connection
+        /// string, and ConnectionString stays the entry name, which Clone inits again with.
         /// </summary>
         public override void Init(string pStrConnectionStringEntryName, DatabaseProductType pDatabaseProductType)
         {
@@ -58,7 +58,8 @@ namespace CyteNor.Common.Data.Providers
 
                 // The base class is initialised only once the connection object exists and has its
                 // connection string.
-                base.Init(pStrConnectionStringEntryName, pDatabaseProductType);
+                base.Init(pDbConnectionStringSetting.ConnectionString, pDatabaseProductType);
+                _DbConnectionString = pStrConnectionStringEntryName;
             }
             catch (Exception ex)
             {
