@@ -55,12 +55,10 @@ namespace CyteNor.Common.Core
 
             try
             {
-                // The round trip goes through the plain decimal text, so "1.239" keeps its three
-                // digits.
-                if (decimal.TryParse(getDecimal(pStrDecimalStrValue).ToString(), out dResult))
-                {
-                    bolIsRes = true;
-                }
+                // The value is read as it is, so "1.239" keeps its three digits; unreadable text
+                // throws and gives false.
+                dResult = getDecimal(pStrDecimalStrValue);
+                bolIsRes = true;
             }
             catch { }
             return bolIsRes;
