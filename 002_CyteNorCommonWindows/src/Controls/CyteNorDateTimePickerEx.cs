@@ -389,10 +389,9 @@ namespace CyteNor.Common.Windows.Controls
                                 int.TryParse(cleanString.Substring(0, 2), out ijour);
                                 int.TryParse(cleanString.Substring(2, 2), out imois);
                                 int.TryParse(cleanString.Substring(4, 2), out iAn);
-                                // A two-digit year goes to 20yy only when that is before the
-                                // current year, otherwise 19yy. The current year's own two digits
-                                // therefore map to 19yy.
-                                iAn = (2000 + iAn < DateTime.Now.Year ? 2000 + iAn : 1900 + iAn);
+                                // A two-digit year goes to 20yy up to the current year,
+                                // otherwise 19yy.
+                                iAn = (2000 + iAn <= DateTime.Now.Year ? 2000 + iAn : 1900 + iAn);
                             }
                             // The year is still 0 when neither digit pattern matched. The value is
                             // cleared through YearValue, so the type becomes YearOnly.

@@ -134,6 +134,10 @@ namespace CyteNor.Tests.Windows
             dp.ValueString = "31022000";
             Assert.Equal("", txt.Text);
             Assert.Equal(3, i32Changes);
+
+            // A six-digit date in the current year stays in this century.
+            dp.ValueString = "0101" + (DateTime.Now.Year % 100).ToString("00");
+            Assert.Equal(new DateTime(DateTime.Now.Year, 1, 1), dp.DateValue);
         }
 
         /// <summary>
