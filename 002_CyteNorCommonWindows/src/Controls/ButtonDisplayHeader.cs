@@ -89,11 +89,12 @@ namespace CyteNor.Common.Windows.Controls
         public bool PanelVisible
         {
             // The open/closed state lives in the toggle button, so this and the button's own state
-            // can never disagree.
+            // can never disagree; setting it opens or closes the linked panel as a click does.
             get { return buttonDisplay1.BolOpened; }
             set 
             { 
                 buttonDisplay1.BolOpened = value; 
+                OpenClosePanel();
             }
         }
 

@@ -155,6 +155,12 @@ namespace CyteNor.Tests.Windows
             mgr.ExpandButton(h2);
             Assert.Equal(100, p1.Height);
             Assert.Equal(100, p2.Height);
+
+            // Setting the state from code moves the panel too.
+            h1.PanelVisible = false;
+            Assert.Equal(1, p1.Height);
+            h1.PanelVisible = true;
+            Assert.Equal(100, p1.Height);
         }
     }
 }
