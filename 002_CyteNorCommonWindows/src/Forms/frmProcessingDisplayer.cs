@@ -333,8 +333,12 @@ namespace CyteNor.Common.Windows.Forms
             // for a normal window.
             WindowState = pBolFullScreen ? FormWindowState.Maximized : FormWindowState.Normal;
 
-            // Each call starts a new thread that runs ShowDialog. Showing the form while it is
-            // already visible makes ShowDialog throw on that thread.
+            // A hidden form gets a new thread that runs ShowDialog. A form already shown keeps its
+            // dialog, since ShowDialog would throw on that thread.
+            if (Visible)
+            {
+                return;
+            }
             Thread thread = new Thread(ShowMe);
             thread.Start();
         }
